@@ -1,0 +1,81 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using PriraTor.WebApps.Authentication;
+using PriraTor.WebApps.GroupSync.Models;
+
+namespace PriraTor.WebApps.GroupSync;
+
+public class GroupSyncService(IAuthenticationService authenticationService)
+{
+    private readonly IAuthenticationService _authenticationService = authenticationService;
+
+    private GroupSyncStatus status = new();
+    private CancellationTokenSource cancellationToken { get; set; } = new();
+
+    public GroupSyncStatus GetStatus()
+    {
+        // This is the same instance RunSync and CancelSync change, so holders see later updates.
+        return status;
+    }
+    
+    public async Task<GroupSyncStatus> RunSync()
+    {
+        // A call made while a sync is running returns the current status and starts no second
+        // sync.
+        if (status.Running)
+        {
+            return status;
+        }
+
+        if (!_authenticationService.CanSyncGroups)
+        {
+            status.Status = "Authentication service doesn't support syncing.";
+            
+            return status;
+        }
+        
+        status.Running = true;
+        status.Status = "Syncing";
+        // A fresh source for each run, because a source that has been cancelled cannot be reset.
+        cancellationToken = new CancellationTokenSource();
+
+        try
+        {
+            await _authenticationService.SyncGroups(cancellationToken.Token);
+        }
+        catch (Exception)
+        {
+            // Resets to idle before rethrowing, so a failed sync leaves no stale running state and
+            // the caller still sees the error.
+            status.Running = false;
+            status.Status = "Idle";
+            throw;
+        }
+
+        status.Running = false;
+        status.Status = "Idle";
+        
+        return status;
+    }
+
+    public bool CanSync => _authenticationService.CanSyncGroups;
+
+    public async Task<bool> CancelSync()
+    {
+        if (status.Running)
+        {
+            if (cancellationToken.Token.CanBeCanceled)
+            {
+                cancellationToken.Cancel();
+                // Marks the sync idle right away, before the sync task has observed the
+                // cancellation.
+                status.Status = "Idle";
+                status.Running = false;
+                return true;
+            }
+        }
+
+        return false;
+    }
+}

@@ -1,0 +1,21 @@
+using PriraTor.WebApps.Connectors.Sdk.Actions;
+using PriraTor.WebApps.Connectors.Sdk.Actions.Search;
+
+namespace PriraTor.Connectors.TalviTra.Actions;
+
+internal static class SearchFieldOperators
+{
+    public static readonly FilterOperators[] NumberOperators = new[]
+        {FilterOperators.Equal, FilterOperators.NotEqual, FilterOperators.LessThan, FilterOperators.LessThanOrEqual, FilterOperators.GreaterThan, FilterOperators.GreaterThanOrEqual};
+
+    public static readonly FilterOperators[] StringOperators = new[]
+        {FilterOperators.Contains, FilterOperators.StartsWith};
+
+    /// <summary>
+    /// Every type other than Text, including any added later, gets the numeric operators.
+    /// </summary>
+    public static FilterOperators[] FromNodePropertyType(NodePropertyTypes nodeType)
+    {
+        return nodeType == NodePropertyTypes.Text ? StringOperators : NumberOperators;
+    }
+}

@@ -1,0 +1,15 @@
+using Newtonsoft.Json;
+
+namespace GarmeNix.Api.Models;
+
+/// <summary>
+/// Negates one expression; serialised with type "not".
+/// </summary>
+public class ExpressionNot
+{
+    [JsonProperty(PropertyName = "type")]
+    public string Type => "not";
+
+    [JsonProperty(PropertyName = "expression")]
+    public IExpression Expression { get; set; } = null!;
+}

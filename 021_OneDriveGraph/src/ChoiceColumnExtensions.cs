@@ -1,0 +1,20 @@
+using Microsoft.Graph.Models;
+
+namespace OneDriveGraph
+{
+    internal static class ChoiceColumnExtensions
+    {
+        /// <summary>
+        /// Display styles other than "checkBoxes" and "radioButtons", including null, count as
+        /// false.
+        /// </summary>
+        public static bool IsMultiChoice(this ChoiceColumn column)
+        {
+            return column.DisplayAs switch
+            {
+                "checkBoxes" or "radioButtons" => true,
+                _ => false
+            };
+        }
+    }
+}

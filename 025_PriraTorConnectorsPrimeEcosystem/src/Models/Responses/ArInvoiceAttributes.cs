@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace PriraTor.Connectors.PrimeEcosystem.Api.Models.Responses
+{
+    /// <summary>
+    /// Fields of an invoice; with EmitDefaultValue false, null members are left out when the object
+    /// is serialized.
+    /// </summary>
+    [DataContract]
+    public class ArInvoiceAttributes
+    {
+        [DataMember(Name = "accountNumber", EmitDefaultValue = false)]
+        public string AccountNumber { get; set; }
+
+        /// <summary>
+        /// Null when the response carries no item list, so callers should check before iterating.
+        /// </summary>
+        [DataMember(Name = "accountsReceivableInvoiceItems", EmitDefaultValue = false)]
+        public List<AccountsReceivableInvoiceItem> AccountsReceivableInvoiceItems { get; set; }
+
+        [DataMember(Name = "accountsReceivableInvoiceStatus", EmitDefaultValue = false)]
+        public string AccountsReceivableInvoiceStatus { get; set; }
+
+        [DataMember(Name = "accountsReceivableType", EmitDefaultValue = false)]
+        public string AccountsReceivableType { get; set; }
+
+        [DataMember(Name = "attachmentId", EmitDefaultValue = false)]
+        public string AttachmentId { get; set; }
+
+        [DataMember(Name = "createdAt", EmitDefaultValue = false)]
+        public DateTime? CreatedAt { get; set; }
+
+        [DataMember(Name = "createdBy", EmitDefaultValue = false)]
+        public string CreatedBy { get; set; }
+
+        [DataMember(Name = "dueDate", EmitDefaultValue = false)]
+        public DateTime? DueDate { get; set; }
+
+        [DataMember(Name = "invoicedDate", EmitDefaultValue = false)]
+        public DateTime? InvoicedDate { get; set; }
+
+        [DataMember(Name = "invoicedTo", EmitDefaultValue = false)]
+        public string InvoicedTo { get; set; }
+
+        [DataMember(Name = "invoiceNumber", EmitDefaultValue = false)]
+        public string InvoiceNumber { get; set; }
+
+        /// <summary>
+        /// IsSynced is a plain bool, so with EmitDefaultValue false a false value is left out on
+        /// serialization, and a missing value reads as false.
+        /// </summary>
+        [DataMember(Name = "isSynced", EmitDefaultValue = false)]
+        public bool IsSynced { get; set; }
+
+        [DataMember(Name = "jobId", EmitDefaultValue = false)]
+        public string JobId { get; set; }
+
+        [DataMember(Name = "progressPaymentNumber", EmitDefaultValue = false)]
+        public int? ProgressPaymentNumber { get; set; }
+
+        /// <summary>
+        /// The percentage is a string, not a number, so it must be parsed before use in arithmetic.
+        /// </summary>
+        [DataMember(Name = "progressPaymentPercentage", EmitDefaultValue = false)]
+        public string ProgressPaymentPercentage { get; set; }
+
+        [DataMember(Name = "showExcessAs", EmitDefaultValue = false)]
+        public string ShowExcessAs { get; set; }
+
+        [DataMember(Name = "subtotal", EmitDefaultValue = false)]
+        public decimal? Subtotal { get; set; }
+
+        [DataMember(Name = "taxTotal", EmitDefaultValue = false)]
+        public decimal? TaxTotal { get; set; }
+
+        [DataMember(Name = "total", EmitDefaultValue = false)]
+        public decimal? Total { get; set; }
+
+        [DataMember(Name = "updatedAt", EmitDefaultValue = false)]
+        public DateTime? UpdatedAt { get; set; }
+
+        [DataMember(Name = "updatedBy", EmitDefaultValue = false)]
+        public string UpdatedBy { get; set; }
+
+        [DataMember(Name = "version", EmitDefaultValue = false)]
+        public int? Version { get; set; }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using PriraTor.WebApps.Connectors.Sdk.Actions.Search;
+
+namespace PriraTor.Connectors.VelviNix.Financials.Actions
+{
+    internal static class FilterOperatorConverter
+    {
+        /// <summary>
+        /// Maps only Equal, NotEqual, StartsWith and NotStartsWith; any other filter operator
+        /// throws ArgumentException, which callers must be ready to handle.
+        /// </summary>
+        public static global::VelviNix.FinancialsApis.Search.SearchOperators ToSearchOperator(FilterOperators input)
+        {
+            switch (input)
+            {
+                case FilterOperators.NotEqual:
+                    return global::VelviNix.FinancialsApis.Search.SearchOperators.DoesNotEqual;
+
+                case FilterOperators.NotStartsWith:
+                    return global::VelviNix.FinancialsApis.Search.SearchOperators.DoesNotStartWith;
+
+                case FilterOperators.Equal:
+                    return global::VelviNix.FinancialsApis.Search.SearchOperators.Equals;
+
+                case FilterOperators.StartsWith:
+                    return global::VelviNix.FinancialsApis.Search.SearchOperators.StartsWith;
+
+                default:
+                    throw new ArgumentException($"Filter operator {input} is not supported", nameof(input));
+            }
+        }
+    }
+}

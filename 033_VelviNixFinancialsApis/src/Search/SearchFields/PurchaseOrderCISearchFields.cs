@@ -1,0 +1,13 @@
+namespace VelviNix.FinancialsApis.Search.SearchFields;
+
+/// <summary>
+/// PONumber and POStatus filter OrderNumber and OrderStatus.
+/// </summary>
+public enum PurchaseOrderCISearchFields
+{
+  PONumber,
+  POStatus,
+  SupplierAccountNumber,
+  LocationCode,
+  Reference1
+}

@@ -1,0 +1,19 @@
+namespace IXVEVO.GARROLOR.ServiceModel
+{
+    /// <summary>
+    /// Mirrors Gender value for value; keep the two in step.
+    /// </summary>
+    public enum GenderSalutation
+    {
+      Unknown = 0,
+      Male = 1,
+      Female = 2,
+      Custom1 = 3,
+      Custom2 = 4,
+      Custom3 = 5,
+      Custom4 = 6,
+      Custom5 = 7,
+      Custom6 = 8,
+      Unspecified = 9,
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using ServiceStack;
+using ServiceStack.DataAnnotations;
+using ServiceStack.Model;
+
+using IXVEVO.GARROLOR.ServiceModel.Complex;
+
+using System.Xml.Serialization;
+
+namespace IXVEVO.GARROLOR.ServiceModel
+{
+    /// <summary>
+    /// Type is held as a string rather than an enum.
+    /// </summary>
+    public interface IPageItem
+    {
+        String Type { get; set; }
+
+    }
+}

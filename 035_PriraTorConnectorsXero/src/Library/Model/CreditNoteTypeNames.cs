@@ -1,0 +1,31 @@
+using System;
+using Xero.NetStandard.OAuth2.Model.Accounting;
+
+namespace PriraTor.Connectors.Xero.Library.Model
+{
+    /// <summary>
+    /// Maps credit note type names to the API enum. Input is matched ignoring case.
+    /// </summary>
+    public class CreditNoteTypeNames
+    {
+        public const string AccountsPayable = "ACCPAYCREDIT";
+        public const string AccountsReceivable = "ACCRECCREDIT";
+
+        public static CreditNote.TypeEnum ToEnum(string input_value)
+        {
+            if (!string.IsNullOrEmpty(input_value))
+            {
+                switch (input_value.ToUpper())
+                {
+                    case AccountsPayable:
+                        return CreditNote.TypeEnum.ACCPAYCREDIT;
+                    case AccountsReceivable:
+                        return CreditNote.TypeEnum.ACCRECCREDIT;
+                }
+            }
+
+            // Null, empty and unrecognised names all throw.
+            throw new Exception("Unknown credit note type name: " + input_value);
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using Xero.NetStandard.OAuth2.Model.Accounting;
+
+namespace PriraTor.Connectors.Xero.Library.Model
+{
+    /// <summary>
+    /// Maps invoice status names to the API enum. Matching ignores case, for example "paid" gives
+    /// PAID.
+    /// </summary>
+    public class InvoiceStatusNames
+    {
+        public const string Draft = "DRAFT";
+        public const string Submitted = "SUBMITTED";
+        public const string Deleted = "DELETED";
+        public const string Authorised = "AUTHORISED";
+        public const string Paid = "PAID";
+        public const string Voided = "VOIDED";
+
+        /// <summary>
+        /// Throws on null, empty or unknown input and never returns a default status.
+        /// </summary>
+        public static Invoice.StatusEnum ToEnum(string input_value)
+        {
+            if (!string.IsNullOrEmpty(input_value))
+            {
+                switch (input_value.ToUpper())
+                {
+                    case Draft:
+                        return Invoice.StatusEnum.DRAFT;
+                    case Submitted:
+                        return Invoice.StatusEnum.SUBMITTED;
+                    case Deleted:
+                        return Invoice.StatusEnum.DELETED;
+                    case Authorised:
+                        return Invoice.StatusEnum.AUTHORISED;
+                    case Paid:
+                        return Invoice.StatusEnum.PAID;
+                    case Voided:
+                        return Invoice.StatusEnum.VOIDED;
+                }
+            }
+            // The exception message includes the rejected input so the bad value can be traced.
+            throw new Exception("Unknown invoice status name: " + input_value);
+        }
+    }
+}

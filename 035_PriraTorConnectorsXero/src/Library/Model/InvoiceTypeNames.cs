@@ -1,0 +1,30 @@
+using System;
+using Xero.NetStandard.OAuth2.Model.Accounting;
+
+namespace PriraTor.Connectors.Xero.Library.Model
+{
+    /// <summary>
+    /// Maps invoice type names to the API enum: ACCPAY is a payable invoice, ACCREC a receivable.
+    /// </summary>
+    public class InvoiceTypeNames
+    {
+        public const string AccountsPayable = "ACCPAY";
+        public const string AccountsReceivable = "ACCREC";
+
+        public static Invoice.TypeEnum ToEnum(string input_value)
+        {
+            if (!string.IsNullOrEmpty(input_value))
+            {
+                switch (input_value.ToUpper())
+                {
+                    case AccountsPayable:
+                        return Invoice.TypeEnum.ACCPAY;
+                    case AccountsReceivable:
+                        return Invoice.TypeEnum.ACCREC;
+                }
+            }
+            // Null, empty and unknown names all end up here.
+            throw new Exception("Unknown invoice type name: " + input_value);
+        }
+    }
+}
