@@ -1,11 +1,15 @@
 // The program's start: one ASP.NET Core web app that joins the parts of Back end.
+using PriraTor.WebApps.Connectors;
+
 var builder = WebApplication.CreateBuilder(args);
 
 builder.Services.AddControllers();
+builder.AddConnectors();
 
 var app = builder.Build();
 
 app.MapControllers();
+app.MapConnectors();
 
 app.Run();
 

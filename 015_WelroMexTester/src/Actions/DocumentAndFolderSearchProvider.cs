@@ -20,18 +20,18 @@ internal class DocumentAndFolderSearchProvider : ISearch
         _connector = connector;
         _fileSystem = new MockFileSystem();
         //Setup a file system in the root directory
-        _fileSystem.AddDirectory(@"c:\temp\");
-        _fileSystem.AddFile(@"c:\temp\file1.txt", @"file1");
-        _fileSystem.AddFile(@"c:\temp\file2.txt", @"file2");
-        _fileSystem.AddFile(@"c:\temp\file3.txt", @"file3");
-        _fileSystem.AddFile(@"c:\temp\file4.txt", @"file4");
-        _fileSystem.AddDirectory(@"c:\temp\subdirectory\");
-        _fileSystem.AddFile(@"c:\temp\subdirectory\file5.txt", @"file5");
-        _fileSystem.AddFile(@"c:\temp\subdirectory\file6.txt", @"file6");
-        _fileSystem.AddFile(@"c:\temp\subdirectory\file7.txt", @"file7");
-        _fileSystem.AddFile(@"c:\temp\subdirectory\file8.txt", @"file8");
-        _fileSystem.AddDirectory(@"c:\temp\single\");
-        _fileSystem.AddFile(@"c:\temp\single\alone.txt", @"alone");
+        _fileSystem.AddDirectory(MockUnixSupport.Path(@"c:\temp\"));
+        _fileSystem.AddFile(MockUnixSupport.Path(@"c:\temp\file1.txt"), @"file1");
+        _fileSystem.AddFile(MockUnixSupport.Path(@"c:\temp\file2.txt"), @"file2");
+        _fileSystem.AddFile(MockUnixSupport.Path(@"c:\temp\file3.txt"), @"file3");
+        _fileSystem.AddFile(MockUnixSupport.Path(@"c:\temp\file4.txt"), @"file4");
+        _fileSystem.AddDirectory(MockUnixSupport.Path(@"c:\temp\subdirectory\"));
+        _fileSystem.AddFile(MockUnixSupport.Path(@"c:\temp\subdirectory\file5.txt"), @"file5");
+        _fileSystem.AddFile(MockUnixSupport.Path(@"c:\temp\subdirectory\file6.txt"), @"file6");
+        _fileSystem.AddFile(MockUnixSupport.Path(@"c:\temp\subdirectory\file7.txt"), @"file7");
+        _fileSystem.AddFile(MockUnixSupport.Path(@"c:\temp\subdirectory\file8.txt"), @"file8");
+        _fileSystem.AddDirectory(MockUnixSupport.Path(@"c:\temp\single\"));
+        _fileSystem.AddFile(MockUnixSupport.Path(@"c:\temp\single\alone.txt"), @"alone");
     }
 
     /// <summary>

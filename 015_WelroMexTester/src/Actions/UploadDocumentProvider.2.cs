@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
+using Upload = PriraTor.WebApps.Connectors.Sdk.Actions.Upload;
 
 namespace WelroMex.Tester.Actions;
 

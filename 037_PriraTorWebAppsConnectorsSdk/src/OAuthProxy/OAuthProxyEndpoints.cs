@@ -5,7 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 namespace PriraTor.WebApps.Connectors.OAuthProxy;
 
 [ExcludeFromCodeCoverage]
-internal static class OAuthProxyEndpoints
+public static class OAuthProxyEndpoints
 {
     /// <summary>
     /// The proxy receives the authorise request and the provider's callback in place of the

@@ -4,7 +4,7 @@ using PriraTor.WebApps.Connectors.Sdk.Authorisation.OAuth2;
 
 namespace PriraTor.WebApps.Connectors.OAuthProxy;
 
-internal static class OAuthProxyExtensions
+public static class OAuthProxyExtensions
 {
     /// <summary>
     /// Mutates and returns the same options. The real authorise endpoint is saved as forward_to
