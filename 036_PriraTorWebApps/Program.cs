@@ -2,8 +2,10 @@
 var builder = WebApplication.CreateBuilder(args);
 
 builder.Services.AddControllers();
+builder.AddPlatform();
 
 var app = builder.Build();
+app.UsePlatform();
 
 app.MapControllers();
 

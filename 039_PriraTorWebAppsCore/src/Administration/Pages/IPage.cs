@@ -1,0 +1,7 @@
+namespace PriraTor.WebApps.Administration.Pages;
+
+public interface IPage
+{
+    string Id { get; }
+    bool Enabled { get; }
+}
