@@ -4,9 +4,11 @@ using PriraTor.WebApps.Connectors;
 var builder = WebApplication.CreateBuilder(args);
 
 builder.Services.AddControllers();
+builder.AddPlatform();
 builder.AddConnectors();
 
 var app = builder.Build();
+app.UsePlatform();
 
 app.MapControllers();
 app.MapConnectors();
