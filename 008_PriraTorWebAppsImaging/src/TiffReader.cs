@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using BitMiracle.LibTiff.Classic;
 using SixLabors.ImageSharp;
-using SixLabors.ImageSharp.Formats;
 using SixLabors.ImageSharp.Formats.Tiff;
 using SixLabors.ImageSharp.Metadata;
 using SixLabors.ImageSharp.PixelFormats;
@@ -31,9 +30,9 @@ public static class TiffReader
 
     public static TiffFrameMetadata GetFrameMetadata(MemoryStream memoryStream)
     {
-        DecoderOptions options = new() { MaxFrames = 1 };
-        ImageInfo imageInfo = TiffDecoder.Instance.Identify(options, memoryStream);
-        var metadata = imageInfo.FrameMetadataCollection[0];
+        TiffDecoder decoder = new() { DecodingMode = FrameDecodingMode.First };
+        using Image image = decoder.Decode(Configuration.Default, memoryStream, default);
+        var metadata = image.Frames.RootFrame.Metadata;
         return SixLabors.ImageSharp.MetadataExtensions.GetTiffMetadata(metadata);
     }
 
@@ -52,7 +51,7 @@ public static class TiffReader
                 case ResUnit.INCH:
                     return (xResolution, yResolution);
                 case ResUnit.CENTIMETER:
-                    return (xResolution / 2.54, yResolution / 2.54);
+                    return (xResolution * 2.54, yResolution * 2.54);
             }
         }
 
