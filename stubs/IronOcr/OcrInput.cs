@@ -63,7 +63,7 @@ public class OcrInput : IDisposable
     }
 
     /// <summary>
-    /// The tilt, in tenths of a degree (positive: falling to the right), at which the dark pixels
+    /// The tilt in degrees, to a tenth (positive: falling to the right), at which the dark pixels
     /// gather into the sharpest rows (largest sum of squared row counts).
     /// </summary>
     private static double FindSkew(Image<Rgba32> image)
