@@ -6,6 +6,7 @@ var builder = WebApplication.CreateBuilder(args);
 builder.Services.AddControllers();
 builder.AddPlatform();
 builder.AddConnectors();
+builder.AddImaging();
 
 var app = builder.Build();
 app.UsePlatform();
