@@ -221,9 +221,9 @@ namespace PriraTor.WebApps.App.Forms.Cleaner
                var nonCleanableEventProviders = await conn.QueryAsync<Guid>(SqlServerScripts.QueryHistoryEventProviders, eventHistoryParams, commandTimeout: 120);
                var parameters = new
                {
-                  eventProviders = eventProviders,
+                  Ids = eventProviders,
                   eventIds = eventIds,
-                  nonCleanableEventProviders = nonCleanableEventProviders.ToList()
+                  historyProviderIds = nonCleanableEventProviders.ToList()
                };
 
                await conn.ExecuteAsync(SqlServerScripts.DeleteFromEvents, parameters, commandTimeout: 120);
@@ -238,9 +238,9 @@ namespace PriraTor.WebApps.App.Forms.Cleaner
                var nonCleanableEventProviders = await conn.QueryAsync<Guid>(SqlSchemaScripts.QueryHistoryEventProviders, eventHistoryParams, commandTimeout: 120);
                var parameters = new
                {
-                  eventProviders = eventProviders,
+                  Ids = eventProviders,
                   eventIds = eventIds,
-                  nonCleanableEventProviders = nonCleanableEventProviders.ToList()
+                  historyProviderIds = nonCleanableEventProviders.ToList()
                };
                await conn.ExecuteAsync(SqlSchemaScripts.DeleteFromEvents, parameters, commandTimeout: 120);
                logger.Information($"Cleaned events for processors {string.Join(",", eventProviders)}, histories: {string.Join(",", eventIds)}");
@@ -375,7 +375,7 @@ namespace PriraTor.WebApps.App.Forms.Cleaner
       /// <summary>
       /// True when the read model's last processed event belongs to this form's providers or event
       /// ids, so deleting the form would remove the event the read model last handled. Only the
-      /// first LastEvent row is used; with no row, Guid.Empty is sent as lastId.
+      /// first LastEvent row is used; with no row, Guid.Empty is sent as lastEvent.
       /// </summary>
       private async Task<bool> guardDeletingLastEvent(List<Guid> providers, List<Guid> eventIds, ILogger logger)
       {
@@ -401,25 +401,25 @@ namespace PriraTor.WebApps.App.Forms.Cleaner
                {
                   var parameters = new
                   {
-                     lastId = idValue.FirstOrDefault(),
-                     eventProviders = providers,
+                     lastEvent = idValue.FirstOrDefault(),
+                     eventProviderIds = providers,
                      eventIds = eventIds
                   };
 
-                  var scriptValue = await eventConnection.QueryAsync<Boolean>(SqlServerScripts.ContainsLastEvent, parameters, commandTimeout: 120);
-                  return scriptValue.FirstOrDefault();
+                  var scriptValue = await eventConnection.QueryAsync<bool?>(SqlServerScripts.ContainsLastEvent, parameters, commandTimeout: 120);
+                  return scriptValue.FirstOrDefault() == true;
                }
                else if (_provider == "sqlSchema")
                {
                   var parameters = new
                   {
-                     lastId = idValue.FirstOrDefault(),
-                     eventProviders = providers,
+                     lastEvent = idValue.FirstOrDefault(),
+                     eventProviderIds = providers,
                      eventIds = eventIds
                   };
 
-                  var scriptValue = await eventConnection.QueryAsync<Boolean>(SqlSchemaScripts.ContainsLastEvent, parameters, commandTimeout: 120);
-                  return scriptValue.FirstOrDefault();
+                  var scriptValue = await eventConnection.QueryAsync<bool?>(SqlSchemaScripts.ContainsLastEvent, parameters, commandTimeout: 120);
+                  return scriptValue.FirstOrDefault() == true;
                }
                return false;
             }
@@ -453,25 +453,25 @@ namespace PriraTor.WebApps.App.Forms.Cleaner
                {
                   var parameters = new
                   {
-                     lastId = idValue.FirstOrDefault(),
-                     eventProviders = providers,
+                     lastEvent = idValue.FirstOrDefault(),
+                     eventProviderIds = providers,
                      eventIds = eventIds
                   };
 
-                  var scriptValue = await eventConnection.QueryAsync<Boolean>(SqlServerScripts.ContainsLastEvent, parameters, commandTimeout: 120);
-                  return scriptValue.FirstOrDefault();
+                  var scriptValue = await eventConnection.QueryAsync<bool?>(SqlServerScripts.ContainsLastEvent, parameters, commandTimeout: 120);
+                  return scriptValue.FirstOrDefault() == true;
                }
                else if (_provider == "sqlSchema")
                {
                   var parameters = new
                   {
-                     lastId = idValue.FirstOrDefault(),
-                     eventProviders = providers,
+                     lastEvent = idValue.FirstOrDefault(),
+                     eventProviderIds = providers,
                      eventIds = eventIds
                   };
 
-                  var scriptValue = await eventConnection.QueryAsync<Boolean>(SqlSchemaScripts.ContainsLastEvent, parameters, commandTimeout: 120);
-                  return scriptValue.FirstOrDefault();
+                  var scriptValue = await eventConnection.QueryAsync<bool?>(SqlSchemaScripts.ContainsLastEvent, parameters, commandTimeout: 120);
+                  return scriptValue.FirstOrDefault() == true;
                }
             }
             return false;
