@@ -82,13 +82,12 @@ namespace PriraTor.WebApps.App.Forms.Cleaner
       /// </summary>
       public async Task RunCleanup(DateTime olderThanDate, CancellationToken ct)
       {
+         if (isRunning)
+         {
+            return;
+         }
          try
          {
-            if (isRunning)
-            {
-               return;
-            }
-
             isRunning = true;
             this.olderThanDate = olderThanDate;
             this.runningOperation = "Cleanup";
