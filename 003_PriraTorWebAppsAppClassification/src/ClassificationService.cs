@@ -255,9 +255,8 @@ public class ClassificationService
 
             if (status.PredictionEngine == null)
             {
-                // Opening with OpenOrCreate creates an empty file when no model exists, so loading
-                // then fails; callers check CanPredict first.
-                using var stream = _classificationFileStore.GetClassificationModel(pageId).Open(FileMode.OpenOrCreate);
+                // Throws when no model exists, leaving none behind, so CanPredict stays false.
+                using var stream = _classificationFileStore.GetClassificationModel(pageId).Open(FileMode.Open);
                 var mlContext = new MLContext();
                 var model = mlContext.Model.Load(stream, out var _);
                 status.PredictionEngine = mlContext.Model.CreatePredictionEngine<ClassificationRecord, ClassificationPrediction>(model);

@@ -5,14 +5,13 @@ namespace PriraTor.WebApps.App.Classification.Extraction;
 public class ExtractionRunnerFactory(ILifetimeScope lifetimeScope)
 {
     /// <summary>
-    /// Uses the first registered runner whose handled extensions contain the given one; substring
-    /// match, case-insensitive.
+    /// Uses the first registered runner that handles the given extension; case-insensitive.
     /// </summary>
     public async Task<ExtractionResult?> ExtractContent(string fileExtension, Stream contentStream)
     {
         var runner = lifetimeScope.Resolve<IEnumerable<IExtractionRunner>>()
             .Where(y => y.ExtractorHandles.Any(h =>
-                h.Contains(fileExtension, StringComparison.InvariantCultureIgnoreCase)))
+                h.Equals(fileExtension, StringComparison.InvariantCultureIgnoreCase)))
             .FirstOrDefault();
 
         if (runner != null)
@@ -64,7 +63,7 @@ public class ExtractionRunnerFactory(ILifetimeScope lifetimeScope)
     {
         return lifetimeScope.Resolve<IEnumerable<IExtractionRunner>>()
                    .Where(y => y.ExtractorHandles.Any(h =>
-                       h.Contains(fileExtension, StringComparison.InvariantCultureIgnoreCase)))
+                       h.Equals(fileExtension, StringComparison.InvariantCultureIgnoreCase)))
                    .FirstOrDefault()
                != null;
     }

@@ -3,7 +3,7 @@ using PriraTor.WebApps.Administration.Pages;
 using PriraTor.WebApps.Administration.Storage;
 using PriraTor.WebApps.Authorization.Contracts.Pages.Classification;
 using PriraTor.WebApps.Authorization.PermissionService;
-using PriraTor.WebApps.Administration.Infrastructure.Pages.Classification;
+using PriraTor.WebApps.Administration.Infrastructure.Models.Pages.Classification;
 using PriraTor.WebApps.Seedwork.API.ErrorHandling;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
@@ -13,7 +13,7 @@ using System.Security.Principal;
 namespace PriraTor.WebApps.App.Classification.API.Requests.Handlers;
 
 /// <summary>
-/// Counts stored documents for each enabled category of a legacy classification page.
+/// Counts stored documents for each enabled category of a classification page.
 /// </summary>
 public class GetClassificationCountsRequestHandler : IRequestHandler<GetClassificationCountsRequest, IEnumerable<ClassificationCountModel>>
 {
@@ -43,9 +43,9 @@ public class GetClassificationCountsRequestHandler : IRequestHandler<GetClassifi
             throw new HttpResponseException(HttpStatusCode.NotFound, "Cannot find app page");
         }
 
-        // Any page that is not a LegacyClassificationPage gets the same 404 as a missing page, so
+        // Any page that is not a DCAPage gets the same 404 as a missing page, so
         // callers cannot tell the two cases apart.
-        if (appPage is not LegacyClassificationPage page)
+        if (appPage is not DCAPage page)
         {
             throw new HttpResponseException(HttpStatusCode.NotFound, "Cannot find app page");
         }

@@ -35,6 +35,10 @@ public class GetClassificationItemsRequestHandler(
         CancellationToken cancellationToken)
     {
         guard(request.PageId);
+        if (getPage(request.PageId) == null)
+        {
+            throw new HttpResponseException(HttpStatusCode.NotFound, "Cannot find app page");
+        }
 
         var limit = request.PageSize;
         // Page numbers are 1-based: PageNumber 3 with PageSize 20 skips 40 rows. PageNumber 0 or
@@ -82,7 +86,6 @@ public class GetClassificationItemsRequestHandler(
 
     private void populateClassifications(IEnumerable<ClassificationItemModel> items, string pageId)
     {
-        // If the page id has no matching DCAPage, page is null and the lookup below throws.
         var page = getPage(pageId);
         // Grouping by ClassificationId means each distinct id is looked up once. Ids missing from
         // the page settings get the fallback label.

@@ -1,6 +1,6 @@
 using System.Net;
 using System.Security.Principal;
-using PriraTor.WebApps.Administration.Infrastructure.Pages.Classification; 
+using PriraTor.WebApps.Administration.Infrastructure.Models.Pages.Classification; 
 using PriraTor.WebApps.Administration.Pages;
 using PriraTor.WebApps.App.Classification.API.Models;
 using PriraTor.WebApps.Authorization.Contracts.Pages.Classification;
@@ -51,9 +51,9 @@ public class PredictFileClassificationRequestHandler : IRequestHandler<PredictFi
             throw new HttpResponseException(HttpStatusCode.NotFound, "Cannot find app page");
         }
 
-        // Only a LegacyClassificationPage carries the classification names; any other page type is
+        // Only a DCAPage carries the classification names; any other page type is
         // reported as not found, the same as a missing page.
-        var dcaPage = page as LegacyClassificationPage;
+        var dcaPage = page as DCAPage;
 
         if (dcaPage is null)
         {

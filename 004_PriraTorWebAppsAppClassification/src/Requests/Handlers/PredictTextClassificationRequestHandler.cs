@@ -1,6 +1,6 @@
 using System.Net;
 using System.Security.Principal;
-using PriraTor.WebApps.Administration.Infrastructure.Pages.Classification; 
+using PriraTor.WebApps.Administration.Infrastructure.Models.Pages.Classification; 
 using PriraTor.WebApps.Administration.Pages;
 using PriraTor.WebApps.App.Classification.API.Models;
 using PriraTor.WebApps.Authorization.Contracts.Pages.Classification;
@@ -51,7 +51,7 @@ public class PredictTextClassificationRequestHandler : IRequestHandler<PredictTe
         }
 
         // Pages of any other type are treated as not found.
-        var dcaPage = page as LegacyClassificationPage;
+        var dcaPage = page as DCAPage;
 
         if (dcaPage is null)
         {

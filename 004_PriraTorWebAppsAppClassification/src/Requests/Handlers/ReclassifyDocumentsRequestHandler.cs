@@ -1,6 +1,6 @@
 using System.Net;
 using System.Security.Principal;
-using PriraTor.WebApps.Administration.Infrastructure.Pages.Classification; 
+using PriraTor.WebApps.Administration.Infrastructure.Models.Pages.Classification; 
 using PriraTor.WebApps.Administration.Pages;
 using PriraTor.WebApps.Administration.Storage;
 using PriraTor.WebApps.Administration.Storage.Dto.Classification;
@@ -43,7 +43,7 @@ namespace PriraTor.WebApps.App.Classification.API.Requests.Handlers
                 throw new HttpResponseException(HttpStatusCode.NotFound, "Cannot find app page");
             }
 
-            var dcaPage = page as LegacyClassificationPage;
+            var dcaPage = page as DCAPage;
 
             if (dcaPage is null)
             {

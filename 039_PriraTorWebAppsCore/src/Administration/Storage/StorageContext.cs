@@ -2,6 +2,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 using PriraTor.WebApps.Administration.Storage.Dto.AdminAccess;
 using PriraTor.WebApps.Administration.Storage.Dto.Audit;
+using PriraTor.WebApps.Administration.Storage.Dto.Classification;
 
 namespace PriraTor.WebApps.Administration.Storage;
 
@@ -16,6 +17,7 @@ public class StorageContext : DbContext
 
     public DbSet<AdminAccessKeyDto> AdminAccessKeys { get; set; }
     public DbSet<EmailLogDto> EmailLogs { get; set; }
+    public DbSet<ClassificationDto> ClassificationData { get; set; }
 
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
