@@ -12,6 +12,7 @@ builder.AddPlatform();
 builder.AddConnectors();
 builder.AddImaging();
 builder.AddForms();
+builder.AddClassification();
 
 var app = builder.Build();
 app.UsePlatform();
