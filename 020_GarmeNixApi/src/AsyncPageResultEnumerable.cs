@@ -20,7 +20,7 @@ internal class AsyncPageResultEnumerable<T>(
         IPageResult<T>? page = await _requestHandler.SendAsync(pageRange, cancellationToken).ConfigureAwait(false);
 
         // A null page or a page with null content ends the stream without an error.
-        while (page?.Content is not null)
+        while (page is not null && page.Content is not null)
         {
             yield return page;
 

@@ -1,5 +1,4 @@
 using System;
-using GarmeNix.Api.Models.Enums;
 
 namespace GarmeNix.Api.Common
 {

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using GarmeNix.Api.Common;
-using GarmeNix.Api.Models.Enums;
 using GarmeNix.Api.Params;
 using System.Collections.Generic;
 
