@@ -86,7 +86,7 @@ internal class LookupObjectProperties : ILookup
 
                 // Pages are fetched lazily as the loop runs, and cancellation is applied to each
                 // page request.
-                var results = apiClient.AdvancedSearch.PostPaginatedAsync(searchOptions, batchSize: 50)
+                var results = apiClient.AdvancedSearch.PostPaginatedAsync(searchOptions, pageSize: 50)
                     .WithCancellation(cancellationToken);
                 var lookupValues = new List<LookupValue>();
 

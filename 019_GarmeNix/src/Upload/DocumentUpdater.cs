@@ -18,17 +18,17 @@ namespace GarmeNix.Upload
         }
 
         /// <summary>
-        /// Returns Created false with an error message only when releasing or publishing fails.
+        /// Returns Success false with an error message only when releasing or publishing fails.
         /// Other failures surface as exceptions.
         /// </summary>
-        public Task<(bool Created, GarmeNix.Api.Models.Responses.ResponseDocumentVersion? NewVersion, string? Error)> AddNewVersion(UploadFileInfo fileInfo, string documentId, UpdateDocumentOptions options)
+        public Task<(bool Success, GarmeNix.Api.Models.Responses.ResponseDocumentVersion? DocumentVersion, string? ErrorMessage)> AddNewVersion(UploadFileInfo fileInfo, string documentId, UpdateDocumentOptions options)
         {
             _logger.LogInformation("Adding new version to existing document {DocumentId}", documentId);
 
             return AddNewVersionAndUpdateMetadata(documentId, fileInfo, options);
         }
 
-        private async Task<(bool Created, GarmeNix.Api.Models.Responses.ResponseDocumentVersion? NewVersion, string? Error)> AddNewVersionAndUpdateMetadata(string documentId, UploadFileInfo fileInfo, UpdateDocumentOptions options)
+        private async Task<(bool Success, GarmeNix.Api.Models.Responses.ResponseDocumentVersion? DocumentVersion, string? ErrorMessage)> AddNewVersionAndUpdateMetadata(string documentId, UploadFileInfo fileInfo, UpdateDocumentOptions options)
         {
             _logger.LogInformation("Getting document info {DocumentId}", documentId);
 
@@ -123,7 +123,7 @@ namespace GarmeNix.Upload
         /// Every exception is caught and returned as (false, message). Any steps that ran before
         /// the failure are not undone.
         /// </summary>
-        public async Task<(bool Updated, string? Error)> UpdateDocumentMetadata(string documentId, UpdateDocumentOptions options)
+        public async Task<(bool Success, string? ErrorMessage)> UpdateDocumentMetadata(string documentId, UpdateDocumentOptions options)
         {
             try
             {

@@ -646,11 +646,10 @@ namespace GarmeNix.Upload
 
                             ObjectiveHelper.SplitObjectIdString(context.Logger, srcField.Value, out parentObjectName, out tgtParentObjectId, out documentVersion);
                             var objTypeDocumentOrFolder = ObjectiveHelper.GetObjectTypeFromObjectId(tgtParentObjectId);
-                            // A document id here leads to update mode; a case folder, case folder
-                            // section or file id leads to the container path.
+                            // A document id here leads to update mode; a folder or file id leads to
+                            // the container path.
                             if (objTypeDocumentOrFolder == ObjectTypeEnum.ObjectTypeDocument
-                                || objTypeDocumentOrFolder == ObjectTypeEnum.ObjectTypeCaseFolder
-                                || objTypeDocumentOrFolder == ObjectTypeEnum.ObjectTypeCaseFolderSection
+                                || objTypeDocumentOrFolder == ObjectTypeEnum.ObjectTypeFolder
                                 || objTypeDocumentOrFolder == ObjectTypeEnum.ObjectTypeFile)
                             {
                                 parentContainerObjectIdOrParentFileNumberDefined = true;
@@ -907,7 +906,7 @@ namespace GarmeNix.Upload
                     // Run configured workflow
                     if (workflowOptions is not null)
                     {
-                        var workflowResult = await uploadProcessor.RunWorkflow(workflowOptions, tgtParentObjectId).ConfigureAwait(false);
+                        var workflowResult = await uploadProcessor.RunWorkflow(workflowOptions, tgtParentObjectId, cancellationToken).ConfigureAwait(false);
                         if (!workflowResult.Succeeded)
                         {
                             return MapUploadResulToActionResult(workflowResult);
@@ -1156,7 +1155,7 @@ namespace GarmeNix.Upload
 
                 if (workflowOptions is not null)
                 {
-                    var workflowResult = await uploadProcessor.RunWorkflow(workflowOptions, documentObjectId).ConfigureAwait(false);
+                    var workflowResult = await uploadProcessor.RunWorkflow(workflowOptions, documentObjectId, cancellationToken).ConfigureAwait(false);
                     if (!workflowResult.Succeeded)
                     {
                         return MapUploadResulToActionResult(workflowResult);
