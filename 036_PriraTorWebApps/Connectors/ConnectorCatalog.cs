@@ -27,6 +27,7 @@ public sealed class ConnectorCatalog : IDisposable
             services.AddSingleton<IOAuth2AuthenticationHandlerFactory, OAuth2AuthenticationHandlerFactory>();
 
             var context = new ConnectorContext(loggerFactory.CreateLogger(type.FullName!));
+            services.AddSingleton(context.Logger);
             if (!connector.Load(context, services))
             {
                 logger.LogWarning("Connector {Id} refused to load", connector.Id);

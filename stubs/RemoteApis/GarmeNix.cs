@@ -1,8 +1,8 @@
 // Stands in for the GarmeNix ECM server that 019_GarmeNix calls through 020_GarmeNixApi: sign-in
-// discovery (auth/oidc/authorise), the realm's client-credentials token endpoint, and the api/...
+// discovery (auth/oidc/authorise), the realm's token endpoint (OAuthServer), and the api/...
 // resources the connector's jobs call. State is in memory and made by requests (the POSTs to
-// clients, users, definitions, catalogues, fields, search/operators and workflows set up what a
-// real server is configured with). Served under /garmenix/: the connector's ServerUrl is
+// users, definitions, catalogues, fields, search/operators and workflows set up what a real
+// server is configured with). Served under /garmenix/: the connector's ServerUrl is
 // http://host:port/garmenix/.
 using System.Text.Json.Nodes;
 
@@ -21,8 +21,7 @@ public static class GarmeNix
     {
         private const string Realm = "auth/realms/ecm";
         private readonly object _gate = new();
-        private readonly Dictionary<string, string> _clients = new();
-        private readonly Dictionary<string, string> _tokens = new();
+        private readonly OAuthServer _oauth = new();
         private readonly Dictionary<string, JsonObject> _objects = new();
         private readonly Dictionary<string, JsonObject> _definitions = new();
         private readonly Dictionary<string, JsonObject> _catalogues = new();
@@ -35,24 +34,7 @@ public static class GarmeNix
         {
             g.MapGet("auth/oidc/authorise", (HttpRequest r) =>
                 Results.Json(new { site = $"{r.Scheme}://{r.Host}{r.PathBase}/garmenix/{Realm}" }));
-            g.MapPost($"{Realm}/clients", async (HttpRequest r) =>
-            {
-                var b = await Body(r);
-                lock (_gate) _clients[(string)b["clientId"]] = (string)b["clientSecret"];
-                return Results.StatusCode(201);
-            });
-            g.MapPost($"{Realm}/protocol/openid-connect/token", async (HttpRequest r) =>
-            {
-                var f = await r.ReadFormAsync();
-                lock (_gate)
-                {
-                    if (!_clients.TryGetValue(f["client_id"].ToString(), out var secret) || secret != f["client_secret"])
-                        return Results.Json(new { error = "invalid_client", error_description = "Unknown client or wrong secret" }, statusCode: 401);
-                    var token = Guid.NewGuid().ToString("N");
-                    _tokens[token] = f["subject"].FirstOrDefault() ?? f["requested_subject"].FirstOrDefault() ?? "";
-                    return Results.Json(new { access_token = token, token_type = "Bearer", expires_in = 3600 });
-                }
-            });
+            _oauth.MapToken(g, $"{Realm}/protocol/openid-connect/token");
 
             var api = g.MapGroup("api").AddEndpointFilter(async (ctx, next) =>
             {
@@ -399,12 +381,10 @@ public static class GarmeNix
 
         private string NewId(string prefix) => $"{prefix}A{++_next}";
 
-        private string Subject(HttpRequest r)
-        {
-            var header = r.Headers.Authorization.ToString();
-            lock (_gate)
-                return header.StartsWith("Bearer ") && _tokens.TryGetValue(header[7..], out var subject) ? subject : null;
-        }
+        /// <summary>
+        /// The user the bearer token was issued for: a client-credentials token is the client's.
+        /// </summary>
+        private string Subject(HttpRequest r) => _oauth.UserOf(r);
 
         private IResult Locked(Func<JsonNode> f)
         {

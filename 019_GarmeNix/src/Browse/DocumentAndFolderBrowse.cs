@@ -1,5 +1,4 @@
 using System.Net;
-using PriraTor.WebApps.Connectors.Common.Logging;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Browse;
@@ -94,8 +93,8 @@ internal class DocumentAndFolderBrowse : IBrowse
             // Create node properties
             var nodeProperties = new List<NodeProperty>
             {
-                new(name: "Title", label: "Title"),
-                new(name: "ObjectId", label: "Object Id"),
+                new(id: "Title", displayName: "Title"),
+                new(id: "ObjectId", displayName: "Object Id"),
             };
 
             var canSelect = CanSelectNode(selectableTypes, hierarchyObject);
@@ -170,7 +169,7 @@ internal class DocumentAndFolderBrowse : IBrowse
             }
 
             // Get the parents child objects
-            var objectType = parentId.GetObjectTypeFromObjectId();
+            var objectType = ObjectiveHelper.GetObjectTypeFromObjectId(parentId);
             var pages = objectType switch
             {
                 ObjectTypeEnum.ObjectTypeFolder => objectiveClient.GetFolderChildren(parentId, 50).WithCancellation(cancellationToken),
@@ -202,8 +201,8 @@ internal class DocumentAndFolderBrowse : IBrowse
             // Create node properties
             var nodeProperties = new List<NodeProperty>
             {
-                new(name: "Title", label: "Title"),
-                new(name: "ObjectId", label: "Object Id"),
+                new(id: "Title", displayName: "Title"),
+                new(id: "ObjectId", displayName: "Object Id"),
             };
 
             // Containers come first, then everything sorts by name; the home folder therefore

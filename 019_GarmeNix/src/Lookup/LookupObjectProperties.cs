@@ -3,6 +3,7 @@ using GarmeNix.Api;
 using GarmeNix.Api.Models.Responses;
 using GarmeNix.Common.Placeholders;
 using GarmeNix.Extensions;
+using Microsoft.Extensions.Logging;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Lookup;

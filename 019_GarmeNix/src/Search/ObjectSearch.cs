@@ -11,7 +11,6 @@ using GarmeNix.Api.Extensions;
 using GarmeNix.Api.Models;
 using GarmeNix.Api.Models.Responses;
 using GarmeNix.Api.Params;
-using Errors = PriraTor.WebApps.Connectors.Common.Errors;
 
 namespace GarmeNix.Search;
 

@@ -26,7 +26,8 @@ internal class CreateParentFileOptionsParser
             TypeId = parts[0],
             FileName = parts[1],
             HomeLocationId = parts[2],
-            SearchCondition = searchCondition
+            SearchCondition = searchCondition,
+            CatalogueFieldValues = null
         };
     }
 }

@@ -25,7 +25,8 @@ internal class CreateParentFolderOptionsParser
         {
             TypeId = parts[0],
             FolderName = parts[1],
-            SearchCondition = searchCondition
+            SearchCondition = searchCondition,
+            CatalogueFieldValues = null
         };
     }
 }

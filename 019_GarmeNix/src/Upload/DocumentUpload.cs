@@ -1,5 +1,4 @@
 using System.Net;
-using PriraTor.WebApps.Connectors.Authentication.Abstractions;
 using PriraTor.WebApps.Connectors.Common;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
@@ -79,267 +78,267 @@ namespace GarmeNix.Upload
             // A value of Name is required only when a new document is created. Its default applies
             // when no value is mapped.
             uploadFieldSet.AddField(
-                fieldName: UploadFieldName,
+                name: UploadFieldName,
                 defaultValue: "New Document",
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.NewDocuments);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.NewDocuments);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldDocumentType,
+                name: UploadFieldDocumentType,
                 defaultValue: "document",
-                valueRequired: true,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.NewDocuments)
+                required: true,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.NewDocuments)
                     .IsBrowsable = true;
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldCatalogueId,
+                name: UploadFieldCatalogueId,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None)
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None)
                     .IsBrowsable = true;
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldClassification,
+                name: UploadFieldClassification,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldComment,
+                name: UploadFieldComment,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldCorporateValue,
+                name: UploadFieldCorporateValue,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldCreateSubFolder,
+                name: UploadFieldCreateSubFolder,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldCreateSubFile,
+                name: UploadFieldCreateSubFile,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldCreateFileSubFolder,
+                name: UploadFieldCreateFileSubFolder,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldFileSeriesId,
+                name: UploadFieldFileSeriesId,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldNote,
+                name: UploadFieldNote,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldParentDocument,
+                name: UploadFieldParentDocument,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldUpdateMetadataOnly,
+                name: UploadFieldUpdateMetadataOnly,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "Boolean",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "Boolean",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldParentDocumentOrFolder,
+                name: UploadFieldParentDocumentOrFolder,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldParentFolder,
+                name: UploadFieldParentFolder,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldParentFolderNew,
+                name: UploadFieldParentFolderNew,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldParentFolderNewFields,
+                name: UploadFieldParentFolderNewFields,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldParentFileNew,
+                name: UploadFieldParentFileNew,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldParentFileNewFields,
+                name: UploadFieldParentFileNewFields,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldParentFileNumber,
+                name: UploadFieldParentFileNumber,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldParentFileNumberOrFolder,
+                name: UploadFieldParentFileNumberOrFolder,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldReasonForChange,
+                name: UploadFieldReasonForChange,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldRunWorkflow,
+                name: UploadFieldRunWorkflow,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldStatus,
+                name: UploadFieldStatus,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None)
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None)
                     .IsBrowsable = true;
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldAliasParentFolder,
+                name: UploadFieldAliasParentFolder,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             uploadFieldSet.AddField(
-                fieldName: UploadFieldAliasName,
+                name: UploadFieldAliasName,
                 defaultValue: string.Empty,
-                valueRequired: false,
-                availableFieldTypes: UploadFieldTypes.All,
-                valueType: "String",
-                valueMinLength: 0,
-                valueMaxLength: 0,
-                valueRequiredFor: ValueRequiredTypes.None);
+                required: false,
+                uploadFieldTypes: UploadFieldTypes.All,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
+                valueRequired: ValueRequiredTypes.None);
 
             // Allow extra fields to be declared in parameter for purpose of filtering metadata values used to update an
             // existing document.
@@ -790,7 +789,7 @@ namespace GarmeNix.Upload
                 var uploadProcessor = new DocumentUploadProcessor(context.Logger, httpClient, catalogueRepository, targetResolver);
 
                 // Updating an existing document
-                if (ObjectiveHelper.GetObjectTypeFromObjectId(tgtParentObjectId) == ObjectTypeEnum.ObjectTypeDocument)
+                if (!string.IsNullOrEmpty(tgtParentObjectId) && ObjectiveHelper.GetObjectTypeFromObjectId(tgtParentObjectId) == ObjectTypeEnum.ObjectTypeDocument)
                 {
                     // In update mode the bypass check returns before anything is read or written
                     // on the server.

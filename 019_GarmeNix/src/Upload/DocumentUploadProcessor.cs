@@ -1,4 +1,3 @@
-using PriraTor.WebApps.Connectors.Common.Utility;
 using Microsoft.Extensions.Logging;
 using GarmeNix.Api;
 using GarmeNix.Api.Common;

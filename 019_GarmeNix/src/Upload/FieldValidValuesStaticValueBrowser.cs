@@ -1,5 +1,4 @@
 using System.Net;
-using PriraTor.WebApps.Connectors.Common.Utility;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions.StaticValueBrowse;
 using Microsoft.Extensions.Logging;
