@@ -44,7 +44,7 @@ namespace PriraTor.Connectors.iManageWork
 
         public FolderItemMoniker() { }
 
-        public FolderItemMoniker(FolderItemTypes type, string object_id)
+        public FolderItemMoniker(FolderItemTypes type, string object_id = null)
         {
             Type = type;
             ObjectId = object_id;

@@ -113,7 +113,7 @@ internal class DocumentUpload : IUpload
             // Connects before folder resolution because the resolver and all later calls use this
             // client; a non-Ok status is returned as it is, with the client's error message.
             if (_connector.CreateClient(context, connection_settings, client_authorisation,
-                    out IRestClient client, out string error_message, database_override: fields.Database)
+                    out IRestClient client, out string error_message, override_library_id: fields.Database)
                 is var connection_failure_reason
                 and not StatusCodes.Ok)
                 return new ActionResult(connection_failure_reason, error_message);

@@ -64,7 +64,7 @@ namespace PriraTor.Connectors.iManageWork.Actions
               });
         }
 
-        public async Task<(System.Collections.Generic.IEnumerable<SearchNode> search_nodes, SearchNodesResult search_error)> Search(IContext context, IRestClient client, ISettings action_settings, int max_results, SearchQuery search_query, CancellationToken cancellation_token)
+        public async Task<(System.Collections.Generic.IEnumerable<SearchNode> search_nodes, SearchNodesResult search_nodes_result)> Search(IContext context, IRestClient client, ISettings action_settings, int max_results, SearchQuery search_query, CancellationToken cancellation_token)
         {
             var settings = LoadSettings(action_settings);
 

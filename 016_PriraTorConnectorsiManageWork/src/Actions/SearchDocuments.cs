@@ -23,6 +23,22 @@ internal class SearchDocuments : ISearchHandler
     }
 
     /// <summary>
+    /// Field ids are the names GetProfileSearchField maps; the document number is matched exactly,
+    /// because Search parses it as a number.
+    /// </summary>
+    public async Task<GetSearchTypesResult> GetSearchTypesAsync(IContext context, IReadOnlyDatabasePropertyCache database_property_cache, ISettings search_settings, CancellationToken cancellation_token)
+    {
+        var documents = new SearchType("Documents", "Documents");
+
+        documents.Fields.Add(new SearchField("Name", "Name", [FilterOperators.Contains, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Equals]));
+        documents.Fields.Add(new SearchField("CustomProperty1", await database_property_cache.GetCustomProperty1CaptionOrDefaultAsync(cancellation_token).ConfigureAwait(false), [FilterOperators.Contains, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Equals]));
+        documents.Fields.Add(new SearchField("CustomProperty2", await database_property_cache.GetCustomProperty2CaptionOrDefaultAsync(cancellation_token).ConfigureAwait(false), [FilterOperators.Contains, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Equals]));
+        documents.Fields.Add(new SearchField("DocNumber", "Document Number", [FilterOperators.Equals]));
+
+        return new GetSearchTypesResult(StatusCodes.OK, [documents]);
+    }
+
+    /// <summary>
     /// Keys here must match the keys written into each node's Properties in Search, or the columns
     /// stay empty.
     /// </summary>
@@ -42,7 +58,7 @@ internal class SearchDocuments : ISearchHandler
         };
     }
 
-    public async Task<(IEnumerable<SearchNode>, SearchNodesResult?)> Search(IContext context, IRestClient client, ISettings action_settings, int max_results, SearchQuery search_query, CancellationToken cancellation_token)
+    public async Task<(IEnumerable<SearchNode> search_nodes, SearchNodesResult? search_nodes_result)> Search(IContext context, IRestClient client, ISettings action_settings, int max_results, SearchQuery search_query, CancellationToken cancellation_token)
     {
         // Each filter is mapped to a profile field and its operator applied to the value before
         // querying.

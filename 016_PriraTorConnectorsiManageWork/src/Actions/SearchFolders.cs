@@ -20,6 +20,23 @@ internal class SearchFolders : ISearchHandler
     {
     }
 
+    /// <summary>
+    /// Offers the field ids Search reads; the object and container ids are matched exactly.
+    /// </summary>
+    public async Task<GetSearchTypesResult> GetSearchTypesAsync(IContext context, IReadOnlyDatabasePropertyCache database_property_cache, ISettings search_settings, CancellationToken cancellation_token)
+    {
+        var folders = new SearchType("Folders", "Folders");
+
+        folders.Fields.Add(new SearchField(SearchFoldersFieldIds.NAME, "Name", [FilterOperators.Contains, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Equals]));
+        folders.Fields.Add(new SearchField(SearchFoldersFieldIds.DESCRIPTION, "Description", [FilterOperators.Contains, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Equals]));
+        folders.Fields.Add(new SearchField(SearchFoldersFieldIds.CUSTOM_PROPERTY1, await database_property_cache.GetCustomProperty1CaptionOrDefaultAsync(cancellation_token).ConfigureAwait(false), [FilterOperators.Contains, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Equals]));
+        folders.Fields.Add(new SearchField(SearchFoldersFieldIds.CUSTOM_PROPERTY2, await database_property_cache.GetCustomProperty2CaptionOrDefaultAsync(cancellation_token).ConfigureAwait(false), [FilterOperators.Contains, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Equals]));
+        folders.Fields.Add(new SearchField(SearchFoldersFieldIds.OBJECT_ID, "Object ID", [FilterOperators.Equals]));
+        folders.Fields.Add(new SearchField(SearchFoldersFieldIds.CONTAINER_ID, "Container ID", [FilterOperators.Equals]));
+
+        return new GetSearchTypesResult(StatusCodes.OK, [folders]);
+    }
+
     public async Task<IEnumerable<NodeProperty>> GetDisplayPropertiesAsync(IReadOnlyDatabasePropertyCache database_property_cache, CancellationToken cancellation_token)
     {
         var custom_property_1_label = await database_property_cache.GetCustomProperty1CaptionOrDefaultAsync(cancellation_token).ConfigureAwait(false);
@@ -38,7 +55,7 @@ internal class SearchFolders : ISearchHandler
         };
     }
 
-    public async Task<(IEnumerable<SearchNode>, SearchNodesResult?)> Search(IContext context, IRestClient client, ISettings action_settings, int max_results, SearchQuery search_query, CancellationToken cancellation_token)
+    public async Task<(IEnumerable<SearchNode> search_nodes, SearchNodesResult? search_nodes_result)> Search(IContext context, IRestClient client, ISettings action_settings, int max_results, SearchQuery search_query, CancellationToken cancellation_token)
     {
         var filters = new FoldersQueryParams();
 

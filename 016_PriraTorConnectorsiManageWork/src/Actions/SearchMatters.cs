@@ -43,6 +43,17 @@ internal class SearchMatters : ISearchHandler
                                        string.Empty);
     }
 
+    /// <summary>
+    /// One Name field, with the operators CreateEvaluator handles.
+    /// </summary>
+    public Task<GetSearchTypesResult> GetSearchTypesAsync(IContext context, IReadOnlyDatabasePropertyCache database_property_cache, ISettings search_settings, CancellationToken cancellation_token)
+    {
+        var matters = new SearchType("Workspaces", "Workspaces");
+        matters.Fields.Add(new SearchField(NAME, NAME, [FilterOperators.Contains, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Equals]));
+
+        return Task.FromResult(new GetSearchTypesResult(StatusCodes.OK, [matters]));
+    }
+
     public Task<IEnumerable<NodeProperty>> GetDisplayPropertiesAsync(IReadOnlyDatabasePropertyCache database_property_cache, CancellationToken cancellation_token)
     {
         return Task.FromResult<IEnumerable<NodeProperty>>(
@@ -52,7 +63,7 @@ internal class SearchMatters : ISearchHandler
         ]);
     }
 
-    public async Task<(IEnumerable<SearchNode>, SearchNodesResult?)> Search(IContext context, IRestClient client, ISettings action_settings, int max_results, SearchQuery search_query, CancellationToken cancellation_token)
+    public async Task<(IEnumerable<SearchNode> search_nodes, SearchNodesResult? search_nodes_result)> Search(IContext context, IRestClient client, ISettings action_settings, int max_results, SearchQuery search_query, CancellationToken cancellation_token)
     {
         // Only the first Name filter is used; other fields are ignored.
         var name_filter = search_query.Filters.FirstOrDefault(x => x.FieldId == NAME);
