@@ -57,17 +57,17 @@ public static class IManageWork
         g.MapGet("/folders/search", (HttpContext h) => Data(Page(h, Items(h, "folder", "public_folder").Where(f => FolderFilter(h, f)))));
         g.MapGet("/workspaces/{id}", (HttpContext h, string id) => One(Touch(h, Item(h, id, "workspace", "shared_workspace")), id));
         g.MapGet("/documents/{id}", (HttpContext h, string id) => One(Item(h, id, "document"), id));
-        g.MapGet("/folders/{id}", (HttpContext h, string id) => One(Item(h, id, "folder", "public_folder", "tab"), id));
+        g.MapGet("/folders/{id}", (HttpContext h, string id) => One(Item(h, id, "folder", "public_folder"), id));
         g.MapGet("/documents/{id}/security", (HttpContext h, string id) => Item(h, id, "document") is null ? Missing(id) : Data(Acl(h, id)));
-        g.MapGet("/folders/{id}/security", (HttpContext h, string id) => Item(h, id, "folder", "public_folder", "tab") is null ? Missing(id) : Data(Acl(h, id)));
+        g.MapGet("/folders/{id}/security", (HttpContext h, string id) => Item(h, id, "folder", "public_folder") is null ? Missing(id) : Data(Acl(h, id)));
         g.MapGet("/workspaces/{id}/operations", (HttpContext h, string id) => Operations(h, Item(h, id, "workspace", "shared_workspace"), id));
-        g.MapGet("/folders/{id}/operations", (HttpContext h, string id) => Operations(h, Item(h, id, "folder", "public_folder", "tab"), id));
-        g.MapGet("/folders/{id}/children", (HttpContext h, string id) => Item(h, id, "folder", "public_folder", "tab") is null ? Missing(id) : Data(Page(h, Children(h, id))));
+        g.MapGet("/folders/{id}/operations", (HttpContext h, string id) => Operations(h, Item(h, id, "folder", "public_folder"), id));
+        g.MapGet("/folders/{id}/children", (HttpContext h, string id) => Item(h, id, "folder", "public_folder") is null ? Missing(id) : Data(Page(h, Children(h, id))));
         g.MapGet("/workspaces/{id}/children", (HttpContext h, string id) => Item(h, id, "workspace", "shared_workspace") is null ? Missing(id)
             : Data(Page(h, Children(h, id).Where(x => Str(x["wstype"]) != "document"))));
-        g.MapPost("/workspaces/{id}/folders", (HttpContext h, string id, JsonObject body) => AddContainer(h, id, body, "folder", "regular"));
-        g.MapPost("/folders/{id}/subfolders", (HttpContext h, string id, JsonObject body) => AddContainer(h, id, body, "folder", "regular"));
-        g.MapPost("/workspaces/{id}/tabs", (HttpContext h, string id, JsonObject body) => AddContainer(h, id, body, "tab", "tab"));
+        g.MapPost("/workspaces/{id}/folders", (HttpContext h, string id, JsonObject body) => AddContainer(h, id, body, "regular"));
+        g.MapPost("/folders/{id}/subfolders", (HttpContext h, string id, JsonObject body) => AddContainer(h, id, body, "regular"));
+        g.MapPost("/workspaces/{id}/tabs", (HttpContext h, string id, JsonObject body) => AddContainer(h, id, body, "tab"));
         g.MapPost("/folders/{id}/documents", (HttpContext h, string id) => Upload(h, id, null, false));
         g.MapPost("/folders/{id}/supervised-upload", (HttpContext h, string id) => Upload(h, id, null, true));
         g.MapPost("/documents/{id}/versions", (HttpContext h, string id) => Upload(h, null, id, false));
@@ -283,11 +283,11 @@ public static class IManageWork
 
     // ---- writing ----
 
-    /// <summary>A new folder or tab takes its container's access list and workspace.</summary>
-    private static IResult AddContainer(HttpContext h, string parent_id, JsonObject body, string wstype, string folder_type)
+    /// <summary>A new folder or tab (a folder of type "tab") takes its container's access list and workspace.</summary>
+    private static IResult AddContainer(HttpContext h, string parent_id, JsonObject body, string folder_type)
     {
         var lib = Lib(h);
-        var parent = Item(h, parent_id, "workspace", "shared_workspace", "folder", "public_folder", "tab");
+        var parent = Item(h, parent_id, "workspace", "shared_workspace", "folder", "public_folder");
         if (parent is null)
             return Missing(parent_id);
         if (!MayWrite(h, parent))
@@ -298,11 +298,11 @@ public static class IManageWork
         var id = $"{h.GetRouteValue("library")}!{++lib.Next}";
         var folder = new JsonObject
         {
-            ["id"] = id, ["name"] = Str(body["name"]), ["wstype"] = wstype, ["folder_type"] = folder_type, ["owner"] = User(h),
+            ["id"] = id, ["name"] = Str(body["name"]), ["wstype"] = "folder", ["folder_type"] = folder_type, ["owner"] = User(h),
             ["parent_id"] = parent_id,
             ["workspace_id"] = Str(parent["wstype"]) is "workspace" or "shared_workspace" ? parent_id : Str(parent["workspace_id"]),
         };
-        if (wstype == "folder")
+        if (folder_type == "regular")
             folder["profile"] = new JsonObject { ["class"] = Str(parent["class"]) ?? Str(parent["profile"]?["class"]) };
         lib.Items[id] = folder;
         lib.Acls[id] = Acl(h, parent_id).Select(x => x.DeepClone().AsObject()).ToList();
@@ -329,7 +329,7 @@ public static class IManageWork
                 return Missing(document_id);
             folder_id = Str(previous["parent_id"]);
         }
-        else if (Item(h, folder_id, "folder", "public_folder", "tab") is null)
+        else if (Item(h, folder_id, "folder", "public_folder") is null)
             return Missing(folder_id);
 
         var document = previous?.DeepClone().AsObject() ?? new JsonObject();

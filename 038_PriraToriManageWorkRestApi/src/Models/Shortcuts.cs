@@ -10,7 +10,8 @@ public interface IModel
 
 /// <summary>
 /// Anything that can sit in a container: documents, emails, folders, tabs, workspaces and
-/// shortcuts to them. The server names the kind in "wstype".
+/// shortcuts to them. The server names the kind in "wstype"; a tab is a folder whose folder_type
+/// is "tab".
 /// </summary>
 public interface IShortcut : IModel
 {
@@ -26,7 +27,6 @@ public enum WsType
     Folder,
     FolderShortcut,
     PublicFolder,
-    Tab,
     Workspace,
     WorkspaceShortcut,
     SharedWorkspace
@@ -103,7 +103,7 @@ public class DocumentShortcut : ShortcutBase
 }
 
 /// <summary>
-/// Reads a container item as the class its "wstype" names.
+/// Reads a container item as the class its "wstype" (and for folders, "folder_type") names.
 /// </summary>
 internal sealed class ShortcutConverter : JsonConverter<IShortcut>
 {
@@ -111,12 +111,12 @@ internal sealed class ShortcutConverter : JsonConverter<IShortcut>
     {
         using var document = JsonDocument.ParseValue(ref reader);
         var wstype = document.RootElement.TryGetProperty("wstype", out var value) ? value.GetString() : null;
+        var is_tab = document.RootElement.TryGetProperty("folder_type", out var folder_type) && folder_type.GetString() == "tab";
         var type = wstype switch
         {
             "document" => typeof(Document),
             "email" => typeof(Email),
-            "folder" or "public_folder" => typeof(Folder),
-            "tab" => typeof(Tab),
+            "folder" or "public_folder" => is_tab ? typeof(Tab) : typeof(Folder),
             "workspace" or "shared_workspace" => typeof(Workspace),
             "document_shortcut" => typeof(DocumentShortcut),
             "folder_shortcut" => typeof(FolderShortcut),
