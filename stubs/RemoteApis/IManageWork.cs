@@ -1,14 +1,16 @@
 // Stands in for the document management server that connector 016 (iManageWork, through its REST
-// client 038) calls: OAuth sign-in (login/oauth2/authorize, access_token) and the library REST API
-// under api/v2/ (on-premises) and work/api/v2/ (cloud), customers/{customer}/libraries/{library}/.
-// State lives in memory, one store per customer and library. The users, classes, captions,
-// custom attribute values, workspaces and user lists the connector only reads are posted to
-// _seed/customers/{customer}/libraries/{library}; everything else comes from the connector's own
-// requests.
+// client 038) calls, under /imanage/: OAuth sign-in (login/oauth2/authorize, access_token, by
+// OAuthServer) and the library REST API under api/v2/ (on-premises) and work/api/v2/ (cloud),
+// customers/{customer}/libraries/{library}/. State lives in memory, one store per customer and
+// library. The users, classes, captions, custom attribute values, workspaces and user lists the
+// connector only reads are posted to _seed/customers/{customer}/libraries/{library}; everything
+// else comes from the connector's own requests.
 using System.Collections.Concurrent;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
+
+namespace RemoteApis;
 
 public static class IManageWork
 {
@@ -23,13 +25,12 @@ public static class IManageWork
     }
 
     private static readonly ConcurrentDictionary<string, Library> Libraries = new();
-    private static readonly ConcurrentDictionary<string, (string Client, string Redirect, string User, string Scope)> Codes = new();
-    private static readonly ConcurrentDictionary<string, (string User, string Scope)> Tokens = new();
+    private static readonly OAuthServer SignIn = new();
 
-    public static void Map(IEndpointRouteBuilder app, string prefix)
+    public static void Map(IEndpointRouteBuilder app, string prefix = "/imanage")
     {
-        app.MapGet(prefix + "/login/oauth2/authorize", Authorize);
-        app.MapPost(prefix + "/login/oauth2/access_token", AccessToken);
+        SignIn.MapAuthorise(app, prefix + "/login/oauth2/authorize");
+        SignIn.MapToken(app, prefix + "/login/oauth2/access_token");
         app.MapPost(prefix + "/_seed/customers/{customer}/libraries/{library}", Seed);
         foreach (var api in new[] { "/api/v2", "/work/api/v2" })
             MapLibrary(app.MapGroup(prefix + api + "/customers/{customer}/libraries/{library}").AddEndpointFilter(RequireToken));
@@ -74,45 +75,11 @@ public static class IManageWork
         g.MapPut("/documents/{id}/file", (HttpContext h, string id) => Replace(h, id));
     }
 
-    // ---- sign-in ----
-
-    /// <summary>The sign-in page's answer: the user named in "username" signs in; the code (or, for
-    /// response_type=token, the token) goes back to redirect_uri.</summary>
-    private static IResult Authorize(HttpRequest r)
-    {
-        string client = r.Query["client_id"], redirect = r.Query["redirect_uri"], user = r.Query["username"], state = r.Query["state"];
-        if (string.IsNullOrEmpty(client) || string.IsNullOrEmpty(redirect) || string.IsNullOrEmpty(user))
-            return Results.Json(new { error = "invalid_request", error_description = "client_id, redirect_uri and username are required" }, statusCode: 400);
-        var scope = r.Query["scope"].ToString();
-        var key = Guid.NewGuid().ToString("N");
-        if (r.Query["response_type"] == "token")
-        {
-            Tokens[key] = (user, scope);
-            return Results.Redirect($"{redirect}#access_token={key}&token_type=bearer&state={Uri.EscapeDataString(state ?? "")}");
-        }
-
-        Codes[key] = (client, redirect, user, scope);
-        return Results.Redirect($"{redirect}{(redirect.Contains('?') ? '&' : '?')}code={key}&state={Uri.EscapeDataString(state ?? "")}");
-    }
-
-    private static async Task<IResult> AccessToken(HttpRequest r)
-    {
-        var form = await r.ReadFormAsync();
-        if (form["grant_type"] != "authorization_code" || !Codes.TryRemove(form["code"].ToString(), out var code)
-            || code.Client != form["client_id"] || (!string.IsNullOrEmpty(form["redirect_uri"]) && code.Redirect != form["redirect_uri"]))
-            return Results.Json(new { error = "invalid_grant" }, statusCode: 400);
-
-        var token = Guid.NewGuid().ToString("N");
-        Tokens[token] = (code.User, code.Scope);
-        return Results.Json(new { access_token = token, token_type = "bearer", expires_in = 3600, scope = code.Scope });
-    }
-
     private static async ValueTask<object> RequireToken(EndpointFilterInvocationContext c, EndpointFilterDelegate next)
     {
-        if (!Tokens.TryGetValue(c.HttpContext.Request.Headers["X-Auth-Token"].ToString(), out var token))
-            return Error(401, "Unauthorized", "A valid X-Auth-Token is required");
-        c.HttpContext.Items["user"] = token.User;
-        c.HttpContext.Items["scope"] = token.Scope;
+        if (SignIn.UserOf(c.HttpContext.Request) is not { } user)
+            return Error(401, "Unauthorized", "A valid bearer token is required");
+        c.HttpContext.Items["user"] = user;
         return await Locked(c.HttpContext, async () => await next(c));
     }
 
@@ -133,7 +100,8 @@ public static class IManageWork
 
     // ---- seeding the data the connector only reads ----
 
-    /// <summary>Lists (classes, users, captions, custom1..custom30) are added as given; "items"
+    /// <summary>Lists (classes with an optional parent, users with an optional "nrtadmin" flag,
+    /// captions, custom1..custom30) are added as given; "items"
     /// (workspaces, public or private folders, with an optional "acl") get ids when they have none;
     /// "my_matters" and "favorites" map a user id to item ids.</summary>
     private static Task<IResult> Seed(HttpContext h, JsonObject body) => Locked(h, () =>
@@ -283,7 +251,8 @@ public static class IManageWork
 
     // ---- writing ----
 
-    /// <summary>A new folder or tab (a folder of type "tab") takes its container's access list and workspace.</summary>
+    /// <summary>A new folder or tab (a folder of type "tab") takes its container's access list and
+    /// workspace; its description defaults to its name.</summary>
     private static IResult AddContainer(HttpContext h, string parent_id, JsonObject body, string folder_type)
     {
         var lib = Lib(h);
@@ -298,7 +267,7 @@ public static class IManageWork
         var id = $"{h.GetRouteValue("library")}!{++lib.Next}";
         var folder = new JsonObject
         {
-            ["id"] = id, ["name"] = Str(body["name"]), ["wstype"] = "folder", ["folder_type"] = folder_type, ["owner"] = User(h),
+            ["id"] = id, ["name"] = Str(body["name"]), ["description"] = Str(body["description"]) ?? Str(body["name"]), ["wstype"] = "folder", ["folder_type"] = folder_type, ["owner"] = User(h),
             ["parent_id"] = parent_id,
             ["workspace_id"] = Str(parent["wstype"]) is "workspace" or "shared_workspace" ? parent_id : Str(parent["workspace_id"]),
         };
@@ -317,8 +286,8 @@ public static class IManageWork
         var (profile, file, error) = await ReadUpload(h);
         if (error != null)
             return error;
-        if (supervised && !((string)h.Items["scope"] ?? "").Contains("admin"))
-            return Error(403, "Forbidden", "Supervised import needs the admin scope");
+        if (supervised && lib.List("users").FirstOrDefault(x => Str(x["id"]) == User(h))?["nrtadmin"]?.GetValue<bool>() != true)
+            return Error(403, "Forbidden", $"Supervised import needs NRTADMIN rights, which {User(h)} has not");
 
         var doc_profile = profile["document_profile"]?.AsObject() ?? new JsonObject();
         JsonObject previous = null;

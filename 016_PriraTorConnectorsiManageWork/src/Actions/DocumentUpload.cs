@@ -388,7 +388,7 @@ internal class DocumentUpload : IUpload
     /// <summary>
     /// iManage Work expects custom fields to be sent to the correct standard types
     /// </summary>
-    private static string? ConvertUploadFieldValue(ITargetField upload_field) => upload_field.Name switch
+    private static string? ConvertUploadFieldValue(ITargetField upload_field) => upload_field.SelectedType switch
     {
         FIELD_TYPE_BOOLEAN => StringConverter.ConvertToBoolean(upload_field.Value).ToString(),
 

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using PriraTor.Connectors.iManageWork.Library;
 using PriraTor.iManageWork.RestApi;
+using PriraTor.iManageWork.RestApi.Models;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Search;
