@@ -24,6 +24,7 @@ public static class App
         var app = builder.Build();
         OAuthProxy.Map(app);
         GarmeNix.Map(app);
+        IManageWork.Map(app);
         return app;
     }
 }
