@@ -19,7 +19,7 @@ namespace BackEnd.Tests.Classification;
 /// its stores in a temporary folder. Unless Behind is set, the licence is the program's own, which
 /// refuses DCA; Behind begins the tests behind that check.
 /// </summary>
-public class ClassificationFactory : WebApplicationFactory<Program>
+public class ClassificationFactory : ProgramFactory
 {
     public static readonly Guid Invoice = Guid.NewGuid(), Letter = Guid.NewGuid(), Archived = Guid.NewGuid();
     public readonly string PageId = "dca-" + Guid.NewGuid().ToString("N");
@@ -28,6 +28,7 @@ public class ClassificationFactory : WebApplicationFactory<Program>
 
     protected override void ConfigureWebHost(IWebHostBuilder builder)
     {
+        base.ConfigureWebHost(builder);
         File.WriteAllText(Path.Combine(_dir, "settings.json"), $$"""
         { "appPages": [
           { "type": "classification", "id": "{{PageId}}", "name": "Documents", "enabled": true,

@@ -10,7 +10,7 @@ namespace BackEnd.Tests.Connectors;
 /// The program in-process, with its connector runtime, and the remote systems' stand-in on a
 /// loopback port.
 /// </summary>
-public class ConnectorsFactory : WebApplicationFactory<Program>
+public class ConnectorsFactory : ProgramFactory
 {
     public ConnectorApi Api(string connectorId) => new(CreateClient(), connectorId);
 }

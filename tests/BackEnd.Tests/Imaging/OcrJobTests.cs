@@ -7,7 +7,7 @@ using SixLabors.ImageSharp.Formats.Tiff;
 
 namespace BackEnd.Tests.Imaging;
 
-public class OcrJobTests(WebApplicationFactory<Program> factory) : IClassFixture<WebApplicationFactory<Program>>
+public class OcrJobTests(ProgramFactory factory) : IClassFixture<ProgramFactory>
 {
     private static readonly string[] Text = ["Invoice number 4711", "Total due today"];
 

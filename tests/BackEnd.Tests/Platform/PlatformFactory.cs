@@ -11,13 +11,14 @@ namespace BackEnd.Tests.Platform;
 /// <summary>
 /// The program with its own stores and pages in a temporary folder (directory users: appsettings.json).
 /// </summary>
-public class PlatformFactory : WebApplicationFactory<Program>
+public class PlatformFactory : ProgramFactory
 {
     public static readonly Guid EwaGroup = Guid.NewGuid(), OnType = Guid.NewGuid(), OffType = Guid.NewGuid();
     readonly string _dir = Directory.CreateTempSubdirectory("platform").FullName;
 
     protected override void ConfigureWebHost(IWebHostBuilder builder)
     {
+        base.ConfigureWebHost(builder);
         File.WriteAllText(Path.Combine(_dir, "settings.json"), $$"""
         { "appPages": [
           { "id": "home", "enabled": true, "permissions": {
