@@ -101,12 +101,12 @@ namespace PriraTor.Connectors.FinancialEdgeNxt.Actions
 				context.Logger.LogWarning( x, "Upload invoice attachment unauthorised: {ex}", x );
 				// A 401 means the connection credentials are rejected, so the caller is told to
 				// fix connection details rather than retry.
-				return new LookupValuesResult( StatusCodes.ConnectionDetailsInvalid, "Upload invoice attachment unauthorised. Error=" + x.Message );
+				return new ActionResult( StatusCodes.ConnectionDetailsInvalid, "Upload invoice attachment unauthorised. Error=" + x.Message );
 			}
 			catch ( HttpClientException x ) when ( x.StatusCode == (int) System.Net.HttpStatusCode.Forbidden )
 			{
 				context.Logger.LogWarning( x, "Upload invoice attachment forbidden: {ex}", x );
-				return new LookupValuesResult( StatusCodes.MissingPermissions, "Upload invoice attachment forbidden. Error=" + x.Message );
+				return new ActionResult( StatusCodes.MissingPermissions, "Upload invoice attachment forbidden. Error=" + x.Message );
 			}
 			catch ( HttpClientException< DomainErrorMessage > x ) when ( x.StatusCode == (int) System.Net.HttpStatusCode.BadRequest )
 			{
@@ -151,7 +151,7 @@ namespace PriraTor.Connectors.FinancialEdgeNxt.Actions
 					case AttachmentFields.Url:
 						// A URL is kept only for linked attachments; for files it is dropped even
 						// if supplied.
-						if ( attachment.Type == AttachmentType.Linked )
+						if ( attachment.Type == AttachmentType.Link )
 						{
 							attachment.Url = field.Value;
 						}
@@ -162,7 +162,7 @@ namespace PriraTor.Connectors.FinancialEdgeNxt.Actions
 			// Stream stays null for link attachments, and a using on null is allowed and disposes
 			// nothing.
 			Stream stream = null;
-			if ( attachment.Type == AttachmentType.File )
+			if ( attachment.Type == AttachmentType.Physical )
 			{
 				var ext      = Path.GetExtension( fileInfo.Name );
 				// The content type is derived from the file name extension, e.g. ".pdf", not from

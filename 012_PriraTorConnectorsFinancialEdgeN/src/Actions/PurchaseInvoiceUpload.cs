@@ -35,7 +35,7 @@ namespace PriraTor.Connectors.FinancialEdgeNxt.Actions
         /// </summary>
         public bool SettingDefinitions(IContext context, ISettings upload_settings)
         {
-            upload_settings.AddCheckBoxSetting(FailOnDuplicate, "Fail on Duplicate", "Fail the Upload if a duplicate Invoice exists", isDefaultChecked: false);
+            upload_settings.AddCheckBoxSetting(FailOnDuplicate, "Fail on Duplicate", "Fail the Upload if a duplicate Invoice exists", isChecked: false);
 
             return true;
         }
@@ -114,7 +114,7 @@ namespace PriraTor.Connectors.FinancialEdgeNxt.Actions
             template.AddField(DistributionFields.AccountNumber, uploadFieldTypes: UploadFieldTypes.StringFieldTypes);
             template.AddField(DistributionFields.Amount, uploadFieldTypes: UploadFieldTypes.CurrencyFieldTypes);
             template.AddField(DistributionFields.Description, uploadFieldTypes: UploadFieldTypes.StringFieldTypes);
-            template.AddField(DistributionFields.TypeCode, defaultValue: DistributionTypeCode.None.GetDescription(), uploadFieldTypes: UploadFieldTypes.StringFieldTypes);
+            template.AddField(DistributionFields.TypeCode, defaultValue: CreateDistributionTypeCode.None.GetDescription(), uploadFieldTypes: UploadFieldTypes.StringFieldTypes);
 
             var splitTemplates = template.AddFieldSet(DistributionFields.Splits, isMulti: true, valueRequired: ValueRequiredTypes.NotIndexable);
             AddDistributionSplitTemplate(splitTemplates.Templates);
@@ -183,7 +183,7 @@ namespace PriraTor.Connectors.FinancialEdgeNxt.Actions
                     var key = $"Distribution[{uploadFieldSet.Count + 1}]";
                     customFields.AddFieldSet(key, template);
                 }
-                else if (uploadFieldSet.Name == DistributionFields.Splits && uploadFieldSet.Parent.Definition.TemplateName == TemplateNames.Split)
+                else if (uploadFieldSet.Name == DistributionFields.Splits && uploadFieldSet.Parent.Definition.TemplateName == TemplateNames.Distribution)
                 {
                     // Add default split to list...
                     var template = customFields.Templates.FieldSets[TemplateNames.Split];
@@ -716,7 +716,7 @@ namespace PriraTor.Connectors.FinancialEdgeNxt.Actions
                     case AttachmentFields.Url:
                         // A URL is kept only for link attachments; for file attachments it is
                         // dropped.
-                        if (requestToken.Type == AttachmentType.Url)
+                        if (requestToken.Type == AttachmentType.Link)
                         {
                             requestToken.Url = field.Value;
                         }
@@ -727,7 +727,7 @@ namespace PriraTor.Connectors.FinancialEdgeNxt.Actions
             // For a URL attachment the stream stays null and nothing is disposed; the using block
             // below accepts a null stream.
             Stream stream = null;
-            if (requestToken.Type == AttachmentType.File)
+            if (requestToken.Type == AttachmentType.Physical)
             {
                 var extension = Path.GetExtension(fileInfo.Name);
                 var mimeType = MimeTypeMapper.Instance.QueryMimeType(extension);

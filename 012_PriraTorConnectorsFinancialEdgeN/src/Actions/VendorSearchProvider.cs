@@ -7,8 +7,6 @@ using Blackbaud.SkyApi.AccountsPayable;
 using PriraTor.Connectors.FinancialEdgeNxt.SkyApi;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
-using PriraTor.WebApps.Connectors.Sdk.Search;
-using PriraTor.WebApps.Connectors.Sdk.Utility;
 
 namespace PriraTor.Connectors.FinancialEdgeNxt.Actions;
 

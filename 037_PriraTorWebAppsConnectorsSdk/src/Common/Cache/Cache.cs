@@ -66,4 +66,12 @@ public class CacheManager
     }
 
     public IReadOnlyList<T> GetItems<T>(string key) => GetCache<T>(key)?.Items;
+
+    public void Clear()
+    {
+        lock (_caches)
+        {
+            _caches.Clear();
+        }
+    }
 }
