@@ -76,8 +76,6 @@ public class CustomFieldOptions
 {
     public string Name { get; set; }
 
-    public string Type { get; set; }
-
     public List<string> TableValues { get; set; } = new();
 }
 
@@ -104,8 +102,6 @@ public class VendorSummary
     public string VendorName { get; set; }
 
     public string CustomerNumber { get; set; }
-
-    public string Status { get; set; }
 }
 
 public class Vendor : VendorSummary;
@@ -128,15 +124,9 @@ public class VendorDefaultBoxNumber
 
 public class InvoiceSummary
 {
-    public int InvoiceId { get; set; }
-
     public int VendorId { get; set; }
 
-    public string VendorName { get; set; }
-
     public string InvoiceNumber { get; set; }
-
-    public double Amount { get; set; }
 }
 
 public class CreateInvoice

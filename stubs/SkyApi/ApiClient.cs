@@ -11,17 +11,15 @@ namespace Blackbaud.SkyApi;
 /// <summary>
 /// A SKY API call that answered an error status.
 /// </summary>
-public class HttpClientException(int statusCode, string message, string response) : Exception(message)
+public class HttpClientException(int statusCode, string message) : Exception(message)
 {
     public int StatusCode { get; } = statusCode;
-
-    public string Response { get; } = response;
 }
 
 /// <summary>
 /// An error answer whose body was read as T.
 /// </summary>
-public class HttpClientException<T>(int statusCode, string message, string response, T result) : HttpClientException(statusCode, message, response)
+public class HttpClientException<T>(int statusCode, string message, T result) : HttpClientException(statusCode, message)
 {
     public T Result { get; } = result;
 }
@@ -82,9 +80,9 @@ public abstract class ApiClient(HttpClient httpClient, string baseUrl)
         {
             DomainErrorMessage error = null;
             try { error = JsonSerializer.Deserialize<DomainErrorMessage>(text, Json); } catch (JsonException) { }
-            throw new HttpClientException<DomainErrorMessage>(status, message, text, error);
+            throw new HttpClientException<DomainErrorMessage>(status, message, error);
         }
 
-        throw new HttpClientException(status, message, text);
+        throw new HttpClientException(status, message);
     }
 }

@@ -32,19 +32,11 @@ public class AccountDetail
     public string AccountNumber { get; set; }
 
     public string Description { get; set; }
-
-    public string Class { get; set; }
-
-    public string Status { get; set; }
 }
 
 public class ProjectSummary
 {
-    public int Id { get; set; }
-
     public string ProjectId { get; set; }
 
     public string Description { get; set; }
-
-    public string Status { get; set; }
 }
