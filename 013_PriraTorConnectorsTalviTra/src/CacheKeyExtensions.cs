@@ -1,5 +1,4 @@
 using System.Security.Cryptography;
-using PriraTor.WebApps.Connectors.Sdk.CacheManagement;
 using Microsoft.Extensions.Logging;
 
 namespace PriraTor.Connectors.TalviTra;

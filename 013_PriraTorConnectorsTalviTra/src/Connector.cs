@@ -352,7 +352,7 @@ public class Connector : IConnector, IAuthorityClientFactoryProvider
       // The client is disposed once the check ends, whichever way it returns.
       using var client = apiClientResult.Value;
 
-      var response = await client.GetGstCodesAsync(ct: cancellationToken)
+      var response = await client.GetGstCodesAsync(cancellationToken: cancellationToken)
         .ConfigureAwait(false);
 
       // A reply that is not Ok means the server answered but refused the request, so it is

@@ -23,6 +23,7 @@ public static class App
 
         var app = builder.Build();
         OAuthProxy.Map(app);
+        TalviTra.Map(app);
         return app;
     }
 }

@@ -1,5 +1,4 @@
 using PriraTor.Connectors.TalviTra.OData;
-using PriraTor.Connectors.TalviTra.Settings;
 using PriraTor.TalviTra.WebApi.Crm;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
@@ -67,8 +66,8 @@ internal sealed class CrmCategoryUploadBrowseProvider : IStaticValueBrowseProvid
         if (factoryResult.IsFailed)
         {
             return new StaticValueBrowseResult(
-                code: PriraTor.WebApps.Connectors.Sdk.StatusCodes.ErrorCodeHasValue,
-                message: [.. factoryResult.Errors.Select(x => x.Message)]);
+                status: PriraTor.WebApps.Connectors.Sdk.StatusCodes.ErrorCodeHasValue,
+                errorMessage: [.. factoryResult.Errors.Select(x => x.Message)]);
         }
 
         var crmClient = factoryResult.Value.Create<CrmClient>();
@@ -89,8 +88,8 @@ internal sealed class CrmCategoryUploadBrowseProvider : IStaticValueBrowseProvid
             if (queryResults.Status != ApiResponseListOfDocumentCategoryGroupDataStatus.OK)
             {
                 return new StaticValueBrowseResult(
-                    code: PriraTor.WebApps.Connectors.Sdk.StatusCodes.ErrorCodeHasValue,
-                    message: [.. queryResults.Errors]);
+                    status: PriraTor.WebApps.Connectors.Sdk.StatusCodes.ErrorCodeHasValue,
+                    errorMessage: [.. queryResults.Errors]);
             }
 
             _logger.LogInformation(
@@ -101,9 +100,9 @@ internal sealed class CrmCategoryUploadBrowseProvider : IStaticValueBrowseProvid
             StaticValueBrowseItem[] items = [.. queryResults.Result.Select(Map)];
 
             var pageDescriptor = PageDescriptorFactory.Create(
-                number: pageNumber,
+                pageNumber: pageNumber,
                 skip: odataQuery.Skip.GetValueOrDefault(),
-                fetchCount: items.Length,
+                top: items.Length,
                 orderBy: odataQuery.OrderBy);
 
             return new StaticValueBrowseResult(items)

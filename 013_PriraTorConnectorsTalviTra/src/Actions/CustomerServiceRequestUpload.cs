@@ -29,21 +29,21 @@ internal sealed class CustomerServiceRequestUpload
 
         // Description of this service is used and a meta data field in CRM uploads. This
         // adds a builtin field to the field set
-        uploadFieldSet.AddField(FieldNames.Description, defaultValue: null, valueRequired: false, availableFieldTypes: FieldTypes.StringOnly, displayFieldType: FieldTypes.String);
+        uploadFieldSet.AddField(FieldNames.Description, defaultValue: null, required: false, uploadFieldTypes: FieldTypes.StringOnly, displayFieldType: FieldTypes.String);
 
         // Category is required to show the relevant checklist items. This is included as a
         // builtin field in the field set. It's a number and not a string so that it can be
         // used in an on value changed event to auto-fill checklist items
-        IFieldDefinitionObject category = uploadFieldSet.AddField(FieldNames.Category, defaultValue: null, valueRequired: false, availableFieldTypes: FieldTypes.IntegerOnly, displayFieldType: FieldTypes.Integer);
+        IFieldDefinitionObject category = uploadFieldSet.AddField(FieldNames.Category, defaultValue: null, required: false, uploadFieldTypes: FieldTypes.IntegerOnly, displayFieldType: FieldTypes.Integer);
         // Makes Category browsable, so CreateBrowseProviderForField supplies the list of
         // categories for it.
         category.IsBrowsable = true;
 
         // Customer Contact Method is used as a upload card field
-        uploadFieldSet.AddField(FieldNames.CustomerContactMethod, defaultValue: null, valueRequired: false, availableFieldTypes: FieldTypes.StringOnly, displayFieldType: FieldTypes.String);
+        uploadFieldSet.AddField(FieldNames.CustomerContactMethod, defaultValue: null, required: false, uploadFieldTypes: FieldTypes.StringOnly, displayFieldType: FieldTypes.String);
 
         // Requestor is used as a upload card field
-        uploadFieldSet.AddField(FieldNames.Requestor, defaultValue: null, valueRequired: false, availableFieldTypes: FieldTypes.IntegerOnly, displayFieldType: FieldTypes.Integer);
+        uploadFieldSet.AddField(FieldNames.Requestor, defaultValue: null, required: false, uploadFieldTypes: FieldTypes.IntegerOnly, displayFieldType: FieldTypes.Integer);
 
         return Task.FromResult(new ActionResult(StatusCodes.Success));
     }
@@ -112,7 +112,7 @@ internal sealed class CustomerServiceRequestUpload
                         // Don't add duplicates
                         if (!customFields.Contains(fullName))
                         {
-                            customFields.AddField(name: fullName, defaultValue: string.Empty, valueRequired: false, availableFieldTypes: FieldTypes.All, displayFieldType: FieldTypes.String);
+                            customFields.AddField(name: fullName, defaultValue: string.Empty, required: false, uploadFieldTypes: FieldTypes.All, displayFieldType: FieldTypes.String);
                         }
                     }
                 }

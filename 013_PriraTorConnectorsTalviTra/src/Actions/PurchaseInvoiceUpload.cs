@@ -115,7 +115,7 @@ internal sealed class PurchaseInvoiceUpload : IUpload
         uploadFields.AddField(MemoNumber, string.Empty, false, _integerTypes, IntegerType);
 
         // Invoice lines field set
-        var invoiceLines = uploadFields.AddFieldSet(InvoiceLines, _fieldTypes, repeats: true, valueRequired: ValueRequiredTypes.AtLeastOneValueRequired);
+        var invoiceLines = uploadFields.AddFieldSet(InvoiceLines, _fieldTypes, isMulti: true, valueRequired: ValueRequiredTypes.AtLeastOneValueRequired);
         var invoiceLine = invoiceLines.Templates.AddFieldSet("Invoice Line", _fieldTypes, false);
 
         // Invoice line fields
@@ -370,7 +370,7 @@ internal sealed class PurchaseInvoiceUpload : IUpload
                         break;
 
                     case PurchasesOrderId:
-                        request.PurchaseOrderId = StringConverter.ConvertToInteger(field.Value);
+                        request.PurchaseOrderId = (int)StringConverter.ConvertToInteger(field.Value);
                         break;
 
                     case SiteNumber:
@@ -569,11 +569,11 @@ internal sealed class PurchaseInvoiceUpload : IUpload
                 switch (fieldName)
                 {
                     case Creditor:
-                        request.CreditorId = StringConverter.ConvertToInteger(field.Value);
+                        request.CreditorId = (int)StringConverter.ConvertToInteger(field.Value);
                         break;
 
                     case CategoryCode:
-                        request.CategoryCode = StringConverter.ConvertToInteger(field.Value);
+                        request.CategoryCode = (int)StringConverter.ConvertToInteger(field.Value);
                         break;
 
                     case GstValue:
@@ -612,7 +612,7 @@ internal sealed class PurchaseInvoiceUpload : IUpload
                         break;
 
                     case RequisitionerId:
-                        request.RequisitionerId = StringConverter.ConvertToInteger(field.Value);
+                        request.RequisitionerId = (int)StringConverter.ConvertToInteger(field.Value);
                         break;
 
                     case RequisitionerPosition:

@@ -12,10 +12,10 @@ internal static class SearchFieldOperators
         {FilterOperators.Contains, FilterOperators.StartsWith};
 
     /// <summary>
-    /// Every type other than Text, including any added later, gets the numeric operators.
+    /// Every type other than Text and String, including any added later, gets the numeric operators.
     /// </summary>
     public static FilterOperators[] FromNodePropertyType(NodePropertyTypes nodeType)
     {
-        return nodeType == NodePropertyTypes.Text ? StringOperators : NumberOperators;
+        return nodeType is NodePropertyTypes.Text or NodePropertyTypes.String ? StringOperators : NumberOperators;
     }
 }

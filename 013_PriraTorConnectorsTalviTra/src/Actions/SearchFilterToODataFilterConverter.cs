@@ -73,16 +73,16 @@ internal sealed class SearchFilterToODataFilterConverter
             var result = queryableProperty.Type switch
             {
                 NodePropertyTypes.Boolean => WriteBooleanPropertyFilterExpression(searchFilter, queryableProperty),
-                NodePropertyTypes.Number => WriteNumericPropertyFilterExpression(searchFilter, queryableProperty),
+                NodePropertyTypes.Number or NodePropertyTypes.Integer => WriteNumericPropertyFilterExpression(searchFilter, queryableProperty),
                 NodePropertyTypes.Date => WriteDatePropertyFilterExpression(searchFilter, queryableProperty),
                 NodePropertyTypes.DateTime => WriteDateTimePropertyFilterExpression(searchFilter, queryableProperty),
-                NodePropertyTypes.Text => WriteTextPropertyFilterExpression(searchFilter, queryableProperty),
+                NodePropertyTypes.Text or NodePropertyTypes.String => WriteTextPropertyFilterExpression(searchFilter, queryableProperty),
                 _ => WriteUnsurePropertyFilterExpression(searchFilter, queryableProperty)
             };
 
             // Undo takes back the joining operator, so a rejected filter leaves no dangling "and"
-            // or "or" in the text.
-            if (!result)
+            // or "or" in the text; a rejected first filter wrote no operator.
+            if (!result && !_filterWriter.IsEmpty)
                 _filterWriter.Undo();
         }
 

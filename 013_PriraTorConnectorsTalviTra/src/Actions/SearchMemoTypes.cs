@@ -1,5 +1,4 @@
 using PriraTor.Connectors.TalviTra.OData;
-using PriraTor.Connectors.TalviTra.Query;
 using PriraTor.TalviTra.WebApi;
 using PriraTor.TalviTra.WebApi.AccountsPayable;
 using PriraTor.WebApps.Connectors.Sdk;

@@ -442,8 +442,8 @@ internal sealed class SearchNameAddressRegister : ISearchHandler
         CancellationToken cancellationToken)
     {
         var searchType = new SearchType(
-            Id: "NameAddress",
-            DisplayName: "Name Address");
+            id: "NameAddress",
+            displayName: "Name Address");
 
         // Allowed operators follow from each field's declared type, so declaring a numeric or date
         // field as String would give it string operators.

@@ -37,40 +37,40 @@ internal sealed partial class SearchODataEndpoint : ISearch
 
     public bool SettingDefinitions(IContext context, ISettings settingDefinitions)
     {
-        settingDefinitions.AddTextSetting(id: ApiEndpointPath,
+        settingDefinitions.AddTextSetting(key: ApiEndpointPath,
             displayName: "API Endpoint Path",
             description: "The path of the OData endpoint to query.\r\n\r\n" +
                          "For example, \"api/v2/infringements/infringements\".\r\n\r\n" +
                          "The API endpoint must accept HTTP \"GET\" method and OData parameters such as $filter, $orderBy, $top, and $skip.\");",
-            validations: TextBoxValidations.None,
-            @default: string.Empty);
+            validation: TextBoxValidations.None,
+            defaultValue: string.Empty);
 
-        settingDefinitions.AddTextSetting(id: SearchableFields,
+        settingDefinitions.AddTextSetting(key: SearchableFields,
             displayName: "Searchable Fields",
             description: "List of descriptors to generate fields in search dialog.\r\n\r\n" +
                          "Each field descriptor must be formatted as \"field|type|displayname\" and multiple can be delimited using a semicolon.\r\n\r\n" +
                          "For example, \"infringementId|number|Infringement ID;description|string|Description\";\r\n\r\n" +
                          "Allowed types are \"string\" and \"number\".",
-            validations: TextBoxValidations.None,
-            @default: string.Empty);
+            validation: TextBoxValidations.None,
+            defaultValue: string.Empty);
 
-        settingDefinitions.AddTextSetting(id: FilterExpression,
+        settingDefinitions.AddTextSetting(key: FilterExpression,
             displayName: "Filter Expression",
             description: "Use this expression to filter results in addition to user search fields",
-            validations: TextBoxValidations.None,
-            @default: string.Empty);
+            validation: TextBoxValidations.None,
+            defaultValue: string.Empty);
 
-        settingDefinitions.AddTextSetting(id: OrderBy,
+        settingDefinitions.AddTextSetting(key: OrderBy,
             displayName: "Order By",
             description: "Order search results using the fields (e.g. 'Name asc') or leave blank",
-            validations: TextBoxValidations.None,
-            @default: string.Empty);
+            validation: TextBoxValidations.None,
+            defaultValue: string.Empty);
 
-        settingDefinitions.AddTextSetting(id: MaxResults,
+        settingDefinitions.AddTextSetting(key: MaxResults,
             displayName: "Max Results",
             description: "Specify the maximum number of results that search can return",
-            validations: TextBoxValidations.Numeric,
-            @default: 200.ToString());
+            validation: TextBoxValidations.Numeric,
+            defaultValue: 200.ToString());
 
         return true;
     }
@@ -164,7 +164,7 @@ internal sealed partial class SearchODataEndpoint : ISearch
             }
 
             var converter = new SearchFilterToODataFilterConverter(
-                fields: fieldDescriptorsResult.Value.ToDictionary(x => x.Field, x => x.ToNodeProperty()),
+                queryableProperties: fieldDescriptorsResult.Value.ToDictionary(x => x.Field, x => x.ToNodeProperty()),
                 logger: context.Logger);
 
             var odataFilter = converter.Convert(searchQuery);

@@ -34,6 +34,11 @@ public interface ILookup : IActionProvider
     Task<LookupValuesResult> LookupValuesAsync(IContext context, ISettings connectionSettings, ClientAuthorisation clientAuthorisation, ISettings lookupSettings, CancellationToken cancellationToken);
 }
 
+public interface ITableQuery : IActionProvider
+{
+    Task<TableQuery.TableQueryResult> ExecuteQueryAsync(IContext context, ISettings connectionSettings, ClientAuthorisation clientAuthorisation, ISettings querySettings, CancellationToken cancellationToken);
+}
+
 public interface IUpload : IActionProvider, IStaticValueBrowseProviderCreator
 {
     /// <summary>

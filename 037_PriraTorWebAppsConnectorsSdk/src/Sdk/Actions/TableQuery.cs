@@ -4,11 +4,6 @@ using PriraTor.WebApps.Connectors.Sdk.Authorisation;
 
 namespace PriraTor.WebApps.Connectors.Sdk.Actions.TableQuery;
 
-public interface ITableQuery : IActionProvider
-{
-    Task<TableQueryResult> ExecuteQueryAsync(IContext context, ISettings connectionSettings, ClientAuthorisation clientAuthorisation, ISettings querySettings, CancellationToken cancellationToken);
-}
-
 public class TableQueryResult : ActionResult
 {
     public TableQueryResult(StatusCodes status, params IEnumerable<string> errorMessage) : base(status, errorMessage)
