@@ -26,6 +26,7 @@ public static class App
         GarmeNix.Map(app);
         IManageWork.Map(app);
         SkyApi.Map(app);
+        TalviTra.Map(app);
         return app;
     }
 }
