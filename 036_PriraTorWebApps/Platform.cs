@@ -14,6 +14,7 @@ using PriraTor.WebApps.Administration.Storage;
 using PriraTor.WebApps.Administration.TemporaryAccessKeys;
 using PriraTor.WebApps.Authorization.Legacy;
 using PriraTor.WebApps.Authorization.PermissionService;
+using PriraTor.WebApps.FileManagement.Infrastructure.EF;
 using PriraTor.WebApps.GroupSync;
 using PriraTor.WebApps.Indexing.ReadModel;
 using PriraTor.WebApps.License;
@@ -29,6 +30,7 @@ public static class Platform
 
         services.AddDbContext<StorageContext>(o => o.UseSqlite(configuration.GetConnectionString("Storage")));
         services.AddDbContext<IndexingReadContext>(o => o.UseSqlite(configuration.GetConnectionString("Indexing")));
+        services.AddDbContext<FileStorageContext>(o => o.UseSqlite(configuration.GetConnectionString("Files")));
         services.AddSingleton<SettingsManager>();
         services.AddSingleton(sp => new Lazy<SettingsModel>(() => sp.GetRequiredService<SettingsManager>().Cached));
         services.AddSingleton<IPageManagementService, PageManagementService>();
@@ -59,7 +61,7 @@ public static class Platform
     {
         using (var scope = app.Services.CreateScope())
         {
-            foreach (DbContext context in new DbContext[] { scope.ServiceProvider.GetRequiredService<StorageContext>(), scope.ServiceProvider.GetRequiredService<IndexingReadContext>() })
+            foreach (DbContext context in new DbContext[] { scope.ServiceProvider.GetRequiredService<StorageContext>(), scope.ServiceProvider.GetRequiredService<IndexingReadContext>(), scope.ServiceProvider.GetRequiredService<FileStorageContext>() })
             {
                 string file = new SqliteConnectionStringBuilder(context.Database.GetConnectionString()).DataSource;
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));

@@ -7,6 +7,7 @@ builder.Services.AddControllers();
 builder.AddPlatform();
 builder.AddConnectors();
 builder.AddImaging();
+builder.AddSearch();
 
 var app = builder.Build();
 app.UsePlatform();

@@ -5,7 +5,6 @@ using PriraTor.WebApps.Administration.Infrastructure.Services;
 using System.IO.Abstractions;
 using PriraTor.WebApps.Metadata;
 using PriraTor.WebApps.Metadata.Serialization.Json;
-using PriraTor.WebApps.Metadata.Values;
 using PriraTor.WebApps.Serialization.Readers;
 using Lucene.Net.Analysis;
 using Lucene.Net.Analysis.Ar;

@@ -33,6 +33,7 @@ public class PlatformFactory : WebApplicationFactory<Program>
         """);
         builder.UseSetting("ConnectionStrings:Storage", $"Data Source={_dir}/storage.db");
         builder.UseSetting("ConnectionStrings:Indexing", $"Data Source={_dir}/indexing.db");
+        builder.UseSetting("ConnectionStrings:Files", $"Data Source={_dir}/files.db");
         builder.UseSetting("SettingsFile", Path.Combine(_dir, "settings.json"));
         builder.ConfigureServices(s => s.AddControllers().AddApplicationPart(typeof(PlatformFactory).Assembly));
     }

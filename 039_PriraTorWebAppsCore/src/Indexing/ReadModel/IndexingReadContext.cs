@@ -27,4 +27,6 @@ public class IndexingItem
     public Guid Id { get; set; }
     public Guid QueueId { get; set; }
     public IndexingQueue Queue { get; set; }
+    public IndexingItemFile File { get; set; }
+    public List<IndexingItemMetadataValue> MetadataValues { get; set; } = new();
 }

@@ -1,0 +1,7 @@
+namespace PriraTor.WebApps.Serialization.Readers;
+
+/// <summary>Reads one value of type T from a stream.</summary>
+public interface ITypeReader<T>
+{
+    T Read(Stream stream);
+}
