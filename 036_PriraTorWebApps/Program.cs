@@ -13,6 +13,7 @@ builder.AddConnectors();
 builder.AddImaging();
 builder.AddForms();
 builder.AddClassification();
+builder.AddSearch();
 
 var app = builder.Build();
 app.UsePlatform();

@@ -15,6 +15,7 @@ public class ProgramFactory : WebApplicationFactory<Program>
     {
         builder.UseSetting("ConnectionStrings:Storage", $"Data Source={DataFolder}/storage.db");
         builder.UseSetting("ConnectionStrings:Indexing", $"Data Source={DataFolder}/indexing.db");
+        builder.UseSetting("ConnectionStrings:Files", $"Data Source={DataFolder}/files.db");
         builder.UseSetting("ConnectionStrings:FormsRead", $"Data Source={DataFolder}/forms-read.db");
         builder.UseSetting("ClassificationFolder", Path.Combine(DataFolder, "classification"));
         builder.UseSetting("apps:forms:storage:path", Path.Combine(DataFolder, "forms"));
