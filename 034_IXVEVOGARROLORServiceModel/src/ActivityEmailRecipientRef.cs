@@ -1,7 +1,4 @@
 using System.Runtime.Serialization;
-using IXVEVO.GARROLOR.Core;
-using IXVEVO.GARROLOR.Core.Interop;
-using IXVEVO.GARROLOR.Core.DataServicesInterop.Pocos;
 using ServiceStack;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;

@@ -1,6 +1,5 @@
 using ServiceStack;
 using System.Runtime.Serialization;
-using IXVEVO.GARROLOR.Service;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

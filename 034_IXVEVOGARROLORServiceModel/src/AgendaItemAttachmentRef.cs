@@ -3,8 +3,6 @@ using System;
 using ServiceStack;
 using System.Runtime.Serialization;              // for DataMember
 using System.Linq;
-using IXVEVO.GARROLOR.Core;
-using ServiceStack.Configuration;
 
 // Auto generated from code database
 namespace IXVEVO.GARROLOR.ServiceModel
@@ -20,8 +18,8 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// </summary>
         [DataMember(Name = "AgendaItemAttachmentAgendaPrintStyle")]
         [ApiMember(Name = "AgendaItemAttachmentAgendaPrintStyle", DataType = "string", IsRequired = false)]
-        [ApiAllowableValues("AgendaItemAttachmentAgendaPrintStyle", typeof(IXVEVO.GARROLOR.Core.AgendaPrintStyles))]
-        public TrimProperty<IXVEVO.GARROLOR.Core.AgendaPrintStyles> AgendaPrintStyle 
+        [ApiAllowableValues("AgendaItemAttachmentAgendaPrintStyle", typeof(IXVEVO.GARROLOR.ServiceModel.AgendaPrintStyles))]
+        public TrimProperty<IXVEVO.GARROLOR.ServiceModel.AgendaPrintStyles> AgendaPrintStyle 
         {
             // The getter passes the cached field through setPropertyValue on every read and stores
             // the result back, so the field always holds whatever that call returns for this
@@ -33,7 +31,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// <summary>
         /// Backing field for AgendaPrintStyle; it is only assigned by the getter and setter above.
         /// </summary>
-        TrimProperty<IXVEVO.GARROLOR.Core.AgendaPrintStyles> _agendaPrintStyle;
+        TrimProperty<IXVEVO.GARROLOR.ServiceModel.AgendaPrintStyles> _agendaPrintStyle;
         /// <summary>
         /// Attached object.
         /// </summary>
@@ -52,15 +50,15 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// </summary>
         [DataMember(Name = "AgendaItemAttachmentAttachedObjectType")]
         [ApiMember(Name = "AgendaItemAttachmentAttachedObjectType", DataType = "string", IsRequired = false, Verb="GET")]
-        [ApiAllowableValues("AgendaItemAttachmentAttachedObjectType", typeof(IXVEVO.GARROLOR.Core.BaseObjectTypes))]
-        public TrimProperty<IXVEVO.GARROLOR.Core.BaseObjectTypes> AttachedObjectType 
+        [ApiAllowableValues("AgendaItemAttachmentAttachedObjectType", typeof(IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes))]
+        public TrimProperty<IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes> AttachedObjectType 
         {
             // Read through setPropertyValue like every other property, so the same lazy fill
             // applies.
             get { _attachedObjectType = setPropertyValue(_attachedObjectType, PropertyIds.AgendaItemAttachmentAttachedObjectType); return _attachedObjectType; }
             set	{ _attachedObjectType = value; }
         }
-        TrimProperty<IXVEVO.GARROLOR.Core.BaseObjectTypes> _attachedObjectType;
+        TrimProperty<IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes> _attachedObjectType;
         /// <summary>
         /// The title of the attached object.
         /// </summary>
@@ -125,11 +123,11 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// <summary>
         /// return trim object type id (i.e. BaseObjectTypes.AgendaItemAttachment)
         /// </summary>
-        protected override IXVEVO.GARROLOR.Core.BaseObjectTypes getTrimType()
+        protected override IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes getTrimType()
         {
             // The type id returned here must match this class, since the base class uses it to
             // identify the object kind.
-            return IXVEVO.GARROLOR.Core.BaseObjectTypes.AgendaItemAttachment;
+            return IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes.AgendaItemAttachment;
         }
     }
 }

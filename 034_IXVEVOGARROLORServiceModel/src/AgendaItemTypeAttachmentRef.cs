@@ -1,8 +1,6 @@
 using ServiceStack;
 using System.Runtime.Serialization;              // for DataMember
 using System.Linq;
-using IXVEVO.GARROLOR.Core;
-using ServiceStack.Configuration;
 
 // Auto generated from code database
 namespace IXVEVO.GARROLOR.ServiceModel
@@ -18,28 +16,28 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// </summary>
         [DataMember(Name = "AgendaItemTypeAttachmentAgendaPrintStyle")]
         [ApiMember(Name = "AgendaItemTypeAttachmentAgendaPrintStyle", DataType = "string", IsRequired = false)]
-        [ApiAllowableValues("AgendaItemTypeAttachmentAgendaPrintStyle", typeof(IXVEVO.GARROLOR.Core.AgendaPrintStyles))]
-        public TrimProperty<IXVEVO.GARROLOR.Core.AgendaPrintStyles> AgendaPrintStyle 
+        [ApiAllowableValues("AgendaItemTypeAttachmentAgendaPrintStyle", typeof(IXVEVO.GARROLOR.ServiceModel.AgendaPrintStyles))]
+        public TrimProperty<IXVEVO.GARROLOR.ServiceModel.AgendaPrintStyles> AgendaPrintStyle 
         {
             // The property id here is the AgendaItemTypeAttachment one, not the
             // AgendaItemAttachment one used by the sibling class with the same property name.
             get { _agendaPrintStyle = setPropertyValue(_agendaPrintStyle, PropertyIds.AgendaItemTypeAttachmentAgendaPrintStyle); return _agendaPrintStyle; }
             set	{ _agendaPrintStyle = value; }
         }
-        TrimProperty<IXVEVO.GARROLOR.Core.AgendaPrintStyles> _agendaPrintStyle;
+        TrimProperty<IXVEVO.GARROLOR.ServiceModel.AgendaPrintStyles> _agendaPrintStyle;
         /// <summary>
         /// Attached object type
         /// </summary>
         [DataMember(Name = "AgendaItemTypeAttachmentAttachedObjectType")]
         [ApiMember(Name = "AgendaItemTypeAttachmentAttachedObjectType", DataType = "string", IsRequired = false, Verb="GET")]
-        [ApiAllowableValues("AgendaItemTypeAttachmentAttachedObjectType", typeof(IXVEVO.GARROLOR.Core.BaseObjectTypes))]
-        public TrimProperty<IXVEVO.GARROLOR.Core.BaseObjectTypes> AttachedObjectType 
+        [ApiAllowableValues("AgendaItemTypeAttachmentAttachedObjectType", typeof(IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes))]
+        public TrimProperty<IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes> AttachedObjectType 
         {
             // The ApiMember marks this for GET only; the setter still accepts a value.
             get { _attachedObjectType = setPropertyValue(_attachedObjectType, PropertyIds.AgendaItemTypeAttachmentAttachedObjectType); return _attachedObjectType; }
             set	{ _attachedObjectType = value; }
         }
-        TrimProperty<IXVEVO.GARROLOR.Core.BaseObjectTypes> _attachedObjectType;
+        TrimProperty<IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes> _attachedObjectType;
         /// <summary>
         /// The title of the attached object.
         /// </summary>
@@ -66,11 +64,11 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// <summary>
         /// return trim object type id (i.e. BaseObjectTypes.AgendaItemTypeAttachment)
         /// </summary>
-        protected override IXVEVO.GARROLOR.Core.BaseObjectTypes getTrimType()
+        protected override IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes getTrimType()
         {
             // This must stay AgendaItemTypeAttachment so the base class treats this as a type
             // attachment and not an item attachment.
-            return IXVEVO.GARROLOR.Core.BaseObjectTypes.AgendaItemTypeAttachment;
+            return IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes.AgendaItemTypeAttachment;
         }
     }
 }

@@ -3,8 +3,6 @@ using System;
 using ServiceStack;
 using System.Runtime.Serialization;              // for DataMember
 using System.Linq;
-using IXVEVO.GARROLOR.Core;
-using ServiceStack.Configuration;
 
 // Auto generated from code database
 namespace IXVEVO.GARROLOR.ServiceModel
@@ -44,28 +42,28 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// </summary>
         [DataMember(Name = "AlertEventType")]
         [ApiMember(Name = "AlertEventType", DataType = "string", IsRequired = false)]
-        [ApiAllowableValues("AlertEventType", typeof(IXVEVO.GARROLOR.Core.Events))]
-        public TrimProperty<IXVEVO.GARROLOR.Core.Events> EventType 
+        [ApiAllowableValues("AlertEventType", typeof(IXVEVO.GARROLOR.ServiceModel.Events))]
+        public TrimProperty<IXVEVO.GARROLOR.ServiceModel.Events> EventType 
         {
             // EventType is limited by ApiAllowableValues to the Events enum; the setter itself
             // does no check.
             get { _eventType = setPropertyValue(_eventType, PropertyIds.AlertEventType); return _eventType; }
             set	{ _eventType = value; }
         }
-        TrimProperty<IXVEVO.GARROLOR.Core.Events> _eventType;
+        TrimProperty<IXVEVO.GARROLOR.ServiceModel.Events> _eventType;
         /// <summary>
         /// Object Type
         /// </summary>
         [DataMember(Name = "AlertObjectType")]
         [ApiMember(Name = "AlertObjectType", DataType = "string", IsRequired = false)]
-        [ApiAllowableValues("AlertObjectType", typeof(IXVEVO.GARROLOR.Core.BaseObjectTypes))]
-        public TrimProperty<IXVEVO.GARROLOR.Core.BaseObjectTypes> ObjectType 
+        [ApiAllowableValues("AlertObjectType", typeof(IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes))]
+        public TrimProperty<IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes> ObjectType 
         {
             // ObjectType uses BaseObjectTypes, the same enum that getTrimType returns.
             get { _objectType = setPropertyValue(_objectType, PropertyIds.AlertObjectType); return _objectType; }
             set	{ _objectType = value; }
         }
-        TrimProperty<IXVEVO.GARROLOR.Core.BaseObjectTypes> _objectType;
+        TrimProperty<IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes> _objectType;
         /// <summary>
         /// Suspend From (Date/Time) 
         /// </summary>
@@ -118,10 +116,10 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// <summary>
         /// return trim object type id 
         /// </summary>
-        protected override IXVEVO.GARROLOR.Core.BaseObjectTypes getTrimType()
+        protected override IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes getTrimType()
         {
             // This must stay Alert for the base class to identify the object kind.
-            return IXVEVO.GARROLOR.Core.BaseObjectTypes.Alert;
+            return IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes.Alert;
         }
     }
 }

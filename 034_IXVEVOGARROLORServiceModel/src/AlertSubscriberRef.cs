@@ -1,8 +1,6 @@
 using ServiceStack;
 using System.Runtime.Serialization;              // for DataMember
 using System.Linq;
-using IXVEVO.GARROLOR.Core;
-using ServiceStack.Configuration;
 
 // Auto generated from code database
 namespace IXVEVO.GARROLOR.ServiceModel
@@ -102,21 +100,21 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// </summary>
         [DataMember(Name = "AlertSubscriberUserFromProperty")]
         [ApiMember(Name = "AlertSubscriberUserFromProperty", DataType = "string", IsRequired = false, Verb="GET")]
-        [ApiAllowableValues("AlertSubscriberUserFromProperty", typeof(IXVEVO.GARROLOR.Core.AlertUserProperties))]
-        public TrimProperty<IXVEVO.GARROLOR.Core.AlertUserProperties> UserFromProperty 
+        [ApiAllowableValues("AlertSubscriberUserFromProperty", typeof(IXVEVO.GARROLOR.ServiceModel.AlertUserProperties))]
+        public TrimProperty<IXVEVO.GARROLOR.ServiceModel.AlertUserProperties> UserFromProperty 
         {
             // Limited by ApiAllowableValues to AlertUserProperties; the setter does no check.
             get { _userFromProperty = setPropertyValue(_userFromProperty, PropertyIds.AlertSubscriberUserFromProperty); return _userFromProperty; }
             set	{ _userFromProperty = value; }
         }
-        TrimProperty<IXVEVO.GARROLOR.Core.AlertUserProperties> _userFromProperty;
+        TrimProperty<IXVEVO.GARROLOR.ServiceModel.AlertUserProperties> _userFromProperty;
         /// <summary>
         /// return trim object type id (i.e. BaseObjectTypes.AlertSubscriber)
         /// </summary>
-        protected override IXVEVO.GARROLOR.Core.BaseObjectTypes getTrimType()
+        protected override IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes getTrimType()
         {
             // This must stay AlertSubscriber for the base class to identify the object kind.
-            return IXVEVO.GARROLOR.Core.BaseObjectTypes.AlertSubscriber;
+            return IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes.AlertSubscriber;
         }
     }
 }

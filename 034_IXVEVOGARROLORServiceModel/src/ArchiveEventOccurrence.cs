@@ -94,14 +94,14 @@ namespace IXVEVO.GARROLOR.ServiceModel {
         /// nullable bool, it stays null when nothing is stored.
         /// </summary>
         [DataMember(Name="CanAddToNotes")]
-        public bool? CanAddToNotes { get { _canAddToNotes =  setPropertyValueByVal( _canAddToNotes,"CanAddToNotes"); return _canAddToNotes; } set { _canAddToNotes = value; } }
+        public bool? CanAddToNotes { get { _canAddToNotes =  setPropertyValueByVal<bool>( _canAddToNotes,"CanAddToNotes"); return _canAddToNotes; } set { _canAddToNotes = value; } }
         private bool? _canAddToNotes;
 
         /// <summary>
         /// Filled the same way as CanAddToNotes, under the plain name "CanModifyExistingNotes".
         /// </summary>
         [DataMember(Name="CanModifyExistingNotes")]
-        public bool? CanModifyExistingNotes { get { _canModifyExistingNotes =  setPropertyValueByVal( _canModifyExistingNotes,"CanModifyExistingNotes"); return _canModifyExistingNotes; } set { _canModifyExistingNotes = value; } }
+        public bool? CanModifyExistingNotes { get { _canModifyExistingNotes =  setPropertyValueByVal<bool>( _canModifyExistingNotes,"CanModifyExistingNotes"); return _canModifyExistingNotes; } set { _canModifyExistingNotes = value; } }
         private bool? _canModifyExistingNotes;
 
 

@@ -1,8 +1,6 @@
 using ServiceStack;
 using System.Runtime.Serialization;              // for DataMember
 using System.Linq;
-using IXVEVO.GARROLOR.Core;
-using ServiceStack.Configuration;
 
 // Auto generated from code database
 namespace IXVEVO.GARROLOR.ServiceModel
@@ -64,11 +62,11 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// <summary>
         /// return trim object type id (i.e. BaseObjectTypes.ArchiveEventOccurrence)
         /// </summary>
-        protected override IXVEVO.GARROLOR.Core.BaseObjectTypes getTrimType()
+        protected override IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes getTrimType()
         {
             // This must stay ArchiveEventOccurrence for the base class to identify the object
             // kind.
-            return IXVEVO.GARROLOR.Core.BaseObjectTypes.ArchiveEventOccurrence;
+            return IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes.ArchiveEventOccurrence;
         }
     }
 }

@@ -3,8 +3,6 @@ using System;
 using ServiceStack;
 using System.Runtime.Serialization;              // for DataMember
 using System.Linq;
-using IXVEVO.GARROLOR.Core;
-using ServiceStack.Configuration;
 
 // Auto generated from code database
 namespace IXVEVO.GARROLOR.ServiceModel
@@ -119,14 +117,14 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// </summary>
         [DataMember(Name = "ArchiveEventOccurrenceInterval")]
         [ApiMember(Name = "ArchiveEventOccurrenceInterval", DataType = "string", IsRequired = false)]
-        [ApiAllowableValues("ArchiveEventOccurrenceInterval", typeof(IXVEVO.GARROLOR.Core.DateInterval))]
-        public TrimProperty<IXVEVO.GARROLOR.Core.DateInterval> OccurrenceInterval 
+        [ApiAllowableValues("ArchiveEventOccurrenceInterval", typeof(IXVEVO.GARROLOR.ServiceModel.DateInterval))]
+        public TrimProperty<IXVEVO.GARROLOR.ServiceModel.DateInterval> OccurrenceInterval 
         {
             // OccurrenceInterval is limited by ApiAllowableValues to DateInterval.
             get { _occurrenceInterval = setPropertyValue(_occurrenceInterval, PropertyIds.ArchiveEventOccurrenceInterval); return _occurrenceInterval; }
             set	{ _occurrenceInterval = value; }
         }
-        TrimProperty<IXVEVO.GARROLOR.Core.DateInterval> _occurrenceInterval;
+        TrimProperty<IXVEVO.GARROLOR.ServiceModel.DateInterval> _occurrenceInterval;
         /// <summary>
         /// Schedule
         /// </summary>
@@ -157,14 +155,14 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// </summary>
         [DataMember(Name = "ArchiveEventOccurrenceType")]
         [ApiMember(Name = "ArchiveEventOccurrenceType", DataType = "string", IsRequired = false, Verb="GET")]
-        [ApiAllowableValues("ArchiveEventOccurrenceType", typeof(IXVEVO.GARROLOR.Core.OccurrenceTypes))]
-        public TrimProperty<IXVEVO.GARROLOR.Core.OccurrenceTypes> OccurrenceType 
+        [ApiAllowableValues("ArchiveEventOccurrenceType", typeof(IXVEVO.GARROLOR.ServiceModel.OccurrenceTypes))]
+        public TrimProperty<IXVEVO.GARROLOR.ServiceModel.OccurrenceTypes> OccurrenceType 
         {
             // OccurrenceType is marked for GET only and limited to OccurrenceTypes.
             get { _occurrenceType = setPropertyValue(_occurrenceType, PropertyIds.ArchiveEventOccurrenceType); return _occurrenceType; }
             set	{ _occurrenceType = value; }
         }
-        TrimProperty<IXVEVO.GARROLOR.Core.OccurrenceTypes> _occurrenceType;
+        TrimProperty<IXVEVO.GARROLOR.ServiceModel.OccurrenceTypes> _occurrenceType;
         /// <summary>
         /// One-off Occurrence Date
         /// </summary>
@@ -205,10 +203,10 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// <summary>
         /// return trim object type id 
         /// </summary>
-        protected override IXVEVO.GARROLOR.Core.BaseObjectTypes getTrimType()
+        protected override IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes getTrimType()
         {
             // This must stay ArchiveEvent for the base class to identify the object kind.
-            return IXVEVO.GARROLOR.Core.BaseObjectTypes.ArchiveEvent;
+            return IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes.ArchiveEvent;
         }
     }
 }

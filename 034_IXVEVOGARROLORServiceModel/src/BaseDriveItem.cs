@@ -1,5 +1,4 @@
 using System;
-using IXVEVO.GARROLOR.SDK;
 using ServiceStack;
 
 namespace IXVEVO.GARROLOR.ServiceModel

@@ -59,7 +59,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
             {
                 // When no preference is given, both the raw value and the string value are
                 // returned.
-                this.PropertyValue = Service.Live.PropertyType.Both;
+                this.PropertyValue = PropertyType.Both;
             }
         }
 

@@ -1,4 +1,3 @@
-using IXVEVO.GARROLOR.Service.Live;
 using ServiceStack;
 
 namespace IXVEVO.GARROLOR.ServiceModel

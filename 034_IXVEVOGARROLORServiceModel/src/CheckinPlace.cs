@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using ServiceStack;
 using System.Runtime.Serialization;
-using IXVEVO.GARROLOR.ServiceModel.Public.Operations;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

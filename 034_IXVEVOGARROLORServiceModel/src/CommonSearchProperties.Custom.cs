@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-
+using System.Runtime.Serialization;
 using ServiceStack;
 
 namespace IXVEVO.GARROLOR.ServiceModel

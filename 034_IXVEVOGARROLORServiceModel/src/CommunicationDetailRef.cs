@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using ServiceStack;
-using IXVEVO.GARROLOR.ServiceModel.Serializers;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

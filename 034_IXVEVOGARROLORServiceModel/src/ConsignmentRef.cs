@@ -1,7 +1,6 @@
 using System.Linq;
 using ServiceStack;
 using System.Runtime.Serialization;
-using ServiceStack.Model;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

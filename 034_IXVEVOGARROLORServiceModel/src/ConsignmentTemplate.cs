@@ -1,7 +1,6 @@
 using ServiceStack;
 using System.Runtime.Serialization;
 using System;
-using IXVEVO.GARROLOR.Service.ServiceModel;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

@@ -1,4 +1,3 @@
-using IXVEVO.GARROLOR.ServiceModel.DataContracts.Definitions;
 using ServiceStack;
 using System.Runtime.Serialization;
 

@@ -1,5 +1,4 @@
 using ServiceStack;
-using IXVEVO.GARROLOR.ServiceModel.Complex;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

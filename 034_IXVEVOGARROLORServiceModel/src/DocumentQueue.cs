@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using ServiceStack;
-using IXVEVO.GARROLOR.ServiceModel.Complex;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

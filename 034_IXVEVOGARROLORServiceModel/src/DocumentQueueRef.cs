@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using ServiceStack;
-using IXVEVO.GARROLOR.ServiceModel.Extensions;
 
 // ReSharper disable once CheckNamespace
 namespace IXVEVO.GARROLOR.ServiceModel

@@ -1,4 +1,3 @@
-using IXVEVO.GARROLOR.SDK;
 using ServiceStack;
 
 namespace IXVEVO.GARROLOR.ServiceModel

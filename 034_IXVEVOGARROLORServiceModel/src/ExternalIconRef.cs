@@ -1,10 +1,7 @@
 using System;
 using System.Runtime.Serialization;
-using IXVEVO.GARROLOR.ServiceModel.Interfaces;
 using ServiceStack;
-using IXVEVO.GARROLOR.SDK;
 using IXVEVO.GARROLOR.ServiceModel;
-using IXVEVO.GARROLOR.ServiceModel.NotifyChange;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

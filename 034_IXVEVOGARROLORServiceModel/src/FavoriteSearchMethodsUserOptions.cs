@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
-using IXVEVO.GARROLOR.SDK;
 using ServiceStack;
 
 namespace IXVEVO.GARROLOR.ServiceModel

@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using ServiceStack;
-using IXVEVO.GARROLOR.ServiceModel.Complex;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

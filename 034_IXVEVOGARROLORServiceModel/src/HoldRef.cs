@@ -1,12 +1,8 @@
 using System;
 using System.Runtime.Serialization;
 using ServiceStack;
-using ServiceStack.Configuration;
 using ServiceStack.DataAnnotations;
-using ServiceStack.Model;
-using ServiceStack.Validation;
 using ServiceStack.Web;
-using IXVEVO.GARROLOR.Service;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

@@ -1,7 +1,5 @@
-using IXVEVO.GARROLOR.ServiceModel.JSON;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
-using ServiceStack.Model;
 using System;
 using System.Collections.Generic;
 namespace IXVEVO.GARROLOR.ServiceModel

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using IXVEVO.GARROLOR.ServiceModel.JSON;
-using IXVEVO.GARROLOR.ServiceModel.Complex;
 
 
 namespace IXVEVO.GARROLOR.ServiceModel

@@ -1,9 +1,7 @@
 using System;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
-using ServiceStack.Model;
 
-using IXVEVO.GARROLOR.ServiceModel.Complex;
 
 using System.Xml.Serialization;
 

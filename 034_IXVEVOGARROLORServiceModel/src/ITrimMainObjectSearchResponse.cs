@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 
-using IXVEVO.GARROLOR.ServiceModel.Complex;
-using IXVEVO.GARROLOR.ServiceModel.JSON;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

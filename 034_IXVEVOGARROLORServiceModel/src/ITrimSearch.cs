@@ -3,11 +3,9 @@ using System.Web;
 
 using ServiceStack;
 using ServiceStack.DataAnnotations;
-using ServiceStack.Model;
 
 using System.Xml.Serialization;
 
-using IXVEVO.GARROLOR.ServiceModel.Complex;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

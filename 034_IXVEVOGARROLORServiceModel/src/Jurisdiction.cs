@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using ServiceStack;
-using ServiceStack.Model;
 
 
 namespace IXVEVO.GARROLOR.ServiceModel

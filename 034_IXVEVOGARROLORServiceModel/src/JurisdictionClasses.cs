@@ -1,11 +1,7 @@
 using System.Runtime.Serialization;
 using ServiceStack;
-using ServiceStack.Configuration;
 using ServiceStack.DataAnnotations;
-using ServiceStack.Model;
-using ServiceStack.Validation;
 using ServiceStack.Web;
-using IXVEVO.GARROLOR.Service;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

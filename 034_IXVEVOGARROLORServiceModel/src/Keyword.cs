@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using ServiceStack;
-using ServiceStack.Model;
 
 
 namespace IXVEVO.GARROLOR.ServiceModel

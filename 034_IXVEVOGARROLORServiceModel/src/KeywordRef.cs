@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using ServiceStack;
 using System.Collections.Generic;
-using IXVEVO.GARROLOR.Service.ServiceModels;
  
 namespace IXVEVO.GARROLOR.ServiceModel {
 	/// <summary>

@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using ServiceStack;
-using IXVEVO.GARROLOR.Service.ServiceModels;
  
 namespace IXVEVO.GARROLOR.ServiceModel {
 	/// <summary>

@@ -3,7 +3,6 @@ namespace IXVEVO.GARROLOR.ServiceModel
     using System;
     using System.Runtime.Serialization;
     using ServiceStack;
-    using IXVEVO.GARROLOR.ServiceModel.Extensions;
 
     /// <summary>
     ///   <para>EAddress abstraction which represents an electronic address. For example, an email address or website address. E stores implement electronic addresses.</para>

@@ -3,7 +3,6 @@ namespace IXVEVO.GARROLOR.ServiceModel
     using System;
     using System.Runtime.Serialization;
     using ServiceStack;
-    using IXVEVO.GARROLOR.ServiceModel.Extensions;
     
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
-using IXVEVO.GARROLOR.SDK;
 using ServiceStack;
 
 namespace IXVEVO.GARROLOR.ServiceModel

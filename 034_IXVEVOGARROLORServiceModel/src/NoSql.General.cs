@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
-using ServiceStack.Model;
 
 
 namespace IXVEVO.GARROLOR.ServiceModel

@@ -53,16 +53,16 @@ namespace IXVEVO.GARROLOR.ServiceModel
         // Offline Size
         private TrimProperty<long> _size;
         // Offline Status
-        private TrimProperty<IXVEVO.GARROLOR.Service.OfflineStatus> _status;
+        private TrimProperty<IXVEVO.GARROLOR.ServiceModel.OfflineStatus> _status;
         // Offline Title
         private TrimStringProperty _title;
 		
-        protected override IXVEVO.GARROLOR.Service.BaseObjectTypes getTrimType()
+        protected override IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes getTrimType()
         {
             // This return value ties the class to the OfflineRecord object type. The PropertyIds
             // used by the getters below are the OfflineRecord ones, so these should be changed
             // together.
-            return IXVEVO.GARROLOR.Service.BaseObjectTypes.OfflineRecord;
+            return IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes.OfflineRecord;
         }
         
         /// <summary>
@@ -81,7 +81,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
                 // getter in this class uses this same pattern, each with its own field and
                 // PropertyIds entry. Pairing a field with the wrong id would make that property
                 // report another property's value.
-                _authorName = this.setPropertyValue<TrimStringProperty>(_authorName, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordAuthorName);
+                _authorName = this.setPropertyValue<TrimStringProperty>(_authorName, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordAuthorName);
                 return _authorName;	
             }
             set
@@ -101,7 +101,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 			{
                 // AutoCheckin follows the same read-back pattern as AuthorName. Its result
                 // replaces _autoCheckin on each read.
-                _autoCheckin = this.setPropertyValue<TrimProperty<bool>>(_autoCheckin, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordAutoCheckin);
+                _autoCheckin = this.setPropertyValue<TrimProperty<bool>>(_autoCheckin, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordAutoCheckin);
                 return _autoCheckin;	
             }
             set
@@ -120,7 +120,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _containedItemsCount = this.setPropertyValue<TrimProperty<int>>(_containedItemsCount, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordContainedItemsCount);
+                _containedItemsCount = this.setPropertyValue<TrimProperty<int>>(_containedItemsCount, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordContainedItemsCount);
                 return _containedItemsCount;	
             }
             set
@@ -139,7 +139,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _container = this.setPropertyValue<TrimStringObject>(_container, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordContainer);
+                _container = this.setPropertyValue<TrimStringObject>(_container, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordContainer);
                 return _container;	
             }
             set
@@ -154,7 +154,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _containerRecord = this.setPropertyValue<TrimStringObject>(_containerRecord, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordContainerRecord);
+                _containerRecord = this.setPropertyValue<TrimStringObject>(_containerRecord, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordContainerRecord);
                 return _containerRecord;	
             }
             set
@@ -169,7 +169,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _containerTitle = this.setPropertyValue<TrimStringProperty>(_containerTitle, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordContainerTitle);
+                _containerTitle = this.setPropertyValue<TrimStringProperty>(_containerTitle, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordContainerTitle);
                 return _containerTitle;	
             }
             set
@@ -190,7 +190,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 			{
                 // The checkout date goes through setPropertyValue with its own id,
                 // OfflineRecordDateCheckedOut. Do not reuse the id of another date property here.
-                _dateCheckedOut = this.setPropertyValue<TrimDateTime>(_dateCheckedOut, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordDateCheckedOut);
+                _dateCheckedOut = this.setPropertyValue<TrimDateTime>(_dateCheckedOut, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordDateCheckedOut);
                 return _dateCheckedOut;	
             }
             set
@@ -205,7 +205,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _dateCreated = this.setPropertyValue<TrimDateTime>(_dateCreated, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordDateCreated);
+                _dateCreated = this.setPropertyValue<TrimDateTime>(_dateCreated, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordDateCreated);
                 return _dateCreated;	
             }
             set
@@ -220,7 +220,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _dateModified = this.setPropertyValue<TrimDateTime>(_dateModified, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordDateModified);
+                _dateModified = this.setPropertyValue<TrimDateTime>(_dateModified, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordDateModified);
                 return _dateModified;	
             }
             set
@@ -239,7 +239,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _dateModifiedAtCheckout = this.setPropertyValue<TrimDateTime>(_dateModifiedAtCheckout, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordDateModifiedAtCheckout);
+                _dateModifiedAtCheckout = this.setPropertyValue<TrimDateTime>(_dateModifiedAtCheckout, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordDateModifiedAtCheckout);
                 return _dateModifiedAtCheckout;	
             }
             set
@@ -254,7 +254,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _extension = this.setPropertyValue<TrimStringProperty>(_extension, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordExtension);
+                _extension = this.setPropertyValue<TrimStringProperty>(_extension, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordExtension);
                 return _extension;	
             }
             set
@@ -269,7 +269,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _fileName = this.setPropertyValue<TrimStringProperty>(_fileName, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordFileName);
+                _fileName = this.setPropertyValue<TrimStringProperty>(_fileName, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordFileName);
                 return _fileName;	
             }
             set
@@ -284,7 +284,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _fileType = this.setPropertyValue<TrimStringProperty>(_fileType, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordFileType);
+                _fileType = this.setPropertyValue<TrimStringProperty>(_fileType, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordFileType);
                 return _fileType;	
             }
             set
@@ -301,7 +301,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 			{
                 // FullFileName, FileName and Extension are each read separately. This class does
                 // not build FullFileName from the other two.
-                _fullFileName = this.setPropertyValue<TrimStringProperty>(_fullFileName, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordFullFileName);
+                _fullFileName = this.setPropertyValue<TrimStringProperty>(_fullFileName, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordFullFileName);
                 return _fullFileName;	
             }
             set
@@ -320,7 +320,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _isADocument = this.setPropertyValue<TrimProperty<bool>>(_isADocument, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordIsADocument);
+                _isADocument = this.setPropertyValue<TrimProperty<bool>>(_isADocument, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordIsADocument);
                 return _isADocument;	
             }
             set
@@ -335,7 +335,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _isAFolder = this.setPropertyValue<TrimProperty<bool>>(_isAFolder, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordIsAFolder);
+                _isAFolder = this.setPropertyValue<TrimProperty<bool>>(_isAFolder, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordIsAFolder);
                 return _isAFolder;	
             }
             set
@@ -354,7 +354,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _isEmptyContainer = this.setPropertyValue<TrimProperty<bool>>(_isEmptyContainer, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordIsEmptyContainer);
+                _isEmptyContainer = this.setPropertyValue<TrimProperty<bool>>(_isEmptyContainer, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordIsEmptyContainer);
                 return _isEmptyContainer;	
             }
             set
@@ -371,7 +371,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 			{
                 // NextRevision is read like any other property. This class does no increment or
                 // arithmetic on it.
-                _nextRevision = this.setPropertyValue<TrimProperty<int>>(_nextRevision, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordNextRevision);
+                _nextRevision = this.setPropertyValue<TrimProperty<int>>(_nextRevision, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordNextRevision);
                 return _nextRevision;	
             }
             set
@@ -391,7 +391,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _record = this.setPropertyValue<TrimStringObject>(_record, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordRecord);
+                _record = this.setPropertyValue<TrimStringObject>(_record, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordRecord);
                 return _record;	
             }
             set
@@ -406,7 +406,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _recordNumber = this.setPropertyValue<TrimStringProperty>(_recordNumber, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordRecordNumber);
+                _recordNumber = this.setPropertyValue<TrimStringProperty>(_recordNumber, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordRecordNumber);
                 return _recordNumber;	
             }
             set
@@ -425,7 +425,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _recordUri = this.setPropertyValue<TrimProperty<long>>(_recordUri, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordRecordUri);
+                _recordUri = this.setPropertyValue<TrimProperty<long>>(_recordUri, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordRecordUri);
                 return _recordUri;	
             }
             set
@@ -443,7 +443,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 		{
             get
 			{
-                _size = this.setPropertyValue<TrimProperty<long>>(_size, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordSize);
+                _size = this.setPropertyValue<TrimProperty<long>>(_size, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordSize);
                 return _size;	
             }
             set
@@ -458,15 +458,15 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// API lists and accepts.
         /// </summary>
         [System.Runtime.Serialization.DataMember(Name="OfflineRecordStatus")]
-        [ServiceStack.ApiAllowableValues("OfflineRecordStatus", typeof(IXVEVO.GARROLOR.Service.OfflineStatus))]
+        [ServiceStack.ApiAllowableValues("OfflineRecordStatus", typeof(IXVEVO.GARROLOR.ServiceModel.OfflineStatus))]
         [ServiceStack.ApiMemberAttribute(Name="OfflineRecordStatus", DataType="string", IsRequired=false, Verb="GET")]
-        public TrimProperty<IXVEVO.GARROLOR.Service.OfflineStatus> Status
+        public TrimProperty<IXVEVO.GARROLOR.ServiceModel.OfflineStatus> Status
 		{
             get
 			{
                 // The generic argument must match the field's type, TrimProperty<OfflineStatus>.
                 // If it differs, the result cannot be assigned back to _status.
-                _status = this.setPropertyValue<TrimProperty<IXVEVO.GARROLOR.Service.OfflineStatus>>(_status, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordStatus);
+                _status = this.setPropertyValue<TrimProperty<IXVEVO.GARROLOR.ServiceModel.OfflineStatus>>(_status, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordStatus);
                 return _status;	
             }
             set
@@ -486,7 +486,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 			{
                 // The title is read the same way as the others. Setting Title directly only
                 // replaces _title until the next read passes it to setPropertyValue.
-                _title = this.setPropertyValue<TrimStringProperty>(_title, IXVEVO.GARROLOR.Service.PropertyIds.OfflineRecordTitle);
+                _title = this.setPropertyValue<TrimStringProperty>(_title, IXVEVO.GARROLOR.ServiceModel.PropertyIds.OfflineRecordTitle);
                 return _title;	
             }
             set

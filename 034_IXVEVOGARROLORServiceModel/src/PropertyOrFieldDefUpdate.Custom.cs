@@ -1,5 +1,4 @@
 using ServiceStack;
-using IXVEVO.GARROLOR.Service.Live;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using IXVEVO.GARROLOR.Service;
 using System.Reflection;
 using ServiceStack;
-using IXVEVO.GARROLOR.ServiceModel.Javascript;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {
@@ -800,7 +798,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
         /// BaseObjectTypes value would make the base class treat this request as a different kind
         /// of object.
         /// </summary>
-        protected override IXVEVO.GARROLOR.SDK.BaseObjectTypes getTrimType() { return SDK.BaseObjectTypes.Record; }
+        protected override IXVEVO.GARROLOR.ServiceModel.BaseObjectTypes getTrimType() { return BaseObjectTypes.Record; }
 
         /// <summary>
         /// On the wire this is "RecordNewType" even though the C# name is NewType. Leaving it null

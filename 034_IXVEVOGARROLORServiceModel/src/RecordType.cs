@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 
 using ServiceStack;
 
-using IXVEVO.GARROLOR.ServiceModel.Attributes;
 using ServiceStack.DataAnnotations;
 
 
@@ -36,7 +35,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
             // The getter stores back whatever setPropertyValue returns, so reading the property
             // can replace the backing field. The cast must match the field type, or the read
             // throws InvalidCastException.
-            get { _visibleTasks = (CommandIds[])setPropertyValue(_visibleTasks); return _visibleTasks; }
+            get { _visibleTasks = (CommandIds[])setPropertyValue(_visibleTasks, nameof(VisibleTasks)); return _visibleTasks; }
             set { _visibleTasks = value; }
         }
 
@@ -44,7 +43,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
         [DataMember(Name = nameof(EnabledActiveAuditEvents))]
         public Events[] EnabledActiveAuditEvents
         {
-            get { _enabledActiveAuditEvents = (Events[])setPropertyValue(_enabledActiveAuditEvents); return _enabledActiveAuditEvents; }
+            get { _enabledActiveAuditEvents = (Events[])setPropertyValue(_enabledActiveAuditEvents, nameof(EnabledActiveAuditEvents)); return _enabledActiveAuditEvents; }
             set { _enabledActiveAuditEvents = value; }
         }
 
@@ -131,7 +130,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
         [DataMember(Name = nameof(ChildAutoSubFolders))]
         public List<RecordTypeAutoSubFolder> ChildAutoSubFolders
         {
-            get { _childAutoSubFolders = (List<RecordTypeAutoSubFolder>)setPropertyValue(_childAutoSubFolders); return _childAutoSubFolders; }
+            get { _childAutoSubFolders = (List<RecordTypeAutoSubFolder>)setPropertyValue(_childAutoSubFolders, nameof(ChildAutoSubFolders)); return _childAutoSubFolders; }
             set { _childAutoSubFolders = value; }
         }
 
@@ -139,7 +138,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
         [DataMember(Name = nameof(AccessControlList))]
         public TrimAccessControlList AccessControlList
         {
-            get { _accessControlList = (TrimAccessControlList)setPropertyValue(_accessControlList); return _accessControlList; }
+            get { _accessControlList = (TrimAccessControlList)setPropertyValue(_accessControlList, nameof(AccessControlList)); return _accessControlList; }
             set { _accessControlList = value; }
         }
 
@@ -147,7 +146,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
         [DataMember(Name = nameof(AllowedAccessControls))]
         public string[] AllowedAccessControls
         {
-            get { _allowedAccessControls = (String[])setPropertyValue(_allowedAccessControls); return _allowedAccessControls; }
+            get { _allowedAccessControls = (String[])setPropertyValue(_allowedAccessControls, nameof(AllowedAccessControls)); return _allowedAccessControls; }
             set { _allowedAccessControls = value; }
         }
 
@@ -159,7 +158,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
         [DataMember(Name = "RecordTypeAccessControl")]
         public TrimStringProperty AccessControl
         {
-            get { _accessControl = (TrimStringProperty)setPropertyValue(_accessControl); return _accessControl; }
+            get { _accessControl = (TrimStringProperty)setPropertyValue(_accessControl, PropertyIds.RecordTypeAccessControl); return _accessControl; }
             set { _accessControl = value; }
         }
 
@@ -167,7 +166,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
         [DataMember(Name = "RecordTypeActiveFrom")]
         public TrimDateTime ActiveFrom
         {
-            get { _activeFrom = (TrimDateTime)setPropertyValue(_activeFrom); return _activeFrom; }
+            get { _activeFrom = (TrimDateTime)setPropertyValue(_activeFrom, PropertyIds.RecordTypeActiveFrom); return _activeFrom; }
             set { _activeFrom = value; }
         }
 
@@ -175,7 +174,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
         [DataMember(Name = "RecordTypeActiveTo")]
         public TrimDateTime ActiveTo
         {
-            get { _activeTo = (TrimDateTime)setPropertyValue(_activeTo); return _activeTo; }
+            get { _activeTo = (TrimDateTime)setPropertyValue(_activeTo, PropertyIds.RecordTypeActiveTo); return _activeTo; }
             set { _activeTo = value; }
         }
 
@@ -183,7 +182,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
         [DataMember(Name = "RecordTypeActiveDescription")]
         public TrimStringProperty ActiveDescription
         {
-            get { _activeDescription = (TrimStringProperty)setPropertyValue(_activeDescription); return _activeDescription; }
+            get { _activeDescription = (TrimStringProperty)setPropertyValue(_activeDescription, PropertyIds.RecordTypeActiveDescription); return _activeDescription; }
             set { _activeDescription = value; }
         }
 
@@ -199,7 +198,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
         [DataMember(Name = "RecordTypeIsActive")]
         public new TrimProperty<Boolean> IsActive
         {
-            get { _isActive = (TrimProperty<Boolean>)setPropertyValue(_isActive); return _isActive; }
+            get { _isActive = (TrimProperty<Boolean>)setPropertyValue(_isActive, PropertyIds.RecordTypeIsActive); return _isActive; }
             set { _isActive = value; }
         }
 
@@ -1787,7 +1786,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
         [DataMember(Name = nameof(SecurityProfile))]
         public TrimSecurityProfile SecurityProfile
         {
-            get { _securityProfile = (TrimSecurityProfile)setPropertyValue(_securityProfile); return _securityProfile; }
+            get { _securityProfile = (TrimSecurityProfile)setPropertyValue(_securityProfile, nameof(SecurityProfile)); return _securityProfile; }
             set { _securityProfile = value; }
         }
 
@@ -1799,7 +1798,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
         [DataMember(Name = nameof(DefaultAccessControlList))]
         public TrimAccessControlList DefaultAccessControlList
         {
-            get { _defaultAccessControlList = (TrimAccessControlList)setPropertyValue(_defaultAccessControlList); return _defaultAccessControlList; }
+            get { _defaultAccessControlList = (TrimAccessControlList)setPropertyValue(_defaultAccessControlList, nameof(DefaultAccessControlList)); return _defaultAccessControlList; }
             set { _defaultAccessControlList = value; }
         }
 

@@ -1,7 +1,6 @@
 using System.Net;
 using System.Runtime.Serialization;
 using ServiceStack;
-using IXVEVO.GARROLOR.Service.ServiceModel;
 
 
 namespace IXVEVO.GARROLOR.ServiceModel

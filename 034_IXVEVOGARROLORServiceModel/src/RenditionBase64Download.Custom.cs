@@ -1,4 +1,3 @@
-using IXVEVO.GARROLOR.Service.Live;
 using ServiceStack;
 using System;
 using System.Runtime.Serialization;

@@ -1,7 +1,6 @@
 using ServiceStack;
 using System;
 using System.Runtime.Serialization;
-using IXVEVO.GARROLOR.ServiceModel.Complex;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

@@ -1,7 +1,6 @@
 using IXVEVO.GARROLOR.ServiceModel;
 using ServiceStack;
 using System.Runtime.Serialization;
-using IXVEVO.GARROLOR.ServiceModel.TrimWcfDataContractsAndEnums;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

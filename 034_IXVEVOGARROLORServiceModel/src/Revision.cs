@@ -3,7 +3,6 @@ using System.Linq;
 using IXVEVO.GARROLOR.ServiceModel;
 using ServiceStack;
 using System.Runtime.Serialization;
-using IXVEVO.GARROLOR.ServiceModel.TrimWcfDataContractsAndEnums;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 
 using ServiceStack;
 
-using IXVEVO.GARROLOR.Service;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {

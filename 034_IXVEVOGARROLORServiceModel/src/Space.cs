@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using ServiceStack;
 
-using IXVEVO.GARROLOR.ServiceModel.Attributes;
 
 // Adapter for web access to Records Manager Space
 

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using IXVEVO.GARROLOR.Core;
-using IXVEVO.GARROLOR.Core.Interop;
-using IXVEVO.GARROLOR.Core.DataServicesInterop.Pocos;
 using ServiceStack;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;

@@ -1,4 +1,3 @@
-using IXVEVO.GARROLOR.Service.Live;
 using System.Runtime.Serialization;
 namespace IXVEVO.GARROLOR.ServiceModel
 {

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using IXVEVO.GARROLOR.Core;
-using IXVEVO.GARROLOR.Core.Interop;
-using IXVEVO.GARROLOR.Core.DataServicesInterop.Pocos;
 using ServiceStack;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;

@@ -1,4 +1,3 @@
-using IXVEVO.GARROLOR.ServiceInterface;
 using ServiceStack;
 using System.Runtime.Serialization;
 

@@ -126,7 +126,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 
 	    TrimProperty<Priority> _defaultPriority;
 	    [ DataMember( Name="WorkflowTemplateDefaultPriority" ) ]
-	    [ApiAllowableValues( "WorkflowTemplateDefaultPriority", typeof( IXVEVO.GARROLOR.SDK.Priority ) )]
+	    [ApiAllowableValues( "WorkflowTemplateDefaultPriority", typeof( IXVEVO.GARROLOR.ServiceModel.Priority ) )]
 	    [ApiMember( Name="WorkflowTemplateDefaultPriority", DataType="string", IsRequired=false )]
 	    public TrimProperty<Priority> DefaultPriority
 	    {
@@ -154,7 +154,7 @@ namespace IXVEVO.GARROLOR.ServiceModel
 
 	    TrimProperty<InitiatingRecordBehavior> _initRecordBehavior;
 	    [ DataMember( Name="WorkflowTemplateInitRecordBehavior" ) ]
-	    [ApiAllowableValues( "WorkflowTemplateInitRecordBehavior", typeof( IXVEVO.GARROLOR.SDK.InitiatingRecordBehavior ) )]
+	    [ApiAllowableValues( "WorkflowTemplateInitRecordBehavior", typeof( IXVEVO.GARROLOR.ServiceModel.InitiatingRecordBehavior ) )]
 	    [ApiMember( Name="WorkflowTemplateInitRecordBehavior", DataType="string", IsRequired=false )]
 	    public TrimProperty<InitiatingRecordBehavior> InitRecordBehavior
 	    {

@@ -1,0 +1,23 @@
+// Stands in for the request/response interfaces of ServiceStack.Interfaces (not served by any
+// registry) that the service model 034 implements.
+namespace ServiceStack
+{
+    public interface IReturn { }
+    public interface IReturn<T> : IReturn { }
+    public interface IReturnVoid : IReturn { }
+
+    public interface IHasResponseStatus
+    {
+        ResponseStatus ResponseStatus { get; set; }
+    }
+
+    public class ResponseStatus { }
+}
+
+namespace ServiceStack.Web
+{
+    public interface IRequiresRequestStream
+    {
+        Stream RequestStream { get; set; }
+    }
+}
