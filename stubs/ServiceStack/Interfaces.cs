@@ -12,6 +12,12 @@ namespace ServiceStack
     }
 
     public class ResponseStatus { }
+
+    public class ResponseError
+    {
+        public string ErrorCode { get; set; }
+        public string Message { get; set; }
+    }
 }
 
 namespace ServiceStack.Web

@@ -53,6 +53,7 @@ public enum OAuth2GrantTypes
     AuthorizationCode,
     RefreshToken,
     Implicit,
+    DeviceCode,
 
     ClientCredentialsFlow = ClientCredentials, ResourceOwnerPassword = Password,
     AuthorisationCode = AuthorizationCode, Delegated = AuthorizationCode,
@@ -68,6 +69,7 @@ public enum ClientAuthenticationMethods
 
     /// <summary>A client assertion signed with the certificate; the secret in the body when there is no certificate.</summary>
     PrivateKeyJwt,
+    XApplicationJson,
 
     BodyPost = RequestBody, ClientSecretPost = RequestBody, ClientSecret = RequestBody,
     UriEncoded = Header,

@@ -6,14 +6,12 @@ using Microsoft.Extensions.Logging;
 using PriraTor.Connectors.AlraVia.ContentManager.Actions;
 using PriraTor.Connectors.AlraVia.ContentManager.Authentication;
 using PriraTor.Connectors.AlraVia.ContentManager.Library;
-using PriraTor.WebApps.Connectors.Authentication.Abstractions.Http;
 using PriraTor.WebApps.Connectors.Authentication.OAuth2;
 using PriraTor.WebApps.Connectors.Http.Authentication;
 using ServiceStack;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
-using PriraTor.WebApps.Connectors.Sdk.Authorisation.OAuth2;
 using ClientAuthorisation = PriraTor.WebApps.Connectors.Sdk.Authorisation.ClientAuthorisation;
 using IXVEVO.GARROLOR.ServiceModel;
 

@@ -6,6 +6,7 @@ using PriraTor.WebApps.Connectors.Sdk.Authorisation;
 using IXVEVO.GARROLOR.ServiceModel;
 using Microsoft.Extensions.Logging;
 using ServiceStack;
+using PriraTor.WebApps.Connectors.Sdk.Extensions;
 using SearchOperators = PriraTor.WebApps.Connectors.Sdk.Actions.Search.FilterOperators;
 namespace PriraTor.Connectors.AlraVia.ContentManager.Actions;
 
@@ -73,7 +74,7 @@ internal sealed class LocationSearchProvider : ISearch
     private async Task<SearchNodesResult> SearchLocationsAsync(IContext context, ISettings connectionSettings,
         ClientAuthorisation clientAuthorisation, ISettings searchSettings, SearchQuery searchQuery)
     {
-        using var client = await _connector.GetClientAsync(clientAuthorisation, connectionSettings, context);
+        using var client = _connector.CreateServiceClient(context, connectionSettings, clientAuthorisation);
         int maxResults = searchSettings[MaxResults].GetNumericValue();
 
         // Filters with empty values are dropped; with none left the string is "{}".
@@ -86,14 +87,11 @@ internal sealed class LocationSearchProvider : ISearch
         {
             // Errors from this call are logged and swallowed, so an empty list is returned with
             // Success rather than a failure.
-            LocationsResponse locationsResponse = await client.GetAsync(new Locations()
-            {
-                    MaxResults = Math.Min(maxResults, searchQuery.MaxResults),
-                    WhereClauseAndSortByClause = searchString,
-                    UsePaging = searchQuery.PageIndex > 0,
-                    IndexOfFirstRecordToFetch = searchQuery.PageIndex,                
-            }); 
-            results = locationsResponse.Locations;
+            LocationsResponse locationsResponse = await client.SearchLocationsAsync(searchString,
+                [PropertyIds.LocationFullFormattedName, PropertyIds.LocationEmailAddress, PropertyIds.LocationIdNumber],
+                start: Math.Max(searchQuery.PageIndex, 1),
+                pageSize: Math.Min(maxResults, searchQuery.MaxResults));
+            results = locationsResponse.Results;
         }
         catch (Exception ex)
         {

@@ -56,10 +56,10 @@ namespace PriraTor.Connectors.AlraVia.ContentManager.Actions
                 name: Record,
                 defaultValue: "",
                 required: true,
-                availableTypes: UploadFieldTypes.RecordIdentifierTypes,
-                defaultType: "Record Number",
-                order: 0,
-                groupOrder: 0,
+                uploadFieldTypes: UploadFieldTypes.RecordIdentifierTypes,
+                displayFieldType: "Record Number",
+                minLength: 0,
+                maxLength: 0,
                 valueRequired: ValueRequiredTypes.Dynamic);
 
             // Defaults to OCR; the value must be one of the three rendition names matched in
@@ -68,20 +68,20 @@ namespace PriraTor.Connectors.AlraVia.ContentManager.Actions
                 name: RenditionType,
                 defaultValue: OcrRenditionType,
                 required: false,
-                availableTypes: UploadFieldTypes.StringFieldTypes,
-                defaultType: "String",
-                order: 0,
-                groupOrder: 0,
+                uploadFieldTypes: UploadFieldTypes.StringFieldTypes,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
                 valueRequired: ValueRequiredTypes.Dynamic);
 
             uploadFieldSet.AddField(
                 name: Description,
                 defaultValue: "",
                 required: false,
-                availableTypes: UploadFieldTypes.StringFieldTypes,
-                defaultType: "String",
-                order: 0,
-                groupOrder: 0,
+                uploadFieldTypes: UploadFieldTypes.StringFieldTypes,
+                displayFieldType: "String",
+                minLength: 0,
+                maxLength: 0,
                 valueRequired: ValueRequiredTypes.Dynamic);
 
             // Only the listed custom and record identifier field types can be added, and users
@@ -146,7 +146,7 @@ namespace PriraTor.Connectors.AlraVia.ContentManager.Actions
 
                 var uploadFileResult = await client.UploadFile(
                         stream: fileInfo.Stream,
-                        filename: fileInfo.Name,
+                        fileName: fileInfo.Name,
                         mimeType: mimeType,
                         cancellationToken)
                     .ConfigureAwait(false);
@@ -230,7 +230,7 @@ namespace PriraTor.Connectors.AlraVia.ContentManager.Actions
                                 renditionType = IXVEVO.GARROLOR.ServiceModel.RenditionType.Original;
                                 break;
                             case RedactedRenditionType:
-                                renditionType = IXVEVO.GARROLOR.ServiceModel.RenditionType.Redacted;
+                                renditionType = IXVEVO.GARROLOR.ServiceModel.RenditionType.Redaction;
                                 break;
                             default:
                                 context.Logger.LogWarning("Rendition type '{FieldValue}' is not supported", field.Value);

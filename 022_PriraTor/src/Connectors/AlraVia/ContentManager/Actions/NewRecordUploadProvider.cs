@@ -42,7 +42,7 @@ internal sealed class NewRecordUploadProvider : IUpload
         // well.
         uploadFieldSet.AddField(Title, string.Empty, false, UploadFieldTypes.StringFieldTypes, "String", 0, 0, ValueRequiredTypes.AtLeastOne);
         uploadFieldSet.AddField(GeneratedTitle, string.Empty, false, UploadFieldTypes.StringFieldTypes, "String");
-        uploadFieldSet.AddField(RecordType, "Document", true, UploadFieldTypes.StringFieldTypes, "String", valueRequiredType: ValueRequiredTypes.OnlyOne);
+        uploadFieldSet.AddField(RecordType, "Document", true, UploadFieldTypes.StringFieldTypes, "String", valueRequired: ValueRequiredTypes.OnlyOne);
         uploadFieldSet.AddField(Container, string.Empty, false, UploadFieldTypes.RecordIdentifierTypes, "Record Number");
         uploadFieldSet.AddField(Finalise, string.Empty, false, UploadFieldTypes.BooleanFieldTypes, "Boolean");
         uploadFieldSet.AddField(AssigneeLocation, string.Empty, false, UploadFieldTypes.LocationTypes, "Location");
@@ -163,7 +163,7 @@ internal sealed class NewRecordUploadProvider : IUpload
                         context.Logger.LogDebug("Setting Assignee = {Reference}", location);
                         record.SetAssignee = new SetAssignee
                         {
-                            AssigneeType = AssigneeType.Person,
+                            AssigneeType = AssigneeType.AtLocation,
                             NewAssignee = new LocationRef { Uri = location.Uri!.Value }
                         };
                         break;

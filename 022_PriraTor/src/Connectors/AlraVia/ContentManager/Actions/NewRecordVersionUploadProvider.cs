@@ -38,9 +38,9 @@ namespace PriraTor.Connectors.AlraVia.ContentManager.Actions
         public Task<ActionResult> GetBuiltinUploadFieldsAsync(IContext context, IFieldSetDefinition uploadFieldSet, CancellationToken cancellationToken)
         {
             // create the built-in target fields
-            uploadFieldSet.AddField(Record, string.Empty, isMandatory: true, types: UploadFieldTypes.RecordIdentifierTypes, description: "Record Number", displayOrder: 0, width: 0, valueRequired: ValueRequiredTypes.NonEmpty);
-            uploadFieldSet.AddField(Comments, string.Empty, isMandatory: false, types: UploadFieldTypes.StringFieldTypes, description: "String", displayOrder: 0, width: 0, valueRequired: ValueRequiredTypes.Unspecified);
-            uploadFieldSet.AddField(Finalise, string.Empty, isMandatory: false, types: UploadFieldTypes.BooleanFieldTypes, description: "Boolean", displayOrder: 0, width: 0, valueRequired: ValueRequiredTypes.Unspecified);
+            uploadFieldSet.AddField(Record, string.Empty, required: true, uploadFieldTypes: UploadFieldTypes.RecordIdentifierTypes, displayFieldType: "Record Number", minLength: 0, maxLength: 0, valueRequired: ValueRequiredTypes.NonEmpty);
+            uploadFieldSet.AddField(Comments, string.Empty, required: false, uploadFieldTypes: UploadFieldTypes.StringFieldTypes, displayFieldType: "String", minLength: 0, maxLength: 0, valueRequired: ValueRequiredTypes.Unspecified);
+            uploadFieldSet.AddField(Finalise, string.Empty, required: false, uploadFieldTypes: UploadFieldTypes.BooleanFieldTypes, displayFieldType: "Boolean", minLength: 0, maxLength: 0, valueRequired: ValueRequiredTypes.Unspecified);
 
             // allow additional fields to be configured
             uploadFieldSet.AllowArbitraryFieldNameEntry = true;

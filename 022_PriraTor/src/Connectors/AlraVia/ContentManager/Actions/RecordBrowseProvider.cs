@@ -34,10 +34,10 @@ namespace PriraTor.Connectors.AlraVia.ContentManager.Actions
             // A blank Parent Record is described as showing favourites; this class passes the
             // blank value on to the record lookup unchanged.
             browseSettings.AddTextSetting(ParentRecord,
-                label: "Parent Record",
+                displayName: "Parent Record",
                 description: "The parent record to browse the contents of, otherwise leave blank for favourites",
-                validationType: TextBoxValidations.None,
-                validationRegex: ""
+                validation: TextBoxValidations.None,
+                defaultValue: ""
             );
 
             return true;

@@ -103,15 +103,9 @@ namespace PriraTor.Connectors.AlraVia.ContentManager.Actions
             // An empty setting converts to 0.
             var maxResults = Convert.ToInt32(searchSettings.SettingValue(MaxResults));
             
-            var request = new GetRecordList
-            {
-                SearchString = Uri.EscapeDataString(searchString), 
-                Sort = "-Number",
-                Take = maxResults,
-                Fields = "Uri,Number,Title,Extension,InContainer,IsContainer"
-            };
-            
-            var response = await client.GetAsync(request);
+            var response = await client.SearchRecordsAsync(searchString,
+                [PropertyIds.RecordNumber, PropertyIds.RecordTitle, PropertyIds.RecordExtension, PropertyIds.RecordContainer, PropertyIds.RecordIsContainer],
+                sortBy: PropertyIds.RecordNumber, pageSize: maxResults);
             
             var searchResults = response.Results.Select(record => new SearchNode
             {

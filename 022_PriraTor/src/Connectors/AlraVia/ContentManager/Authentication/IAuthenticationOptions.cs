@@ -1,4 +1,3 @@
-using PriraTor.WebApps.Connectors.Authentication.Abstractions;
 
 namespace PriraTor.Connectors.AlraVia.ContentManager.Authentication
 {

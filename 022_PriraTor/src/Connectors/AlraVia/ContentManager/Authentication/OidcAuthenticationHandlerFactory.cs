@@ -1,7 +1,6 @@
 using PriraTor.WebApps.Connectors.Authentication.OAuth2;
 using PriraTor.WebApps.Connectors.Http.Authentication;
 using PriraTor.WebApps.Connectors.Http.MessageHandlers;
-using PriraTor.WebApps.Connectors.Http.MessageHandlers.AuthenticationHandlers;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
 using Microsoft.Extensions.Logging;

@@ -14,4 +14,14 @@ internal sealed class GetRecordOptions
     /// Defaults to "Both"; set null to leave the value kind out of the request.
     /// </summary>
     public string? PropertyValue { get; init; } = "Both";
+
+    public EncryptionMask? EncryptionMask { get; init; }
+}
+
+/// <summary>
+/// Which encrypted content a fetched record is asked for with. No request sends it yet.
+/// </summary>
+internal enum EncryptionMask
+{
+    All,
 }

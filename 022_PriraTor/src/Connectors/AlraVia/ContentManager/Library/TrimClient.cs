@@ -213,7 +213,7 @@ internal sealed class TrimClient(ILogger context, JsonHttpClient trimClient) : I
         string query,
         IEnumerable<PropertyIds> properties,
         string? propertySets = null,
-        PropertyIds? sortBy = PropertyIds.Title,
+        PropertyIds? sortBy = PropertyIds.RecordTitle,
         int? start = null,
         int? pageSize = null,
         bool countResults = false,
@@ -296,7 +296,7 @@ internal sealed class TrimClient(ILogger context, JsonHttpClient trimClient) : I
     public async Task<LocationsResponse> SearchLocationsAsync(
         string query,
         IEnumerable<PropertyIds> properties,
-        PropertyIds sortBy = PropertyIds.dateOfActivity,
+        PropertyIds sortBy = PropertyIds.LocationSortName,
         int start = 1,
         int pageSize = 200,
         CancellationToken cancellationToken = default)

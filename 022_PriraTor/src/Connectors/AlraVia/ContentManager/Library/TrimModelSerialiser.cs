@@ -43,9 +43,9 @@ internal static class TrimModelSerialiser
         {
             // The name check is case-sensitive, so the ignore-case parse only ever sees exact
             // names.
-            if (Enum.GetNames(keyType).Contains(jsonKey))
+            if (System.Enum.GetNames(keyType).Contains(jsonKey))
             {
-                return Enum.Parse(keyType, jsonKey, true);
+                return System.Enum.Parse(keyType, jsonKey, true);
             }
             else
             {
