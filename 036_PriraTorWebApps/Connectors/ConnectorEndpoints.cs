@@ -39,6 +39,7 @@ public static class ConnectorEndpoints
         builder.Services.AddSingleton<ConnectorCatalog>();
         builder.Services.AddDataProtection();
         builder.Services.Configure<JsonOptions>(o => o.SerializerOptions.Converters.Add(new CanonicalEnumConverterFactory()));
+        builder.Services.Configure<JsonOptions>(o => o.SerializerOptions.Converters.Add(new PlainValueConverter()));
         return builder;
     }
 

@@ -83,3 +83,21 @@ public sealed class CanonicalEnumConverterFactory : JsonConverterFactory
             => writer.WriteStringValue(Names.TryGetValue(value, out var name) ? name : value.ToString());
     }
 }
+
+/// <summary>
+/// Reads a value declared as object (a token's additional properties) as the string, number or
+/// bool it holds, as the token client made it, rather than as a JsonElement.
+/// </summary>
+public sealed class PlainValueConverter : JsonConverter<object>
+{
+    public override object Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options) => reader.TokenType switch
+    {
+        JsonTokenType.String => reader.GetString(),
+        JsonTokenType.True or JsonTokenType.False => reader.GetBoolean(),
+        JsonTokenType.Number => reader.TryGetInt64(out var number) ? number : reader.GetDouble(),
+        _ => JsonElement.ParseValue(ref reader),
+    };
+
+    public override void Write(Utf8JsonWriter writer, object value, JsonSerializerOptions options)
+        => JsonSerializer.Serialize(writer, value, value.GetType(), options);
+}

@@ -99,7 +99,7 @@ public sealed class OAuthServer
             }
 
             var accessToken = Issue(user, out var refreshToken);
-            return Results.Json(new { access_token = accessToken, token_type = "Bearer", expires_in = 3600, refresh_token = refreshToken, scope = form["scope"].ToString() });
+            return Results.Json(new { access_token = accessToken, token_type = "Bearer", expires_in = 3600, refresh_token = refreshToken, scope = form["scope"].ToString(), id_token = Issue(user, out _) });
         });
 
     private string Issue(string user, out string refreshToken)

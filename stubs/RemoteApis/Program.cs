@@ -23,6 +23,7 @@ public static class App
 
         var app = builder.Build();
         OAuthProxy.Map(app);
+        ContentManager.Map(app);
         return app;
     }
 }

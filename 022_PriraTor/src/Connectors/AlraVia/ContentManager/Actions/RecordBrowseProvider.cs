@@ -66,9 +66,8 @@ namespace PriraTor.Connectors.AlraVia.ContentManager.Actions
 
             var targetRecord = targetRecordResult.Value;
 
-            // Children are listed from the target record's container URI, not its own, so the
-            // container must be populated on the fetched record.
-            var response = await new BrowseHelper(context.Logger, client).GetChildrenAsync(targetRecord.Container.Uri, cancellationToken).ConfigureAwait(false);
+            // Children are the records contained in the target record.
+            var response = await new BrowseHelper(context.Logger, client).GetChildrenAsync(targetRecord.Uri, cancellationToken).ConfigureAwait(false);
             // A null Results list is the failure signal; an empty list is a successful browse with
             // no nodes.
             if (response.Results == null)

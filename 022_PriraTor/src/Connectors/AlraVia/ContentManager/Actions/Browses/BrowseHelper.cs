@@ -29,7 +29,7 @@ internal sealed class BrowseHelper(ILogger logger, TrimClient client)
 internal static class RecordUtils
 {
     public static readonly PropertyIds[] BrowseProperties =
-        [PropertyIds.RecordNumber, PropertyIds.RecordTitle, PropertyIds.RecordIsContainer, PropertyIds.RecordContainer];
+        [PropertyIds.RecordNumber, PropertyIds.RecordTitle, PropertyIds.RecordIsContainer];
 
     /// <summary>
     /// The record with this number or, for a value that is a whole number and no record's number,
