@@ -1,5 +1,5 @@
-// Stands in for the request/response interfaces of ServiceStack.Interfaces (not served by any
-// registry) that the service model 034 implements.
+// Stands in for the request/response types of ServiceStack.Interfaces (not served by any
+// registry) that the service model 034 implements and connector 022 reads.
 namespace ServiceStack
 {
     public interface IReturn { }
