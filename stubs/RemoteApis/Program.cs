@@ -24,6 +24,10 @@ public static class App
         var app = builder.Build();
         OAuthProxy.Map(app);
         ContentManager.Map(app);
+        GarmeNix.Map(app);
+        IManageWork.Map(app);
+        SkyApi.Map(app);
+        TalviTra.Map(app);
         return app;
     }
 }

@@ -3,6 +3,7 @@ using GarmeNix.Api;
 using GarmeNix.Api.Models.Responses;
 using GarmeNix.Common.Placeholders;
 using GarmeNix.Extensions;
+using Microsoft.Extensions.Logging;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Lookup;
@@ -86,7 +87,7 @@ internal class LookupObjectProperties : ILookup
 
                 // Pages are fetched lazily as the loop runs, and cancellation is applied to each
                 // page request.
-                var results = apiClient.AdvancedSearch.PostPaginatedAsync(searchOptions, batchSize: 50)
+                var results = apiClient.AdvancedSearch.PostPaginatedAsync(searchOptions, pageSize: 50)
                     .WithCancellation(cancellationToken);
                 var lookupValues = new List<LookupValue>();
 

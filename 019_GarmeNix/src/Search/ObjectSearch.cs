@@ -7,14 +7,10 @@ using PriraTor.WebApps.Connectors.Sdk.Authorisation;
 using FluentResults;
 using Microsoft.Extensions.Logging;
 using GarmeNix.Api;
-using GarmeNix.Api.Exceptions;
 using GarmeNix.Api.Extensions;
 using GarmeNix.Api.Models;
-using GarmeNix.Api.Models.Errors;
-using GarmeNix.Api.Models.Optional;
 using GarmeNix.Api.Models.Responses;
 using GarmeNix.Api.Params;
-using Errors = PriraTor.WebApps.Connectors.Common.Errors;
 
 namespace GarmeNix.Search;
 
