@@ -26,7 +26,7 @@ internal class SearchArInvoices : ISearchHandler<ArInvoice>
 
     public IFieldExtractor<ArInvoice> FieldExtractor => new ArInvoiceFieldExtractor();
 
-    public IReadOnlyList<(string Key, string Value)> GetModelFields()
+    public IReadOnlyList<(string Id, string Name)> GetModelFields()
     {
         // Only enum values present in the display-field set are listed, so fields users cannot see
         // never appear; results are ordered by their lookup key, not by enum order or display

@@ -15,11 +15,11 @@ namespace PriraTor.Connectors.PrimeEcosystem.Actions
 {
     internal class SearchContacts : ISearchHandler<Contact>
     {
-        public (string type, string description) SearchType => ("SearchContacts", "Search for Contacts");
+        public (string Id, string Name) SearchType => ("SearchContacts", "Search for Contacts");
 
         public string NameFieldId => "name";
 
-        public IReadOnlyList<(string type, string displayText)> GetModelFields() =>
+        public IReadOnlyList<(string Id, string Name)> GetModelFields() =>
             [..Enum
                 .GetValues(typeof(ContactFields))
                 .Cast<ContactFields>()

@@ -27,14 +27,14 @@ namespace PriraTor.Connectors.PrimeEcosystem.Actions
         private readonly SearchWorkOrdersDisplayFields _displayFields = new SearchWorkOrdersDisplayFields();
         private readonly WorkOrderSearchApiFieldsMapper _searchApiFieldsMapper = new WorkOrderSearchApiFieldsMapper();
 
-        public (string actionName, string descriptionLabel) SearchType => ("SearchWorkOrders", "Search for Work Orders");
+        public (string Id, string Name) SearchType => ("SearchWorkOrders", "Search for Work Orders");
 
-        public string NameFieldId => nameof(WorkOrderFields.label);
+        public string NameFieldId => "label";
 
         public IFieldExtractor<WorkOrder> FieldExtractor => new WorkOrderFieldExtractor();
 
         /// <inheritdoc />
-        public IReadOnlyList<(string id, string displayName)> GetModelFields()
+        public IReadOnlyList<(string Id, string Name)> GetModelFields()
         {
             // Only fields that have a display entry are offered. The list is ordered by the mapped
             // field id, not by display name.

@@ -9,7 +9,6 @@ using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Lookup;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
-using PriraTor.WebApps.Connectors.Sdk.Exceptions;
 using Microsoft.Extensions.Logging;
 
 namespace PriraTor.Connectors.PrimeEcosystem.Actions

@@ -18,11 +18,11 @@ namespace PriraTor.Connectors.PrimeEcosystem.Common.FieldExtractors
             // must be extended together with the enum.
             return field switch
             {
-                JobFields.AddressLine1 => job.Attributes.Address?.AddressLine1 ?? string.Empty,
-                JobFields.Country => job.Attributes.Address?.Country ?? string.Empty,
-                JobFields.Postcode => job.Attributes.Address?.Postcode ?? string.Empty,
-                JobFields.State => job.Attributes.Address?.State ?? string.Empty,
-                JobFields.Suburb => job.Attributes.Address?.Suburb ?? string.Empty,
+                JobFields.AddressAddressLine1 => job.Attributes.Address?.AddressLine1 ?? string.Empty,
+                JobFields.AddressCountry => job.Attributes.Address?.Country ?? string.Empty,
+                JobFields.AddressPostcode => job.Attributes.Address?.Postcode ?? string.Empty,
+                JobFields.AddressState => job.Attributes.Address?.State ?? string.Empty,
+                JobFields.AddressSuburb => job.Attributes.Address?.Suburb ?? string.Empty,
                 JobFields.AssignedId => job.Attributes.AssignedId,
                 JobFields.AuthorisedTotalExcludingTax => job.Attributes.AuthorisedTotalExcludingTax,
                 JobFields.AuthorisedTotalIncludingTax => job.Attributes.AuthorisedTotalIncludingTax,
