@@ -28,6 +28,7 @@ public static class App
         IManageWork.Map(app);
         SkyApi.Map(app);
         TalviTra.Map(app);
+        PrimeEcosystem.Map(app);
         return app;
     }
 }
