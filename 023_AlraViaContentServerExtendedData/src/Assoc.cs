@@ -24,7 +24,7 @@ public class Assoc : IReadOnlyDictionary<object, object>
         return Convert.ToBoolean(_data[key]);
     }
 
-    public bool GetBooleanOrDefault(string key, bool defaultValue)
+    public bool GetBooleanOrDefault(string key, bool defaultValue = false)
     {
         return _data.TryGetValue(key, out var value) ? Convert.ToBoolean(value) : defaultValue;
     }
@@ -34,7 +34,7 @@ public class Assoc : IReadOnlyDictionary<object, object>
         return Convert.ToInt32(_data[key]);
     }
 
-    public int GetInt32OrDefault(string key, int defaultValue)
+    public int GetInt32OrDefault(string key, int defaultValue = 0)
     {
         return _data.TryGetValue(key, out var value) ? Convert.ToInt32(value) : defaultValue;
     }

@@ -96,9 +96,9 @@ public class Connector : IConnector
             "Specify the domain to be used for connecting to the server.");
 
         settingDefinitions.AddCheckBoxSetting(UseRecordsManagement, "Records Management",
-            "Enable Records Management module support.", "true", "false", includeNegationOption: true);
+            "Enable Records Management module support.", "true", "false", isChecked: true);
         settingDefinitions.AddCheckBoxSetting(UseSecurityClearance, "Security Clearance",
-            "Enable Security Clearance module support.", "true", "false", includeNegationOption: true);
+            "Enable Security Clearance module support.", "true", "false", isChecked: true);
 
         // OTDS URL and Domain are each shown only for the method that reads them;
         // ReadConnectionOptions only validates the OTDS URL for OTDS, and only the credentials
@@ -252,7 +252,7 @@ public class Connector : IConnector
                 return new OtdsTicketAuthenticationHandler(factory.CreateOtdsAuthenticationClient(
                     new OtdsAuthenticationOptions
                     {
-                        BaseAddress = new Uri(options.OtdsServerAddress, "otdsws/rest/"),
+                        BaseAddress = new Uri(options.OtdsServerAddress.AbsoluteUri.TrimEnd('/') + "/otdsws/rest/"),
                         UserName = options.UserName,
                         Password = options.Password
                     }));
@@ -310,7 +310,7 @@ public class Connector : IConnector
             if (result.Status != StatusCodes.Success)
                 return result;
 
-            var checkResult = await client.GetCurrentUserInfoAsync(cancellationToken: cancellationToken)
+            var checkResult = await client.GetCurrentUserInfoAsync(cancellation_token: cancellationToken)
                                           .ConfigureAwait(false);
 
             return checkResult.ToActionResult();

@@ -6,7 +6,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Rest;
 internal static class ResultStatusConverter
 {
     /// <summary>
-    /// Maps only Success and Invalid directly; every other client status becomes Exception.
+    /// Maps only Success and Unauthorised (as Invalid) directly; every other client status becomes Exception.
     /// </summary>
     public static StatusCodes ToStatusCode(ResultStatus input)
     {
@@ -15,7 +15,7 @@ internal static class ResultStatusConverter
             case ResultStatus.Success:
                 return StatusCodes.Success;
 
-            case ResultStatus.Invalid:
+            case ResultStatus.Unauthorised:
                 return StatusCodes.Invalid;
 
             default:

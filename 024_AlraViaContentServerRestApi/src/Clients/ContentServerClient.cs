@@ -10,6 +10,8 @@ using AlraVia.ContentServer.Rest.Api.Models.Upload;
 
 namespace AlraVia.ContentServer.Rest.Api.Clients
 {
+	// A stale copy of the public IContentServerClient (IContentServerClient.cs), kept out of the build.
+#if false
 	/// <summary>
 	/// Facade to the web requests to Content Server.
 	/// </summary>
@@ -109,6 +111,8 @@ namespace AlraVia.ContentServer.Rest.Api.Clients
         Task<ClientResult<NodesV2ResponseElement>> UpdateDocumentAsync( Int64 node_id, UploadRequest update_document_request, UploadFile upload_file, CancellationToken cancellation_token = default );
 
 	}
+
+#endif
 
 	/// <summary>
 	/// Implements the facade over an ApiClient; every request path here is relative, so the

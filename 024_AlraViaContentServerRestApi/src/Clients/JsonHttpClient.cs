@@ -15,8 +15,8 @@ namespace AlraVia.ContentServer.Rest.Api.Clients
 {
     /// <summary>
     /// Wraps one HttpClient with a fixed base address and shared Newtonsoft settings; every call
-    /// builds its URI relative to that base, so a base without a trailing slash drops its last path
-    /// segment.
+    /// builds its URI relative to that base, which is given a trailing slash so that its last path
+    /// segment is kept.
     /// </summary>
     public class JsonHttpClient : IDisposable
     {
@@ -33,7 +33,7 @@ namespace AlraVia.ContentServer.Rest.Api.Clients
         public JsonHttpClient(ILogger logger, Uri base_uri, HttpClient http_client)
         {
             _logger = logger ?? throw new ArgumentNullException("logger");
-            _baseAddress = base_uri ?? throw new ArgumentNullException("base_uri");
+            _baseAddress = base_uri is null ? throw new ArgumentNullException("base_uri") : new Uri(base_uri.AbsoluteUri.TrimEnd('/') + "/");
             _httpClient = http_client;
 
             _serialiserSettings = new JsonSerializerSettings();

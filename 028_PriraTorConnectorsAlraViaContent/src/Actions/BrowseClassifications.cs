@@ -53,7 +53,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Rest.Actions
                     // We have a specific classification to query
                     var id = long.Parse(nodeId);
 
-                    var classifications = await client.GetSubnodes2Async(id, cancellationToken: cancellationToken).ConfigureAwait(false);
+                    var classifications = await client.GetSubnodes2Async(id, cancellation_token: cancellationToken).ConfigureAwait(false);
                     if (!classifications.Success)
                         return classifications.ToActionResult<GetChildrenResult>();
 
@@ -107,7 +107,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Rest.Actions
                     //  We have a specific classification to query
                     var id = long.Parse(nodeId);
 
-                    var classInfo = await client.GetNode2Async(id, cancellationToken: cancellationToken).ConfigureAwait(false);
+                    var classInfo = await client.GetNode2Async(id, cancellation_token: cancellationToken).ConfigureAwait(false);
                     if (!classInfo.Success)
                         return classInfo.ToActionResult<GetNodeResult>();
 

@@ -49,7 +49,7 @@ class BrowseDocumentsAndFolders : IBrowse
             "true", "false", true);
         settingDefinitions.AddCheckBoxSetting(ShowPersonalWorkspace, "Show Personal Workspace", "Allow user to browse Personal workspace.", 
             "true", "false", true);
-        settingDefinitions.AddTextSetting(id: RootFolder, name: "Top Level Folder", description: "Specify the parent folder to load when the Browse Specified Folder option is selected. Note: Format is \"folderID||volumeID\"");
+        settingDefinitions.AddTextSetting(key: RootFolder, displayName: "Top Level Folder", description: "Specify the parent folder to load when the Browse Specified Folder option is selected. Note: Format is \"folderID||volumeID\"");
 
         return true;
     }
@@ -77,7 +77,7 @@ class BrowseDocumentsAndFolders : IBrowse
             if (!string.IsNullOrEmpty(nodeId) && !string.Equals(nodeId, "ROOT"))
             {
                 var nodeIdLong = long.Parse(nodeId);
-                var subnodesResult = await client.GetSubnodes2Async(nodeIdLong, cancellationToken: cancellationToken).ConfigureAwait(false);
+                var subnodesResult = await client.GetSubnodes2Async(nodeIdLong, cancellation_token: cancellationToken).ConfigureAwait(false);
                 if (!subnodesResult.Success)
                 {
                     return subnodesResult.ToActionResult<GetChildrenResult>();
@@ -145,14 +145,13 @@ class BrowseDocumentsAndFolders : IBrowse
                 browseNodes.Add(ConvertNodeInfoToBrowseNode(nodeInfo, false));
             }
 
-            // The top-level folder setting is parsed as a plain long, so a value in the
-            // "folderID||volumeID" form its description asks for makes long.Parse throw and the
-            // whole root listing fails with an Error result.
+            // The top-level folder setting is read in the "folderID||volumeID" form its
+            // description asks for; a plain folder id is read as well.
             if (!string.IsNullOrEmpty(browseSettings[RootFolder].Value))
             {
-                var nodeIdLong = long.Parse(browseSettings[RootFolder].Value);
+                var nodeIdLong = ObjectHandle.Deserialise(browseSettings[RootFolder].Value).NodeId;
                 
-                var getNodeResult = await client.GetNode2Async(nodeIdLong, cancellationToken: cancellationToken).ConfigureAwait(false);
+                var getNodeResult = await client.GetNode2Async(nodeIdLong, cancellation_token: cancellationToken).ConfigureAwait(false);
                 if (!getNodeResult.Success)
                 {
                     return getNodeResult.ToActionResult<GetChildrenResult>();
@@ -193,7 +192,7 @@ class BrowseDocumentsAndFolders : IBrowse
             {
                 var nodeIdLong = long.Parse(nodeId);
                 
-                var getNodeResult = await client.GetNode2Async(nodeIdLong, cancellationToken: cancellationToken).ConfigureAwait(false);
+                var getNodeResult = await client.GetNode2Async(nodeIdLong, cancellation_token: cancellationToken).ConfigureAwait(false);
                 if (!getNodeResult.Success)
                 {
                     return getNodeResult.ToActionResult<GetNodeResult>();

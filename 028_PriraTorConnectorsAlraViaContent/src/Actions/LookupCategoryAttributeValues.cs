@@ -87,7 +87,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Rest.Actions
 
                 AttributeInfo attributeSet = null;
                 // When a set name is given, the search for the attribute is confined to the set's
-                // first value row; if that row or its attributes are null, the list becomes empty
+                // row definition; if that row or its attributes are null, the list becomes empty
                 // and the lookup reports the attribute as not found.
                 if (!string.IsNullOrEmpty(attributeSetName))
                 {
@@ -98,7 +98,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Rest.Actions
 
                     if (attributeSet != null)
                     {
-                        attributes = attributeSet.Values.FirstOrDefault()?.Attributes?.ToList() ?? new List<AttributeInfo>();
+                        attributes = attributeSet.RowInfo?.Attributes?.ToList() ?? new List<AttributeInfo>();
                     }
                     else
                     {

@@ -49,7 +49,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Rest.Actions
 
                 context.Logger.LogInformation($"Getting current user info");
                 var result = await cs
-                    .GetCurrentUserInfoAsync(cancellationToken: cancellationToken)
+                    .GetCurrentUserInfoAsync(cancellation_token: cancellationToken)
                     .ConfigureAwait(false);
 
                 if (!result.Success)

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using PriraTor.Connectors.AlraVia.ContentServer.Rest.Extensions;
+using PriraTor.Connectors.AlraVia.ContentServer.Rest.Library.Models;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Search;
@@ -91,8 +92,8 @@ internal class SearchUsersAndGroups : ISearch
             // to the caller.
             var memberType = searchQuery.TypeId switch
             {
-                SearchTypeIds.Users => MemberType.User,
-                SearchTypeIds.Groups => MemberType.Group,
+                SearchTypeIds.Users => MemberSearchTypes.User,
+                SearchTypeIds.Groups => MemberSearchTypes.Group,
                 _ => throw new NotSupportedException($"Search type '{searchQuery.TypeId}' is not supported")
             };
 
@@ -133,9 +134,9 @@ internal class SearchUsersAndGroups : ISearch
             
             // The filter operator is not read; every field is offered only with Contains, so each
             // value is passed as-is and the server applies its own matching.
-            var membersResult = await contentServerClient.SearchMember2Async(memberType: (int?)memberType, emailAddress: emailAddress, 
-                firstName: firstName, lastName: lastName,
-                name: fullName, cancellationToken: cancellationToken)
+            var membersResult = await contentServerClient.SearchMember2Async(where_type: (int?)memberType, where_business_email: emailAddress, 
+                where_first_name: firstName, where_last_name: lastName,
+                where_name: fullName, cancellation_token: cancellationToken)
                 .ConfigureAwait(false);
 
             if (!membersResult.Success)
@@ -165,13 +166,13 @@ internal class SearchUsersAndGroups : ISearch
     {
         return new List<NodeProperty>()    
         {
-            new NodeProperty(Key: "Id", DisplayName: "Id", Type: NodePropertyTypes.Tag),
-            new NodeProperty(Key: "GroupId", DisplayName: "GroupId", Type: NodePropertyTypes.Tag),
-            new NodeProperty(Key: "UserName", DisplayName: "User Name", Type: NodePropertyTypes.Text),
-            new NodeProperty(Key: "FirstName", DisplayName: "First Name", Type: NodePropertyTypes.Text),
-            new NodeProperty(Key: "LastName", DisplayName: "Last Name", Type: NodePropertyTypes.Text),
-            new NodeProperty(Key: "Department", DisplayName: "Department", Type: NodePropertyTypes.Text),
-            new NodeProperty(Key: "Email", DisplayName: "Email", Type: NodePropertyTypes.Text)
+            new NodeProperty(id: "Id", displayName: "Id", type: NodePropertyTypes.Tag),
+            new NodeProperty(id: "GroupId", displayName: "GroupId", type: NodePropertyTypes.Tag),
+            new NodeProperty(id: "UserName", displayName: "User Name", type: NodePropertyTypes.Text),
+            new NodeProperty(id: "FirstName", displayName: "First Name", type: NodePropertyTypes.Text),
+            new NodeProperty(id: "LastName", displayName: "Last Name", type: NodePropertyTypes.Text),
+            new NodeProperty(id: "Department", displayName: "Department", type: NodePropertyTypes.Text),
+            new NodeProperty(id: "Email", displayName: "Email", type: NodePropertyTypes.Text)
         };
     }
     
@@ -182,7 +183,7 @@ internal class SearchUsersAndGroups : ISearch
         return new SearchNode()
         {
             Id = properties.Id.ToString(),
-            IsContainer = properties.Type == (int)MemberType.Group,
+            IsContainer = properties.Type == (int)MemberSearchTypes.Group,
             Name = properties.Name,
             Properties = new Dictionary<string, string>()
             {

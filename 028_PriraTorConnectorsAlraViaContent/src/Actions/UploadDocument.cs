@@ -572,7 +572,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Rest.Actions
                     .ConfigureAwait(continueOnCapturedContext: false);
 
                 var getNodeResponse = await contentManagerClient
-                    .GetNode2Async(properties.ParentNode.NodeId, cancellationToken: cancellationToken)
+                    .GetNode2Async(properties.ParentNode.NodeId, cancellation_token: cancellationToken)
                     .ConfigureAwait(continueOnCapturedContext: false);
 
                 if (!getNodeResponse.Success) {

@@ -4,7 +4,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using AlraVia.ContentServer.Rest.Api.Client;
 
 namespace AlraVia.ContentServer.Rest.Api.Models.Base
 {

@@ -9,8 +9,7 @@ using AlraVia.ContentServer.Rest.Api.Models.Base;
 namespace AlraVia.ContentServer.Rest.Api.Models.Ecm
 {
     /// <summary>
-    /// class_id and rm_metadataToken use Required.Always, so serializing with either missing or
-    /// null throws instead of sending an incomplete request.
+    /// class_id uses Required.Always; rm_metadataToken, which no caller sets, is left out when null.
     /// </summary>
     public class ApplyRmClassificationRequest
     {
@@ -53,10 +52,7 @@ namespace AlraVia.ContentServer.Rest.Api.Models.Ecm
         [JsonProperty("record_date", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
         public System.Nullable<System.DateTimeOffset> RecordDate { get; set; }
 
-        /// <summary>
-        /// Must be non-null; Required.Always rejects null as well as absence.
-        /// </summary>
-        [JsonProperty("rm_metadataToken", Required = Required.Always)]
+        [JsonProperty("rm_metadataToken", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
         public string RmMetadataToken { get; set; }
 
         [JsonProperty("rsi", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]

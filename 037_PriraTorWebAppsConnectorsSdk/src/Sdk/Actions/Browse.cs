@@ -38,6 +38,10 @@ public class BrowseNode : IBrowseNode
     public Dictionary<string, string> Properties { get; set; } = new();
 }
 
+public class BrowseNodeList : List<BrowseNode>
+{
+}
+
 public class GetChildrenResult : ActionResult
 {
     public GetChildrenResult()
