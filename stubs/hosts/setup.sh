@@ -1,17 +1,20 @@
 #!/usr/bin/env bash
 # Stand-in for the internet: maps the cloud host names in hosts.txt to 127.0.0.1 (/etc/hosts) and
 # makes a local certificate authority that this machine trusts, with a server certificate for
-# those names that stubs/RemoteApis serves on 127.0.0.1:443. Run as root. Idempotent.
+# those names that stubs/RemoteApis serves on 127.0.0.1:443. Run as root. Idempotent. The CA is
+# kept once per machine, so every checkout on it signs its certificate with the same trusted CA.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 out="$here/out"
-mkdir -p "$out"
+ca=/var/lib/backend-standin
+mkdir -p "$out" "$ca"
 hosts=$(grep -v '^#' "$here/hosts.txt" | xargs)
 
-if [ ! -f "$out/ca.crt" ]; then
+if [ ! -f "$ca/ca.crt" ]; then
   openssl req -x509 -newkey rsa:2048 -nodes -days 90 -subj "/CN=Back end stand-in CA" \
-    -keyout "$out/ca.key" -out "$out/ca.crt" 2>/dev/null
+    -keyout "$ca/ca.key" -out "$ca/ca.crt" 2>/dev/null
 fi
+cp "$ca/ca.crt" "$ca/ca.key" "$out/"
 
 san="IP:127.0.0.1"
 for h in $hosts; do san="$san,DNS:$h"; done
