@@ -15,6 +15,7 @@ using PriraTor.WebApps.Connectors.Sdk.Authorisation;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation.OAuth2;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
+using Sdk = PriraTor.WebApps.Connectors.Sdk;
 using ClientAuthenticationMethods = PriraTor.WebApps.Connectors.Sdk.Authorisation.OAuth2.ClientAuthenticationMethods;
 using OAuth2GrantTypes = PriraTor.WebApps.Connectors.Sdk.Authorisation.OAuth2.OAuth2GrantTypes;
 using TokenClientAuthenticationMethods = PriraTor.WebApps.Connectors.Authentication.OAuth2.ClientAuthenticationMethods;
@@ -369,11 +370,10 @@ namespace PriraTor.Connectors.NetDocuments
                 if (status != StatusCodes.OK)
                     return new ActionResult(status, error_message);
 
-                // Any cheap authenticated call will do; a 401 or 403 here becomes
-                // AuthorisationRequired or Forbidden below.
-                await client.UserGetPrimaryCabinetAsync(default).ConfigureAwait(false);
+                // Any cheap authenticated call will do; a refused one answers its status and message.
+                var result = await client.UserGetPrimaryCabinetAsync(default).ConfigureAwait(false);
 
-                return new ActionResult(StatusCodes.OK);
+                return result.ToActionResult();
             }
             catch (ApiException exn) when (exn.StatusCode == HttpStatusCode.Unauthorized)
             {

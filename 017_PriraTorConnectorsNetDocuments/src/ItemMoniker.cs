@@ -17,7 +17,7 @@ internal class ItemMoniker
 	{
 	}
 
-	public ItemMoniker( ItemTypes type, string id )
+	public ItemMoniker( ItemTypes type, string id = null )
 	{
 		this.Type = type;
 		this.Id = id;

@@ -37,11 +37,12 @@ internal static class ClientResultExtensions
 		switch ( client_result.Status )
 		{
 			case ResultStatus.Error:
+			case ResultStatus.NotFound:
 				return new ActionResult( client_result.ToStatusCode(), client_result.ErrorMessage );
-			case ResultStatus.OK:
+			case ResultStatus.Success:
 				// A successful result never carries a message, even if the client set one.
 				return new ActionResult( client_result.ToStatusCode(), null );
-			case ResultStatus.NotAuthorised:
+			case ResultStatus.Unauthorised:
 				return new ActionResult( client_result.ToStatusCode(), client_result.ErrorMessage );
 			default:
 				throw new ArgumentException( "Invalid Result Status" );
@@ -57,10 +58,12 @@ internal static class ClientResultExtensions
 		{
 			case ResultStatus.Error:
 				return StatusCodes.GenericFailure;
-			case ResultStatus.OK:
+			case ResultStatus.Success:
 				return StatusCodes.OK;
-			case ResultStatus.NotAuthorised:
+			case ResultStatus.Unauthorised:
 				return StatusCodes.Unauthorised;
+			case ResultStatus.NotFound:
+				return StatusCodes.NotFound;
 			default:
 				throw new ArgumentException( "Invalid Result Status" );
 		}

@@ -13,8 +13,6 @@ using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System.ComponentModel.DataAnnotations;
-using FileParameter = PriraTor.Connectors.NetDocuments.ApiClients.Client.FileParameter;
-using OpenAPIDateConverter = PriraTor.Connectors.NetDocuments.ApiClients.Client.OpenAPIDateConverter;
 
 namespace PriraTor.Connectors.NetDocuments.ApiClients.Models
 {

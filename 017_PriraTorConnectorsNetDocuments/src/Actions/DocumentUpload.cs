@@ -10,6 +10,7 @@ using PriraTor.WebApps.Connectors.Sdk.Actions.Upload;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
 using Microsoft.Extensions.Logging;
 using System.IO;
+using CommonFunctions = PriraTor.Connectors.NetDocuments.Common.CommonFunctions;
 
 namespace PriraTor.Connectors.NetDocuments.Actions
 {
@@ -122,7 +123,7 @@ namespace PriraTor.Connectors.NetDocuments.Actions
                 SettingIds.SanitiseDocumentName,
                 "Sanitise document name",
                 "Strip invalid characters from the document name instead of failing upload",
-                @checked: true);
+                isChecked: true);
 
             return true;
         }
@@ -252,7 +253,7 @@ namespace PriraTor.Connectors.NetDocuments.Actions
                 {
                     CustomAttributeDefinition.TypeEnum.Boolean => FieldTypes.Boolean,
                     CustomAttributeDefinition.TypeEnum.Date => FieldTypes.Date,
-                    CustomAttributeDefinition.TypeEnum.Integer => FieldTypes.Integer,
+                    CustomAttributeDefinition.TypeEnum.Numeric => FieldTypes.Integer,
                     _ => FieldTypes.String,
                 };
 
@@ -266,8 +267,8 @@ namespace PriraTor.Connectors.NetDocuments.Actions
                 var valueRequired = attribute.IsRequired ?? false ? ValueRequiredTypes.AtScanTime : ValueRequiredTypes.Allowed;
 
                 context.Logger.LogInformation("Adding custom field for attribute {Id} '{Name}'", attribute.Id, attribute.Name);
-                customFields.AddField(attribute.Name, "", false, allowedValues: FieldTypes.All, type: type,
-                    length: attribute.MaxLength ?? 0, valueRequired: valueRequired);
+                customFields.AddField(attribute.Name, "", false, uploadFieldTypes: FieldTypes.All, displayFieldType: type,
+                    maxLength: attribute.MaxLength ?? 0, valueRequired: valueRequired);
             }
         }
 

@@ -78,7 +78,7 @@ internal class LookupWorkspaces : ILookup
                 // The name is shown to the user and the id is the stored value; either is null
                 // when the workspace has no attributes.
                 var lookup_value = new LookupValue { Name = ws_model.Attributes?.Name, Value = ws_model.Attributes?.Id };
-                return new LookupValuesResult(StatusCodes.OK, lookup_value);
+                return new LookupValuesResult(StatusCodes.OK, [lookup_value]);
             }
             
             // A successful call with no workspace body also gives an empty OK result rather than a

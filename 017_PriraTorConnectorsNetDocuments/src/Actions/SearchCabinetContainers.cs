@@ -60,7 +60,7 @@ internal class SearchCabinetContainers : ISearchHandler
         return Task.FromResult(new GetSearchTypesResult(StatusCodes.Success, [searchType]));
     }
 
-    public async Task<(IEnumerable<SearchNode>? Nodes, SearchNodesResult? Error)> Search(IContext context, NetDocumentsClient client, ISettings action_settings, SearchQuery search_query, int maxResults, CancellationToken cancellation_token)
+    public async Task<(IEnumerable<SearchNode>?, SearchNodesResult?)> Search(IContext context, NetDocumentsClient client, ISettings action_settings, SearchQuery search_query, int maxResults, CancellationToken cancellation_token)
     {
         var settings = LoadWorkspaceSearchSettings(action_settings);
 

@@ -26,7 +26,7 @@ internal class SearchCabinetCustomAttributes : ISearchHandler
   }
 
 
-  public Task<GetSearchTypesResult> GetSearchTypesAsync(IContext context, ISettings connection_settings, Authorisation.ClientAuthorisation client_authorisation, ISettings search_settings, CancellationToken cancellation_token)
+  public Task<GetSearchTypesResult> GetSearchTypesAsync(IContext context, ISettings connection_settings, WebApps.Connectors.Sdk.Authorisation.ClientAuthorisation client_authorisation, ISettings search_settings, CancellationToken cancellation_token)
   {
     var fields = new List<SearchField>
     {
@@ -43,7 +43,7 @@ internal class SearchCabinetCustomAttributes : ISearchHandler
   }
 
 
-  public async Task<(IEnumerable<SearchNode>? nodes, SearchNodesResult? error_result)> Search(IContext context, NetDocumentsClient client, ISettings action_settings,
+  public async Task<(IEnumerable<SearchNode>?, SearchNodesResult?)> Search(IContext context, NetDocumentsClient client, ISettings action_settings,
     SearchQuery search_query, int maxResults, CancellationToken cancellation_token)
   {
     // Get the root Cabinet name.
