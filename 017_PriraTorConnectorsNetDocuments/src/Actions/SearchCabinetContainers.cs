@@ -106,12 +106,13 @@ internal class SearchCabinetContainers : ISearchHandler
             container_model =>
             {
                 // The moniker type follows the configured search type, so results open as
-                // workspaces or folders; an unmapped option throws while the results are being
-                // built.
+                // workspaces or folders; searching both, each result's extension decides. An
+                // unmapped option throws while the results are being built.
                 var moniker = settings.SearchType switch
                 {
                     ContainerSearchOption.Workspaces => new ItemMoniker(ItemTypes.Workspace, container_model.Attributes.Id),
                     ContainerSearchOption.Folders => new ItemMoniker(ItemTypes.Folder, container_model.Attributes.Id),
+                    ContainerSearchOption.Both => new ItemMoniker(container_model.Attributes.Ext == Common.Constants.DOCUMENT_MODEL_FOLDER_CONSTANT ? ItemTypes.Folder : ItemTypes.Workspace, container_model.Attributes.Id),
                     _ => throw new ArgumentException("Unsupported Search Type")
                 };
 
