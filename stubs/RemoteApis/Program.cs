@@ -30,6 +30,7 @@ public static class App
         TalviTra.Map(app);
         PrimeEcosystem.Map(app);
         ContentServer.Map(app);
+        NetDocuments.Map(app);
         return app;
     }
 }
