@@ -8,8 +8,8 @@ using PriraTor.WebApps.Connectors.Authentication.OAuth2;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
-using PriraTor.WebApps.Connectors.Sdk.Runtime;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
 using PermissionTypes = OneDriveGraph.Authentication.PermissionTypes;
 
 namespace OneDriveGraph
@@ -53,7 +53,7 @@ namespace OneDriveGraph
         public bool SettingDefinitions(IContext context, ISettings connectionSettings)
         {
             connectionSettings.AddTextSetting(
-                name: TenantId,
+                key: TenantId,
                 displayName: "Tenant ID",
                 description: "Tenant ID of the OAuth application registered in Azure AD. This is only required for Single Tenant Azure AD registration",
                 validation: TextBoxValidations.None,
@@ -61,47 +61,47 @@ namespace OneDriveGraph
             );
 
             connectionSettings.AddListSetting(
-                name: OauthRegistration,
+                key: OauthRegistration,
                 displayName: "OAuth Registration",
                 description: "OAuth Registration for the connection to use. A custom registration is required if a different Redirect Uri is needed.",
                 defaultValue: Inbuilt,
-                options: _oauthRegistrations
+                values: _oauthRegistrations
             );
             connectionSettings.AddListSetting(
-                name: GrantType,
+                key: GrantType,
                 displayName: "Grant Type",
                 description: "Type of grant to request",
                 defaultValue: "Authorization Code",
-                options: Authentication.GrantTypeNames.All
+                values: Authentication.GrantTypeNames.All
             );
             connectionSettings.AddTextSetting(
-                name: ClientId,
+                key: ClientId,
                 displayName: "Client ID",
                 description: "Client ID of the OAuth application registered for SharePoint",
                 validation: TextBoxValidations.None,
                 defaultValue: ""
             );
             connectionSettings.AddPasswordSetting(
-                name: ClientSecret,
+                key: ClientSecret,
                 displayName: "Client Secret",
                 description: "Client Secret of the OAuth application registered for SharePoint",
                 defaultValue: ""
             );
             connectionSettings.AddTextSetting(
-                name: RedirectUri,
+                key: RedirectUri,
                 displayName: "Redirect URI",
                 description: "Redirect URI of the application",
                 validation: TextBoxValidations.None,
                 defaultValue: "https://localhost/api/integrations/oAuthCallback"
             );
             connectionSettings.AddPasswordSetting(
-                name: Certificate,
+                key: Certificate,
                 displayName: Certificate,
                 description: "The certificate data Base64 encoded. Only required for Client Credentials grant type. We recommend using the password store.",
                 defaultValue: ""
             );
             connectionSettings.AddPasswordSetting(
-                name: CertificatePassword,
+                key: CertificatePassword,
                 displayName: "Certificate Password",
                 description: "Passphrase for the certificate, we recommend using the password store",
                 defaultValue: ""
@@ -288,7 +288,7 @@ namespace OneDriveGraph
                     }
                 }
             }
-            catch (Microsoft.Graph.ClientException client) when (client.ResponseStatusCode == 401)
+            catch (Microsoft.Graph.Models.ODataErrors.ODataError client) when (client.ResponseStatusCode == 401)
             {
                 context.Logger.LogWarning(client, "Request was unauthorised. Ex={ex}", client);
                 return new ActionResult(StatusCodes.Unauthorized, client.Message);

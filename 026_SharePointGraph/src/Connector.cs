@@ -4,11 +4,9 @@ using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using PriraTor.WebApps.Connectors.Authentication;
 using PriraTor.WebApps.Connectors.Authentication.OAuth2;
-using PriraTor.WebApps.Connectors.Exceptions;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
-using PriraTor.WebApps.Connectors.Sdk.Authorisation.OAuth2;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using SharePointGraph.Actions;
@@ -294,7 +292,7 @@ internal sealed class Connector : IConnector
             }
             return new ActionResult(StatusCodes.Okay);
         }
-        catch (ClientException ex) when (ex.ResponseStatusCode == 401)
+        catch (Microsoft.Graph.Models.ODataErrors.ODataError ex) when (ex.ResponseStatusCode == 401)
         {
             // The 401 filter must stay before the general catch, otherwise unauthorised responses
             // would be reported as connection errors.

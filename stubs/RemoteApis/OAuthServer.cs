@@ -16,6 +16,11 @@ public sealed class OAuthServer
     private readonly ConcurrentDictionary<string, string> _refreshTokens = new();
 
     /// <summary>
+    /// Makes the access token for a user; a random opaque string unless a system needs its own form.
+    /// </summary>
+    public Func<string, string> NewAccessToken { get; init; } = _ => Guid.NewGuid().ToString("N");
+
+    /// <summary>
     /// The user a token was issued for, or null for a token this server never issued.
     /// </summary>
     public string UserOf(HttpRequest request)
@@ -104,7 +109,7 @@ public sealed class OAuthServer
 
     private string Issue(string user, out string refreshToken)
     {
-        var accessToken = Guid.NewGuid().ToString("N");
+        var accessToken = NewAccessToken(user);
         refreshToken = Guid.NewGuid().ToString("N");
         _accessTokens[accessToken] = user;
         _refreshTokens[refreshToken] = user;

@@ -25,6 +25,7 @@ public static class App
         OAuthProxy.Map(app);
         GarmeNix.Map(app);
         IManageWork.Map(app);
+        Graph.Map(app);
         return app;
     }
 }

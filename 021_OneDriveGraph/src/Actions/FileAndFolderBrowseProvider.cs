@@ -171,14 +171,14 @@ internal sealed class FileAndFolderBrowseProvider : IBrowse
                 return new GetNodeResult(StatusCodes.Ok, node);
             }
         }
-        catch (ClientException ex) when (ex.ResponseStatusCode == 401)
+        catch (Microsoft.Graph.Models.ODataErrors.ODataError ex) when (ex.ResponseStatusCode == 401)
         {
             return new GetNodeResult(StatusCodes.Unauthorised, ex.Message);
         }
         catch (Exception ex)
         {
             context.Logger.LogWarning(ex, "Get node failed. Ex={ex}", ex);
-            return new GetNodeResult(StatusCodes.Error, message: ex.Message);
+            return new GetNodeResult(StatusCodes.Error, errorMessage: ex.Message);
         }
     }
 
@@ -291,14 +291,14 @@ internal sealed class FileAndFolderBrowseProvider : IBrowse
                 return new GetChildrenResult(StatusCodes.Ok, displayProperties, children);
             }
         }
-        catch (ClientException ex) when (ex.ResponseStatusCode == 401)
+        catch (Microsoft.Graph.Models.ODataErrors.ODataError ex) when (ex.ResponseStatusCode == 401)
         {
             return new GetChildrenResult(StatusCodes.Unauthorised, ex.Message);
         }
         catch (Exception ex)
         {
             context.Logger.LogWarning(ex, "Get children failed. Ex={ex}", ex);
-            return new GetChildrenResult(StatusCodes.Error, message: ex.Message);
+            return new GetChildrenResult(StatusCodes.Error, errorMessage: ex.Message);
         }
     }
 
@@ -481,7 +481,7 @@ internal sealed class FileAndFolderBrowseProvider : IBrowse
     {
         // A site node carries only a site id. When expanded, it takes the site branch of
         // getTargetChildren.
-        var navIds = new NavigationIdentifiers(siteId: site.Id);
+        var navIds = new NavigationIdentifiers(site.Id, null, null);
         var node = new BrowseNode
         {
             Id = navIds.Serialise(),
@@ -506,7 +506,7 @@ internal sealed class FileAndFolderBrowseProvider : IBrowse
     {
         // A drive node carries only a drive id. getTargetItem and getTargetChildren then treat it
         // as the drive itself, not as an item.
-        var navIds = new NavigationIdentifiers(driveId: drive.Id);
+        var navIds = new NavigationIdentifiers(null, drive.Id, null);
         var node = new BrowseNode
         {
             Id = navIds.Serialise(),

@@ -107,12 +107,12 @@ namespace OneDriveGraph.Actions
             try
             {
                 var connectionResult = _connector.CreateConnection(context, connectionSettings, clientAuthorisation);
-                if (connectionResult.Status != StatusCodes.Success)
+                if (connectionResult.statusCode != StatusCodes.Success)
                 {
-                    return new SearchNodesResult(connectionResult.Status, connectionResult.Value);
+                    return new SearchNodesResult(connectionResult.statusCode, connectionResult.statusMessage);
                 }
 
-                using var client = connectionResult.Client;
+                using var client = connectionResult.client;
 
                 var targetUser = searchSettings[TargetUser].Value;
                 // A missing or non-integer value falls back to 200, which matches the default the
@@ -150,14 +150,14 @@ namespace OneDriveGraph.Actions
 
                     // A drive id is required because both search routes address the drive first;
                     // an item id alone cannot be searched.
-                    if (navigationIdentifiers.DriveId == null)
+                    if (string.IsNullOrEmpty(navigationIdentifiers.DriveId))
                     {
                         throw new Exception("Parent must have a valid DriveId");
                     }
 
                     // With an item id the search covers that folder's subtree; without one it
                     // covers the whole drive.
-                    if (navigationIdentifiers.ItemId != null)
+                    if (!string.IsNullOrEmpty(navigationIdentifiers.ItemId))
                     {
                         searchNodes = await searchFolderAsync(client, navigationIdentifiers.DriveId, navigationIdentifiers.ItemId, typeFilter, searchQuery, maxResults, cancellationToken)
                             .ConfigureAwait(false);
@@ -187,7 +187,7 @@ namespace OneDriveGraph.Actions
 
                 return new SearchNodesResult(StatusCodes.Success, displayProperties, searchNodes);
             }
-            catch (Microsoft.Graph.ClientException ex) when (ex.ResponseStatusCode == 401)
+            catch (Microsoft.Graph.Models.ODataErrors.ODataError ex) when (ex.ResponseStatusCode == 401)
             {
                 return new SearchNodesResult(StatusCodes.Unauthorised, ex.Message);
             }
@@ -277,7 +277,7 @@ namespace OneDriveGraph.Actions
 
         private static string? getTypeFilter(TypeFilter typeFilter)
         {
-            var filterWriter = new FilterExpressionWriter(logicalOperator: null);
+            var filterWriter = new FilterExpressionWriter();
 
             // The XOR means a filter is written only when exactly one kind is wanted: both or
             // neither give null, so no type restriction is applied.

@@ -79,7 +79,7 @@ namespace OneDriveGraph.Actions
             {
                 return new ActionResult(StatusCodes.Ok, null!);
             }
-            catch (ClientException exAuth) when (exAuth.ResponseStatusCode == 401)
+            catch (ODataError exAuth) when (exAuth.ResponseStatusCode == 401)
             {
                 return new ActionResult(StatusCodes.Unauthorised, exAuth.Message);
             }
@@ -145,7 +145,7 @@ namespace OneDriveGraph.Actions
                     return new ActionResult(StatusCodes.Ok, null!);
                 }
             }
-            catch (ClientException exAuth) when (exAuth.ResponseStatusCode == 401)
+            catch (ODataError exAuth) when (exAuth.ResponseStatusCode == 401)
             {
                 return new ActionResult(StatusCodes.Unauthorised, exAuth.Message);
             }

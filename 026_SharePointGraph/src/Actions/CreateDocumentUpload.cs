@@ -2,7 +2,6 @@ using PriraTor.WebApps.Connectors.Common;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Upload;
-using PriraTor.WebApps.Connectors.Sdk.Authentication;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
@@ -173,7 +172,7 @@ internal sealed class CreateDocumentUpload : IUpload, IActionProvider
                 return new ActionResult(StatusCodes.Success);
             }
         }
-        catch (ClientException ex) when (ex.ResponseStatusCode == 401)
+        catch (ODataError ex) when (ex.ResponseStatusCode == 401)
         {
             return new ActionResult(StatusCodes.Unauthorised, ex.Message);
         }
@@ -239,7 +238,7 @@ internal sealed class CreateDocumentUpload : IUpload, IActionProvider
                     {
                         "Yes/No" => StringConverter.ConvertToBoolean(field.Value),
                         "Currency" => StringConverter.ConvertToDecimal(field.Value),
-                        "Date & Time" => StringConverter.ConvertToDate(field.Value).ToString("s"),
+                        "Date & Time" => StringConverter.ConvertToDate(field.Value)?.ToString("s"),
                         "MultiChoice" => field.Value.Split('|'),
                         "MultiLookup" => field.Value.Split('|'),
                         "Number" => StringConverter.ConvertToDecimal(field.Value),
@@ -324,7 +323,7 @@ internal sealed class CreateDocumentUpload : IUpload, IActionProvider
                 return new ActionResult(StatusCodes.Success);
             }
         }
-        catch (ClientException ex) when (ex.ResponseStatusCode == 401)
+        catch (ODataError ex) when (ex.ResponseStatusCode == 401)
         {
             return new ActionResult(StatusCodes.Unauthorised, ex.Message);
         }

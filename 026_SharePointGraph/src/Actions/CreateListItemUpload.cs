@@ -11,7 +11,6 @@ using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Upload;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
-using PriraTor.WebApps.Connectors.Sdk.Components;
 using Microsoft.Extensions.Logging;
 using Microsoft.Graph;
 using Microsoft.Graph.Models;
@@ -124,7 +123,7 @@ namespace SharePointGraph.Actions
 				}
 				return new ActionResult(StatusCodes.OK);
 			}
-			catch (Microsoft.Graph.ClientException ex) when (ex.ResponseStatusCode == 401)
+			catch (Microsoft.Graph.Models.ODataErrors.ODataError ex) when (ex.ResponseStatusCode == 401)
 			{
 				return new ActionResult(StatusCodes.AuthenticationFailed, ex.Message);
 			}
@@ -194,7 +193,7 @@ namespace SharePointGraph.Actions
 					{
 						"Yes/No" => StringConverter.ConvertToBoolean(customField.Value), 
 						"Currency" => StringConverter.ConvertToDecimal(customField.Value), 
-						"Date & Time" => StringConverter.ConvertToDate(customField.Value).ToString("s"), 
+						"Date & Time" => StringConverter.ConvertToDate(customField.Value)?.ToString("s"), 
 						"MultiChoice" => customField.Value.Split('|'), 
 						"MultiLookup" => customField.Value.Split('|'), 
 						"Number" => StringConverter.ConvertToDecimal(customField.Value), 
@@ -232,7 +231,7 @@ namespace SharePointGraph.Actions
 				documentReferences.Add("ServerRelativeUrl", "Server Relative URL", listItem.GetServerRelativeUrl(), listItem.GetServerRelativeUrl());
 				return new ActionResult(StatusCodes.OK);
 			}
-			catch (Microsoft.Graph.ClientException ex) when (ex.ResponseStatusCode == 401)
+			catch (Microsoft.Graph.Models.ODataErrors.ODataError ex) when (ex.ResponseStatusCode == 401)
 			{
 				return new ActionResult(StatusCodes.AuthenticationFailed, ex.Message);
 			}

@@ -163,7 +163,7 @@ namespace SharePointGraph.Actions
                         node);
                 }
             }
-            catch (ClientException ex) when (ex.ResponseStatusCode == 401)
+            catch (Microsoft.Graph.Models.ODataErrors.ODataError ex) when (ex.ResponseStatusCode == 401)
             {
                 return new GetNodeResult(
                     StatusCodes.CredentialsError,
@@ -284,7 +284,7 @@ namespace SharePointGraph.Actions
                         children);
                 }
             }
-            catch (ClientException ex) when (ex.ResponseStatusCode == 401)
+            catch (Microsoft.Graph.Models.ODataErrors.ODataError ex) when (ex.ResponseStatusCode == 401)
             {
                 return new GetChildrenResult(
                     StatusCodes.CredentialsError,

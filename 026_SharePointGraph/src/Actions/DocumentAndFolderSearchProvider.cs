@@ -172,7 +172,7 @@ namespace SharePointGraph.Actions
                     return new SearchNodesResult(StatusCodes.Success, searchNodes);
                 }
             }
-            catch (ClientException ge) when (ge.ResponseStatusCode == 401)
+            catch (Microsoft.Graph.Models.ODataErrors.ODataError ge) when (ge.ResponseStatusCode == 401)
             {
                 return new SearchNodesResult(StatusCodes.CredentialsExpired, ge.Message);
             }

@@ -53,9 +53,10 @@ public enum OAuth2GrantTypes
     AuthorizationCode,
     RefreshToken,
     Implicit,
+    AuthorizationCodePkce,
 
     ClientCredentialsFlow = ClientCredentials, ResourceOwnerPassword = Password,
-    AuthorisationCode = AuthorizationCode, Delegated = AuthorizationCode,
+    AuthorisationCode = AuthorizationCode, Delegated = AuthorizationCodePkce,
 }
 
 public enum ClientAuthenticationMethods

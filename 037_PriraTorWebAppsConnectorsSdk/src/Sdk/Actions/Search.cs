@@ -9,12 +9,12 @@ public class SearchQuery
     /// </summary>
     public LogicalOperators Operator { get; set; }
 
-    public IEnumerable<SearchFilter> Filters { get; set; } = new List<SearchFilter>();
+    public IReadOnlyList<SearchFilter> Filters { get; set; } = new List<SearchFilter>();
 
     public IEnumerable<SearchFilter> SearchFilters
     {
         get => Filters;
-        set => Filters = value;
+        set => Filters = value?.ToList();
     }
 
     public int MaxResults { get; set; }
