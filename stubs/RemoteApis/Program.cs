@@ -31,6 +31,7 @@ public static class App
         PrimeEcosystem.Map(app);
         ContentServer.Map(app);
         NetDocuments.Map(app);
+        Graph.Map(app);
         return app;
     }
 }

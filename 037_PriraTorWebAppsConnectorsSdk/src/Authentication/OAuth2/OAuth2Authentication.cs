@@ -54,9 +54,10 @@ public enum OAuth2GrantTypes
     RefreshToken,
     Implicit,
     DeviceCode,
+    AuthorizationCodePkce,
 
     ClientCredentialsFlow = ClientCredentials, ResourceOwnerPassword = Password,
-    AuthorisationCode = AuthorizationCode, Delegated = AuthorizationCode,
+    AuthorisationCode = AuthorizationCode, Delegated = AuthorizationCodePkce,
 }
 
 public enum ClientAuthenticationMethods
