@@ -74,7 +74,7 @@ public class Connector : IConnector
                 return new ActionResult(result.Status, result.Errors);
 
             // Validate the current token by making a simple request
-            await api_client.GetTaxRatesAsync();
+            await api_client.GetTaxRatesAsync(null, 0, false);
 
             return new ActionResult();
         }

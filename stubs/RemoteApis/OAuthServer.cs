@@ -16,6 +16,12 @@ public sealed class OAuthServer
     private readonly ConcurrentDictionary<string, string> _refreshTokens = new();
 
     /// <summary>
+    /// Makes an access token for a user: by default a random one; a system whose tokens have a form
+    /// of their own (Xero's are JWTs) gives its own.
+    /// </summary>
+    public Func<string, string> NewToken { get; init; } = _ => Guid.NewGuid().ToString("N");
+
+    /// <summary>
     /// The user a token was issued for, or null for a token this server never issued.
     /// </summary>
     public string UserOf(HttpRequest request)
@@ -104,7 +110,7 @@ public sealed class OAuthServer
 
     private string Issue(string user, out string refreshToken)
     {
-        var accessToken = Guid.NewGuid().ToString("N");
+        var accessToken = NewToken(user);
         refreshToken = Guid.NewGuid().ToString("N");
         _accessTokens[accessToken] = user;
         _refreshTokens[refreshToken] = user;

@@ -229,7 +229,7 @@ namespace PriraTor.Connectors.Xero.Actions
                 {
                     context.Logger.LogInformation("Uploading attachment to invoice: " + invoice_guid_value);
 
-                    var invoice_guid = StringConverter.ConvertToGuid(invoice_guid_value);
+                    var invoice_guid = StringConverter.ConvertToGuid(invoice_guid_value).Value;
 
                     using (var memStream = new MemoryStream())
                     {

@@ -38,16 +38,16 @@ namespace PriraTor.Connectors.Xero.Actions
             // "{Description}" resolved per currency.
             setting_definitions.AddTextSetting(
                 key: DISPLAY_FORMAT,
-                description: "Display Format",
-                helpText: "Specify the format to use for the display value returned from the selected item.",
+                displayName: "Display Format",
+                description: "Specify the format to use for the display value returned from the selected item.",
                 defaultValue: "{" + _lookupHandler.NameModelField + "}");
 
             // Defaults to the handler's id field, so the value returned for the selected item is
             // its identifier unless the template is changed.
             setting_definitions.AddTextSetting(
                 key: OUTPUT_FORMAT,
-                description: "Output Format",
-                helpText: "Specify the format to use for the output value returned from the selected item.",
+                displayName: "Output Format",
+                description: "Specify the format to use for the output value returned from the selected item.",
                 defaultValue: "{" + _lookupHandler.IdModelField + "}");
 
             return true;

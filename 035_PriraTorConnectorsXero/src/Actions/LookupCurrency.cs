@@ -27,7 +27,7 @@ namespace PriraTor.Connectors.Xero.Actions
             context.Logger.LogInformation("Looking up Currencies");
 
             // Fetches the whole currency list on every lookup, with no caching.
-            var results = await client.GetCurrenciesAsync().ConfigureAwait(false);
+            var results = await client.GetCurrenciesAsync(null, 0, false).ConfigureAwait(false);
             return results;
         }
     }

@@ -27,7 +27,7 @@ namespace PriraTor.Connectors.Xero.Actions
             context.Logger.LogInformation("Looking up Tax Rates");
 
             // Fetches the whole tax rate list on every lookup, with no caching.
-            var results = await client.GetTaxRatesAsync().ConfigureAwait(false);
+            var results = await client.GetTaxRatesAsync(null, 0, false).ConfigureAwait(false);
             return results;
         }
     }

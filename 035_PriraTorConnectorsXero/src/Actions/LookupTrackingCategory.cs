@@ -28,7 +28,7 @@ namespace PriraTor.Connectors.Xero.Actions
             context.Logger.LogInformation("Looking up Tracking Categories");
 
             // Fetches every tracking category on every lookup, with no caching.
-            var results = await client.GetTrackingCategoriesAsync().ConfigureAwait(false);
+            var results = await client.GetTrackingCategoriesAsync(null, 0, false).ConfigureAwait(false);
             return results;
         }
     }

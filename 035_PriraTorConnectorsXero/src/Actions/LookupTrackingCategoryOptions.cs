@@ -29,7 +29,7 @@ namespace PriraTor.Connectors.Xero.Actions
 
             // Fetches tracking options with no category argument, so the list does not depend on a
             // chosen category.
-            var results = await client.GetTrackingCategoryOptionsAsync().ConfigureAwait(false);
+            var results = await client.GetTrackingCategoryOptionsAsync(null, 0, false).ConfigureAwait(false);
             return results;
         }
     }

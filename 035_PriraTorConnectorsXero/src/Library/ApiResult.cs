@@ -1,4 +1,3 @@
-using PriraTor.WebApps.Connectors.Sdk.Actions.Results;
 
 namespace PriraTor.Connectors.Xero.Library
 {

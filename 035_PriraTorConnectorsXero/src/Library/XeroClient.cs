@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
@@ -571,7 +571,7 @@ internal class XeroClient : XeroClientBase
 
                 //  NOTE. We need to perform the filtering aftermarket, as per link... 
                 //  https://github.com/dotnet/runtime/issues/104897#issuecomment-2710779921
-                result = result.AsQueryable().Where(XeroUtility.FindMembers, linq_where_clause).ToList();
+                result = result.AsQueryable().Where(linq_where_clause).ToList();
             }
 
             return result;
