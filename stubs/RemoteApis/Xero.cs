@@ -27,7 +27,7 @@ public static class Xero
     };
 
     private static readonly OAuthServer SignIn = new() { NewToken = Jwt };
-    private static readonly JsonSerializerOptions Pascal = new();
+    private static readonly JsonSerializerOptions Pascal = new() { Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
     private static readonly Dictionary<string, JsonObject> Connections = new();
     private static readonly Dictionary<string, Dictionary<string, List<JsonObject>>> Books = new();
 
@@ -114,7 +114,7 @@ public static class Xero
     /// </summary>
     private static JsonObject Create(string collection, JsonObject item)
     {
-        if (!IdNames.TryGetValue(collection, out var idName)) throw new Fail(404, $"The resource '{collection}' cannot be created");
+        var (list, idName) = (List(collection), IdNames[collection]);
         item = item.DeepClone().AsObject();
         var problems = new List<string>();
         switch (collection)
@@ -125,14 +125,14 @@ public static class Xero
             case "TrackingCategories":
                 foreach (var option in Objects(item["Options"])) option["TrackingOptionID"] = Guid.NewGuid().ToString();
                 break;
-            case "TaxRates": item["TaxType"] ??= $"TAX{List(collection).Count + 1:000}"; break;
+            case "TaxRates": item["TaxType"] ??= $"TAX{list.Count + 1:000}"; break;
         }
 
         var required = collection switch { "Currencies" or "Items" => "Code", "Invoices" or "Payments" or "PurchaseOrders" => null, _ => "Name" };
         if (required != null && string.IsNullOrWhiteSpace((string)item[required])) problems.Add($"{required} is required.");
         if (problems.Count > 0) throw new Fail(400, "A validation exception occurred", problems.ToArray());
         if (idName != null) item[idName] = Guid.NewGuid().ToString();
-        List(collection).Add(item);
+        list.Add(item);
         return item;
     }
 
@@ -206,10 +206,11 @@ public static class Xero
         return connection;
     }
 
-    private static List<JsonObject> List(string collection) => _current.TryGetValue(collection, out var list) ? list : _current[collection] = new();
+    private static List<JsonObject> List(string collection) => !IdNames.ContainsKey(collection) ? throw new Fail(404, $"No resource '{collection}'")
+        : _current.TryGetValue(collection, out var list) ? list : _current[collection] = new();
 
-    private static JsonObject Find(string collection, string id)
-        => id == null ? null : List(collection).FirstOrDefault(i => string.Equals((string)i[IdNames[collection]], id, StringComparison.OrdinalIgnoreCase));
+    private static JsonObject Find(string collection, string id) => id == null || List(collection) is var list && IdNames[collection] is not { } idName ? null
+        : list.FirstOrDefault(i => string.Equals((string)i[idName], id, StringComparison.OrdinalIgnoreCase));
 
     private static IEnumerable<JsonObject> Objects(JsonNode node) => (node as JsonArray)?.OfType<JsonObject>() ?? [];
 
