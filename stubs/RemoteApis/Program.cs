@@ -32,6 +32,7 @@ public static class App
         ContentServer.Map(app);
         NetDocuments.Map(app);
         Graph.Map(app);
+        Xero.Map(app);
         return app;
     }
 }
