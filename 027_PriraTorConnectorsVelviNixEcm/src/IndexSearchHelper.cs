@@ -113,7 +113,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm
                     key.Serialise(),
                     field.Caption, 
                     SelectFilterOperators(field),
-                    text_regex: null
+                    hint: null
                 ));
             }
 

@@ -172,7 +172,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm
         }
 
 
-		internal (StatusCodes code, string reason) CreateConnection(IContext context, ISettings connection_settings, ClientAuthorisation client_authorisation, out IPooledConnection connection)
+		internal (StatusCodes status_code, string message) CreateConnection(IContext context, ISettings connection_settings, ClientAuthorisation client_authorisation, out IPooledConnection connection)
 		{
 			connection = null;
 
@@ -301,7 +301,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm
                         authorisation_parameters.Type = InteractiveAuthorisationTypes.OAuth2;
                         authorisation_parameters.OAuth2 = new OAuth2AuthorisationParameters()
                         {
-                            ClientAuthenticationMethod = ClientAuthenticationMethods.FormEncodedBodyParameter,
+                            ClientAuthenticationMethod = PriraTor.WebApps.Connectors.Sdk.Authorisation.OAuth2.ClientAuthenticationMethods.FormEncodedBodyParameter,
                             GrantType = GetInteractiveGrantType(authenticationOptions.GrantType),
                             AuthorizationEndpointUri = authenticationOptions.AuthorizationEndpointUri,
                             TokenEndpointUri = authenticationOptions.TokenEndpointUri,

@@ -3,7 +3,6 @@ using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Search;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
-using PriraTor.WebApps.Connectors.Sdk.Exceptions;
 using PriraTor.WebApps.Connectors.Sdk.Extensions;
 
 namespace PriraTor.Connectors.VelviNix.Ecm.Actions;

@@ -1,3 +1,4 @@
+using PriraTor.Connectors.VelviNix.Ecm.Library;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Lookup;

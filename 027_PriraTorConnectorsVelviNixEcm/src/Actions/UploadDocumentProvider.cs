@@ -95,7 +95,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Actions
 
         public bool SettingDefinitions(IContext context, ISettings upload_settings)
         {
-            upload_settings.AddCheckBoxSetting(ATTACH_FILE_TO_DOCUMENT, "Attach File To Document", "Uncheck this option to create a new document in ECM without attaching the upload file.", "true", "false", required: true);
+            upload_settings.AddCheckBoxSetting(ATTACH_FILE_TO_DOCUMENT, "Attach File To Document", "Uncheck this option to create a new document in ECM without attaching the upload file.", "true", "false", isChecked: true);
             // These labels must be ones that GetUploadChunkSizeFromParameters can convert; 512 KB
             // is the default.
             upload_settings.AddListSetting(UPLOAD_CHUNK_SIZE, "Upload Chunk Size", "The upload chunk size to use when uploading files to ECM using the CMIS connector.", "512 KB", UPLOAD_CHUNK_SIZES);
@@ -383,7 +383,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Actions
                 using (client)
                 {
                     var defResult = client.Instance.GetDocumentFieldDefinitions(null);
-                    if (defResult.Status != EcmClientStatus.Success)
+                    if (defResult.Status != ClientStatus.Success)
                         throw new Exception(defResult.ErrorMessage);
                     var targetFieldDef = defResult.Value.FirstOrDefault(x => x.DisplayName == targetField.Name)
                         ?? throw new Exception($"Could not find definition for field {targetField.Name}");

@@ -2,10 +2,7 @@ using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Search;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
-using PriraTor.WebApps.Connectors.Sdk.Exceptions;
 using PriraTor.WebApps.Connectors.Sdk.Extensions;
-using PriraTor.WebApps.Connectors.Sdk.Packages;
-using PriraTor.WebApps.Connectors.Sdk.Results;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Collections.Generic;
@@ -67,7 +64,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Actions
         }
 
         public Task<SearchNodesResult> SearchNodesAsync(IContext context, ISettings connection_settings, ClientAuthorisation client_authorisation, ISettings search_settings,
-            SearchQuery search_query, string parent_id, CancellationToken cancellation_token)
+            PriraTor.WebApps.Connectors.Sdk.Actions.Search.SearchQuery search_query, string parent_id, CancellationToken cancellation_token)
         {
             // Declared outside the try so the finally block can release the connection on every
             // exit path, including early returns and exceptions.

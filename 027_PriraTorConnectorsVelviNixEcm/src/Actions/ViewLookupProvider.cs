@@ -5,8 +5,6 @@ using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Lookup;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
 using PriraTor.WebApps.Connectors.Sdk.Extensions;
-using PriraTor.WebApps.Connectors.Sdk.Packages;
-using PriraTor.WebApps.Connectors.Sdk.Results;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Collections.Generic;

@@ -25,7 +25,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library
 
             if (query_conditions.Any())
             {
-                var condition_string = string.Join((query.LogicalOperator == Models.LogicalOperators.LogicalAnd) ? "/and/" : "/or/", query_conditions);
+                var condition_string = string.Join((query.LogicalOperator == Models.LogicalOperators.And) ? "/and/" : "/or/", query_conditions);
                 return $"{query.IndexName}/{condition_string}";
             }
             else
@@ -58,7 +58,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library
 
             if (group_conditions.Any())
             {
-                var group_string = string.Join((group.LogicalOperator == Models.LogicalOperators.LogicalAnd) ? "/and/" : "/or/", group_conditions);
+                var group_string = string.Join((group.LogicalOperator == Models.LogicalOperators.And) ? "/and/" : "/or/", group_conditions);
                 // Groups are wrapped in bropen and brclose tokens, for example
                 // "bropen/X/eq/1/or/Y/eq/2/brclose". An empty group renders as "" and is filtered
                 // by the caller.

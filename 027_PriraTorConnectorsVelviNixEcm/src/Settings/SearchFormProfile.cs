@@ -1,4 +1,3 @@
-using PriraTor.WebApps.Connectors.Sdk.Settings;
 using System;
 
 namespace PriraTor.Connectors.VelviNix.Ecm.Settings

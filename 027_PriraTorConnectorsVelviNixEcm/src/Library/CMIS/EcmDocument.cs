@@ -11,6 +11,7 @@ using DotCMIS.Data;
 using DotCMIS.Data.Impl;
 using DotCMIS.Enums;
 using Microsoft.Extensions.Logging;
+using PriraTor.Connectors.VelviNix.Ecm.Library.Helpers;
 
 namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 {

@@ -6,7 +6,6 @@ using System.Globalization;
 using DotCMIS.Client.Impl;
 using DotCMIS.Client;
 using DotCMIS.Data;
-using DotCMIS.Data.Extensions;
 using DotCMIS.Enums;
 using DotCMIS.Exceptions;
 

@@ -22,7 +22,7 @@ internal static class QueryBuilder
         // This is a deferred query, so it runs twice: once for Join and once for Count.
         var conditionStrings = query.Conditions.Select(condition => AnySearchConditionToString(condition, is_document_search))
             .Where(condition_string => !string.IsNullOrEmpty(condition_string));
-        var queryString = string.Join(query.LogicalOperator == LogicalOperators.AND ? " AND " : " OR ", conditionStrings);
+        var queryString = string.Join(query.LogicalOperator == LogicalOperators.And ? " AND " : " OR ", conditionStrings);
         // Brackets are added only for two or more parts, so "a OR b" becomes "(a OR b)" before the
         // indexnumber clause is ANDed on.
         if (conditionStrings.Count() > 1)
@@ -70,7 +70,7 @@ internal static class QueryBuilder
             return "";
         }
 
-        var comparison = group.LogicalOperator == LogicalOperators.AND ? " AND " : " OR ";
+        var comparison = group.LogicalOperator == LogicalOperators.And ? " AND " : " OR ";
         return $"({string.Join(comparison, conditionStrings)})";
     }
 

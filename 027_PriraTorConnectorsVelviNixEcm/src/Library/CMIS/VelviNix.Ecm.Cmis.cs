@@ -16,6 +16,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
     using System.Xml;
     using System.Xml.Linq;
     using System.Xml.XPath;
+    using PriraTor.Connectors.VelviNix.Ecm.Library.Helpers;
     using PriraTor.Connectors.VelviNix.Ecm.Library.Models;
     using PriraTor.Connectors.VelviNix.Ecm.Settings;
 
@@ -53,7 +54,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 
         public ApiVersion ApiVersion { get; private set; }
 
-        private const string DOCUMENT_INDEX_ID = "docs";
+        internal const string DOCUMENT_INDEX_ID = "docs";
         private const string DOCUMENT_INDEX_NAME = "Documents";
 
         public EcmClient(ILogger logger)
@@ -790,6 +791,67 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
             // Returns the text after the first dash, or null when there is no dash or the id is
             // null.
             return ((object_id ?? "").Split(new char[] { '-' }, 2).ElementAtOrDefault(1));
+        }
+
+        public EcmClientResult<DocumentLink> CreateDocument(DocumentFileInfo file_info, bool attach_file, int upload_chunk_size, CreateDocInfo create_info)
+        {
+            try
+            {
+                // Checked before anything is created, as the API has no compound documents
+                if (create_info.ParentCompoundDocument != null)
+                    throw new NotSupportedException("Parent compound documents are not supported by the CMIS connector");
+
+                var properties = new Dictionary<string, object>();
+                if (create_info.Precis != null)
+                    properties.Add(DocumentProperties.Precis, create_info.Precis);
+                if (create_info.ClassID != null)
+                    properties.Add(DocumentProperties.ClassId, create_info.ClassID);
+                if (create_info.DocumentDate != null)
+                    properties.Add(DocumentProperties.DocumentDate, create_info.DocumentDate);
+                if (!string.IsNullOrEmpty(create_info.Author))
+                    properties.Add(DocumentProperties.Author, create_info.Author);
+
+                // The quick add profile is given when the document is created; every other field is
+                // set by its property id, or by its caption when no definition matched it.
+                long? quick_add_profile_id = null;
+                foreach (var field in create_info.Fields)
+                {
+                    if (field.Defintion?.Field == SystemDocumentFields.QuickAddProfile)
+                        quick_add_profile_id = Convert.ToInt64(field.Value);
+                    else
+                        properties[field.Defintion?.Name ?? field.Caption] = field.Value;
+                }
+
+                // Without the file the document is created with empty content
+                var content = attach_file ? file_info : file_info with { Stream = System.IO.Stream.Null, Length = 0 };
+
+                var doc = new EcmDocument(_logger, _session, _sessionInfo, _typeDefinitions, ApiVersion);
+                doc.Create(content, file_info.Name, quick_add_profile_id, upload_chunk_size);
+
+                if (properties.Count > 0)
+                    doc.UpdateProperties(properties);
+
+                foreach (var note in create_info.Notes)
+                    doc.AddNote(note.Title, note.Text);
+
+                foreach (var index in create_info.Indexes)
+                    doc.AddIndex(index);
+
+                foreach (var related_document_id in create_info.RelatedDocuments)
+                    doc.AddDocumentRelationship(related_document_id);
+
+                if (create_info.LockDocument)
+                    doc.Lock();
+
+                doc.Register();
+
+                return EcmClientResult<DocumentLink>.Ok(new DocumentLink { DocumentId = int.Parse(doc.DocumentId), DocumentSetId = int.Parse(doc.DocumentSetId) });
+            }
+            catch (Exception ex)
+            {
+                _logger.LogWarning(ex, ex.ToString());
+                return ExceptionHandler.ToClientResult<DocumentLink>(ex);
+            }
         }
 
         public EcmClientResult<DocumentLink> UploadRevision(int document_id, int upload_chunk_size, CreateDocInfo create_info, int document_set_id, DocumentFileInfo file_info)
