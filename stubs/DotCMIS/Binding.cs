@@ -1,7 +1,8 @@
 // Stands in for Apache Chemistry DotCMIS (not served by any registry): the binding, which sends a
 // session's requests. Where DotCMIS speaks AtomPub, this stand-in sends JSON over HTTP to the URLs
 // the repository's service document names; every request goes through the session's
-// authentication provider (Authenticate before, HandleResponse after), as in DotCMIS.
+// authentication provider (Authenticate before, HandleResponse after a successful answer), as
+// in DotCMIS; a refused request throws CmisBaseException with the HTTP status as its Code.
 using System.Net;
 using System.Text.Json;
 using System.Text.Json.Nodes;
@@ -17,7 +18,7 @@ namespace DotCMIS.Binding
         public virtual void Authenticate(object connection) { }
 
         /// <summary>
-        /// Called with each HttpWebResponse, failed ones included.
+        /// Called with each successful HttpWebResponse.
         /// </summary>
         public virtual void HandleResponse(object connection) { }
     }
@@ -62,7 +63,6 @@ namespace DotCMIS.Binding
             {
                 using (failed)
                 {
-                    authentication?.HandleResponse(failed);
                     var content = new StreamReader(failed.GetResponseStream()).ReadToEnd();
                     string message;
                     try
