@@ -1,6 +1,5 @@
 using DotCMIS.Client;
 using DotCMIS.Client.Impl;
-using DotCMIS.Data;
 using DotCMIS.Enums;
 using Microsoft.Extensions.Logging;
 using PriraTor.Connectors.VelviNix.Ecm.Library.Models;
