@@ -33,6 +33,7 @@ public static class App
         NetDocuments.Map(app);
         Graph.Map(app);
         Xero.Map(app);
+        VelviNixEcm.Map(app);
         return app;
     }
 }
