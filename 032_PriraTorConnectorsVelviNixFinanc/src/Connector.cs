@@ -52,7 +52,7 @@ namespace PriraTor.Connectors.VelviNix.Financials
                 }
 
                 // Execute a simple API to test connection
-                await client.SearchSupplierListAsync().GetFirstPageAsync(cancellation_token);
+                await client.SearchSupplierListAsync(null).GetFirstPageAsync(cancellation_token);
 
                 return new ActionResult(StatusCodes.Success);
             }
@@ -380,7 +380,7 @@ namespace PriraTor.Connectors.VelviNix.Financials
         /// Returns success flag, error text and client; on failure the client is null and the text
         /// is the full exception string, unlike CreateClient, which returns only the message.
         /// </summary>
-        internal (bool, string, WebServicesClient) CreateWebServicesClient(IContext context, ISettings connection_settings)
+        internal (bool success, string errorMessage, WebServicesClient client) CreateWebServicesClient(IContext context, ISettings connection_settings)
         {
             try
             {
@@ -388,7 +388,7 @@ namespace PriraTor.Connectors.VelviNix.Financials
 
                 var authentication_handler = CreateAuthenticationHandler(context, connection_options);
 
-                var factory = new ClientFactory(connection_options.ServiceUrl, context.Logger, authentication_handler);
+                var factory = new ClientFactory(connection_options.ServiceUrl, context.Logger, authentication_handler, null);
 
                 var client = factory.CreateWebServicesClient();
 

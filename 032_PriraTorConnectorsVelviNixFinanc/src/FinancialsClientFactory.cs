@@ -32,9 +32,9 @@ namespace PriraTor.Connectors.VelviNix.Financials
             var url_mapper_or_null = CreateUrlMapperOrNull(connection_type, service_url);
 
             var factory = new global::VelviNix.FinancialsApis.ClientFactory(
-                service_url: service_url, 
+                base_uri: service_url, 
                 logger: _logger, 
-                authenticationHandler: authentication_handler,
+                authentication_handler: authentication_handler,
                 url_mapper_or_null);
             
             // Only BusinessView and DataModel are handled; any other connection type throws

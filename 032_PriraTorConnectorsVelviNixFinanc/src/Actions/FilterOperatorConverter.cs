@@ -6,7 +6,7 @@ namespace PriraTor.Connectors.VelviNix.Financials.Actions
     internal static class FilterOperatorConverter
     {
         /// <summary>
-        /// Maps only Equal, NotEqual, StartsWith and NotStartsWith; any other filter operator
+        /// Maps only Equal, NotEqual, StartsWith, NotStartsWith and Contains; any other filter operator
         /// throws ArgumentException, which callers must be ready to handle.
         /// </summary>
         public static global::VelviNix.FinancialsApis.Search.SearchOperators ToSearchOperator(FilterOperators input)
@@ -24,6 +24,9 @@ namespace PriraTor.Connectors.VelviNix.Financials.Actions
 
                 case FilterOperators.StartsWith:
                     return global::VelviNix.FinancialsApis.Search.SearchOperators.StartsWith;
+
+                case FilterOperators.Contains:
+                    return global::VelviNix.FinancialsApis.Search.SearchOperators.Contains;
 
                 default:
                     throw new ArgumentException($"Filter operator {input} is not supported", nameof(input));

@@ -15,3 +15,5 @@ public record SearchFieldDefinition<TSearchField>(
     string DefaultValue = "",
     SearchFieldValueFormatterDelegate Formatter = null
 );
+
+public delegate string SearchFieldValueFormatterDelegate(string name, string value);

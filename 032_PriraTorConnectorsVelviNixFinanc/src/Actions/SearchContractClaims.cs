@@ -96,7 +96,7 @@ internal class SearchContractClaims : ISearchHandler<ContractClaimSearchFields, 
 
         // Both parts are combined with And, so a row must match the stored filter expression and
         // the user's query together; an empty list or a single element is handed to Reduce as is.
-        return SearchBuilder.Reduce(LogicalOperators.And, searchExpressionCollection.ToArray());
+        return SearchBuilder.Reduce(global::VelviNix.FinancialsApis.LogicalOperators.And, searchExpressionCollection.ToArray());
     }
 
     public RequestOptions LoadRequestOptions(ISettings setting)

@@ -198,7 +198,7 @@ internal class SearchContractParties : ISearchHandler<ContractPartySearchFields,
         // The configured filter and the user's query are ANDed, so the setting can only narrow
         // results, never widen them. With neither present the list is empty and Reduce decides
         // what an empty search means.
-        return SearchBuilder.Reduce(LogicalOperators.And, elements.ToArray());
+        return SearchBuilder.Reduce(global::VelviNix.FinancialsApis.LogicalOperators.And, elements.ToArray());
     }
 
     /// <summary>

@@ -165,7 +165,7 @@ internal class SearchContractScheduleLines : ISearchHandler<ContractScheduleLine
         // Reduce receives zero, one or two elements. With zero, the result is whatever Reduce
         // gives for an empty And, which decides whether an unfiltered search lists every schedule
         // line.
-        return SearchBuilder.Reduce(LogicalOperators.And, searchParams.ToArray());
+        return SearchBuilder.Reduce(global::VelviNix.FinancialsApis.LogicalOperators.And, searchParams.ToArray());
     }
 
     /// <see cref="ISearchHandler{TField,TObject}" />

@@ -183,7 +183,7 @@ internal class SearchContractSchedules : ISearchHandler<ContractScheduleSearchFi
 
         // Both the preset filter and the user's query go under one AND, so a schedule must match
         // both. Either part may be absent, and only the parts actually present are combined.
-        return SearchBuilder.Reduce(LogicalOperators.And, search_expressions.ToArray());
+        return SearchBuilder.Reduce(global::VelviNix.FinancialsApis.LogicalOperators.And, search_expressions.ToArray());
     }
 
     public RequestOptions LoadRequestOptions(ISettings setting)

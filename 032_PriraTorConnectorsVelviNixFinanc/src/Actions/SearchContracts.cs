@@ -2,7 +2,6 @@ using Microsoft.Extensions.Logging;
 
 using PriraTor.Connectors.VelviNix.Financials.Common;
 using PriraTor.Connectors.VelviNix.Financials.Localisation;
-using PriraTor.Connectors.VelviNix.Financials.Services.Logging;
 
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
@@ -33,9 +32,9 @@ internal class SearchContracts : ISearchHandler<ContractSearchFields, IContractD
     {        
         // The stored value is read in LoadSearchParams under the same FilterExpression key, so
         // renaming the constant breaks the link to settings saved before the rename.
-        setting_definitions.AddTextSetting(name: FilterExpression,
-            description: "Filter Expression",
-            note: "The filter expression to use for the search",
+        setting_definitions.AddTextSetting(key: FilterExpression,
+            displayName: "Filter Expression",
+            description: "The filter expression to use for the search",
             defaultValue: "");
     }
 
@@ -51,55 +50,55 @@ internal class SearchContracts : ISearchHandler<ContractSearchFields, IContractD
                 Id           : nameof(ContractSearchFields.AmountExclusive),
                 DisplayName  : "Amount Exclusive",
                 Operators    : SearchFieldOperators.EqualsOnly,
-                Value        : ContractSearchFields.AmountExclusive
+                Field        : ContractSearchFields.AmountExclusive
             ),
             new (
                 Id           : nameof(ContractSearchFields.AmountInclusive),
                 DisplayName  : "Amount Inclusive",
                 Operators    : SearchFieldOperators.EqualsOnly,
-                Value        : ContractSearchFields.AmountInclusive
+                Field        : ContractSearchFields.AmountInclusive
             ),
             new (
                 Id           : nameof(ContractSearchFields.ContractNumber),
                 DisplayName  : "Contract Number",
                 Operators    : SearchFieldOperators.TextOperators,
-                Value        : ContractSearchFields.ContractNumber
+                Field        : ContractSearchFields.ContractNumber
             ),
             new (
                 Id           : nameof(ContractSearchFields.ContractSystem),
                 DisplayName  : "Contract System",
                 Operators    : SearchFieldOperators.TextOperators,
-                Value        : ContractSearchFields.ContractSystem
+                Field        : ContractSearchFields.ContractSystem
             ),
             new (
                 Id           : nameof(ContractSearchFields.Description),
                 DisplayName  : "Description",
                 Operators    : SearchFieldOperators.TextOperators,
-                Value        : ContractSearchFields.Description
+                Field        : ContractSearchFields.Description
             ),
             new (
                 Id           : nameof(ContractSearchFields.Narration),
                 DisplayName  : "Narration",
                 Operators    : SearchFieldOperators.TextOperators,
-                Value        : ContractSearchFields.Narration
+                Field        : ContractSearchFields.Narration
             ),
             new (
                 Id           : nameof(ContractSearchFields.PaymentTerms),
                 DisplayName  : "Payment Terms",
                 Operators    : SearchFieldOperators.EqualsOnly,
-                Value        : ContractSearchFields.PaymentTerms
+                Field        : ContractSearchFields.PaymentTerms
             ),
             new (
                 Id           : nameof(ContractSearchFields.StatusCode),
                 DisplayName  : "Status Code",
                 Operators    : SearchFieldOperators.TextOperators,
-                Value        : ContractSearchFields.StatusCode
+                Field        : ContractSearchFields.StatusCode
             ),
             new (
                 Id           : nameof(ContractSearchFields.StatusDescription),
                 DisplayName  : "Status Description",
                 Operators    : SearchFieldOperators.TextOperators,
-                Value        : ContractSearchFields.StatusDescription
+                Field        : ContractSearchFields.StatusDescription
             ),
         };
 
@@ -125,10 +124,10 @@ internal class SearchContracts : ISearchHandler<ContractSearchFields, IContractD
             // DefaultValue is never set on any definition above, so each field takes whatever
             // default the record gives it.
             search_type.Fields.Add(new SearchField(
-                    Id           : search_field.Id,
-                    DisplayName  : search_field.DisplayName,
-                    Operators    : search_field.Operators,
-                    DefaultValue : search_field.DefaultValue)
+                    search_field.Id,
+                    search_field.DisplayName,
+                    search_field.Operators,
+                    search_field.DefaultValue)
             ); ;
         }
 
@@ -177,7 +176,7 @@ internal class SearchContracts : ISearchHandler<ContractSearchFields, IContractD
         // Joins the configured filter and the user's query with AND, so a result has to satisfy
         // both. With no filter the list holds only the query element, and with neither it is
         // empty; either case goes straight to SearchBuilder.Reduce.
-        return SearchBuilder.Reduce(LogicalOperators.And, search_elements.ToArray());
+        return SearchBuilder.Reduce(global::VelviNix.FinancialsApis.LogicalOperators.And, search_elements.ToArray());
     }
 
     /// <summary>
@@ -309,9 +308,9 @@ internal class SearchContracts : ISearchHandler<ContractSearchFields, IContractD
                  is { } mapping)
             {
                 yield return new NodeProperty(
-                    Id          : mapping.Id,
-                    DisplayName : mapping.DisplayName, 
-                    Type        : mapping.Type
+                    id          : mapping.Id,
+                    displayName : mapping.DisplayName, 
+                    type        : mapping.Type
                 );
             };
         }

@@ -31,13 +31,13 @@ internal sealed class SearchFieldDefinitionCollectionBuilder<TSearchField>
                 var sdmOperatorsArr = sdmOperators.ToArray();
                 this._searchFields.Add(new SearchFieldDefinition<TSearchField>(id, displayName, sdmOperatorsArr, field, defaultValue, formatter));
                 break;
-            case ConnectionTypes.Api:
-                // Api connections get only the default operator for text fields, so no other
+            case ConnectionTypes.BusinessView:
+                // Business View connections get only the default operator for text fields, so no other
                 // operator can be chosen.
                 this._searchFields.Add(new SearchFieldDefinition<TSearchField>(id, displayName, [defaultOperator], field, defaultValue, formatter));
                 break;
             default:
-                // Any connection type other than DataModel or Api throws here, so a new connection
+                // Any connection type other than DataModel or BusinessView throws here, so a new connection
                 // type needs its own case.
                 throw new UnreachableException($"Connection type '{this.dv}' is not valid");
         }

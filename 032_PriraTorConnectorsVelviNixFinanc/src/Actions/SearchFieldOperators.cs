@@ -7,9 +7,10 @@ namespace PriraTor.Connectors.VelviNix.Financials.Actions;
 /// </summary>
 internal static class SearchFieldOperators
 {
-    public static IReadOnlyList<FilterOperators> ContainsOnly { get; }
+    public static IReadOnlyList<FilterOperators> ContainsOnly { get; } = [FilterOperators.Contains];
 
-    public static IReadOnlyList<FilterOperators> EqualsOnly { get; }
+    public static IReadOnlyList<FilterOperators> EqualsOnly { get; } = [FilterOperators.Equals];
 
-    public static IReadOnlyList<FilterOperators> TextOperators { get; }
+    public static IReadOnlyList<FilterOperators> TextOperators { get; } =
+        [FilterOperators.Equals, FilterOperators.NotEqual, FilterOperators.StartsWith, FilterOperators.NotStartsWith];
 }

@@ -2,7 +2,7 @@ using PriraTor.Connectors.VelviNix.Financials.Localisation;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Search;
-using PriraTor.WebApps.Connectors.Sdk.Common;
+using Microsoft.Extensions.Logging;
 using global::VelviNix.FinancialsApis;
 using global::VelviNix.FinancialsApis.Search;
 using global::VelviNix.FinancialsApis.Search.SearchFields;

@@ -31,11 +31,11 @@ internal class SearchGoodsReceiptsCI :
     public void AddSettingsDefinitions(ISettings setting_definitions)
     {
         setting_definitions.AddTextSetting(
-            id: API_ENDPOINT_SUFFIX,
-            display_name: "API Endpoint Suffix",
+            key: API_ENDPOINT_SUFFIX,
+            displayName: "API Endpoint Suffix",
             description: "Customise the suffix to be used to query Goods Receipts Ci API endpoint, or leave blank to use the default",
             validation: TextBoxValidations.None,
-            default_value: string.Empty);
+            defaultValue: string.Empty);
     }
 
     #endregion
@@ -50,7 +50,7 @@ internal class SearchGoodsReceiptsCI :
     {
         // Any field that you add as a SearchFieldDefinition must also be added to the available fields
         // of the search type. The order of the fields controls the order of filter fields in the portal.
-        var search_type = new SearchType(id: "GoodsReceipts", display_name: "Goods Receipts");
+        var search_type = new SearchType(id: "GoodsReceipts", displayName: "Goods Receipts");
         // Fields are shown in the portal in the order of _searchFieldDefinitions.
         foreach (var field in _searchFieldDefinitions)
         {
@@ -66,26 +66,26 @@ internal class SearchGoodsReceiptsCI :
     private readonly IReadOnlyList<SearchFieldDefinition<GoodsReceiptCISearchFields>> _searchFieldDefinitions =
     [
         new(
-            id: "PurchaseOrderNumber",
-            display_name: "Purchase Order Number",
-            operators:SearchFieldOperators.EqualsOnly,
-            search_field: GoodsReceiptCISearchFields.PurchaseOrderNumber),
+            Id: "PurchaseOrderNumber",
+            DisplayName: "Purchase Order Number",
+            Operators:SearchFieldOperators.EqualsOnly,
+            Field: GoodsReceiptCISearchFields.PurchaseOrderNumber),
         new(
-            id: "LocationCode",
-            display_name: "Location Code",
-            operators:SearchFieldOperators.EqualsOnly,
-            search_field: GoodsReceiptCISearchFields.LocationCode),
+            Id: "LocationCode",
+            DisplayName: "Location Code",
+            Operators:SearchFieldOperators.EqualsOnly,
+            Field: GoodsReceiptCISearchFields.LocationCode),
         new(
-            id: "TotalReceiptIncludingBaseAmount",
-            display_name: "Total Receipt Amount",
-            operators:SearchFieldOperators.EqualsOnly,
-            search_field: GoodsReceiptCISearchFields.TotalReceiptIncludingBaseAmount,
-            value_formatter: SearchValueFormatters.Currency),
+            Id: "TotalReceiptIncludingBaseAmount",
+            DisplayName: "Total Receipt Amount",
+            Operators:SearchFieldOperators.EqualsOnly,
+            Field: GoodsReceiptCISearchFields.TotalReceiptIncludingBaseAmount,
+            Formatter: SearchValueFormatters.Currency),
         new(
-            id: "BackOrderNumber",
-            display_name: "Back Order Number",
-            operators:SearchFieldOperators.EqualsOnly,
-            search_field: GoodsReceiptCISearchFields.BackOrderNumber)
+            Id: "BackOrderNumber",
+            DisplayName: "Back Order Number",
+            Operators:SearchFieldOperators.EqualsOnly,
+            Field: GoodsReceiptCISearchFields.BackOrderNumber)
     ];
     #endregion
 

@@ -116,7 +116,7 @@ internal sealed class SearchPurchaseOrderDissections : ISearchHandler<PurchaseOr
         // Both the saved filter and the user's query must match, because they are joined with AND.
         // When only one is present, the list holds just that element. When neither is present, the
         // list is empty and the result is whatever SearchBuilder.Reduce gives for no operands.
-        return SearchBuilder.Reduce(LogicalOperators.And, searchExpressions.ToArray());
+        return SearchBuilder.Reduce(global::VelviNix.FinancialsApis.LogicalOperators.And, searchExpressions.ToArray());
     }
 
     public global::VelviNix.FinancialsApis.RequestOptions LoadRequestOptions(ISettings setting)

@@ -2,7 +2,6 @@ using PriraTor.Connectors.VelviNix.Financials.Localisation;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Search;
-using PriraTor.WebApps.Connectors.Sdk.Util;
 using Microsoft.Extensions.Logging;
 using VelviNix.FinancialsApis;
 using VelviNix.FinancialsApis.Search;
@@ -124,7 +123,7 @@ namespace PriraTor.Connectors.VelviNix.Financials.Actions
 
             // Reduces zero, one or both expressions; with neither a saved filter nor user values
             // nothing is added to the list.
-            return SearchBuilder.Reduce(LogicalOperators.And, expressions.ToArray());
+            return SearchBuilder.Reduce(global::VelviNix.FinancialsApis.LogicalOperators.And, expressions.ToArray());
         }
 
         public RequestOptions LoadRequestOptions(ISettings settings)

@@ -10,7 +10,7 @@ namespace PriraTor.Connectors.VelviNix.Financials.Actions
     /// </summary>
     internal static class SearchQueryConverter
     {
-        public static ISearchElement<TSearchField> ToSearchExpression<TSearchField>(SearchQuery search_query, IEnumerable<SearchFieldDefinition<TSearchField>> field_definitions)
+        public static ISearchElement<TSearchField> ToSearchExpression<TSearchField>(this SearchQuery search_query, IEnumerable<SearchFieldDefinition<TSearchField>> field_definitions)
         {
             var expressions = new List<ISearchElement<TSearchField>>();
             foreach (var search_filter in search_query.Filters)

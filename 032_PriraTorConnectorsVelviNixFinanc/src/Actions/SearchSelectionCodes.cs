@@ -7,9 +7,10 @@ using VelviNix.FinancialsApis.Search;
 using VelviNix.FinancialsApis.Search.SearchFields;
 
 using WebApps = PriraTor.WebApps.Connectors.Sdk;
-using Actions = PriraTor.WebApps.Connectors.Sdk.Actions;
 
 namespace PriraTor.Connectors.VelviNix.Financials.Actions;
+
+using Actions = PriraTor.WebApps.Connectors.Sdk.Actions;
 
 internal class SearchSelectionCodes : ISearchHandler<SelectionCodeSearchFields, ISelectionCodeDetail>
 {

@@ -178,7 +178,7 @@ namespace PriraTor.Connectors.VelviNix.Financials.Actions
             // Both parts are joined with AND, so the admin filter can only narrow what the user
             // asks for and never widen it. When neither part is present the list is empty, and the
             // result for that case depends on SearchBuilder.Reduce.
-            return SearchBuilder.Reduce(LogicalOperators.And, [.. list_of_search_element]);
+            return SearchBuilder.Reduce(global::VelviNix.FinancialsApis.LogicalOperators.And, [.. list_of_search_element]);
         }
 
         /// <summary>

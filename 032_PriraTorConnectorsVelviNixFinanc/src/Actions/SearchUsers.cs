@@ -1,6 +1,4 @@
 using PriraTor.Connectors.VelviNix.Financials.Localisation;
-using PriraTor.Connectors.VelviNix.Financials.Services;
-using PriraTor.WebApps.Connectors.Common.Search;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Search;

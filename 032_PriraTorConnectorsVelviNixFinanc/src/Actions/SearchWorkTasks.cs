@@ -109,7 +109,7 @@ internal sealed class SearchWorkTasks : ISearchHandler<WorkTaskSearchFields, IWo
         // Joins the saved filter and the search-box criteria with AND, so a user search can only
         // narrow what the filter allows. With neither present, the element list is empty and the
         // result depends on how Reduce treats no elements.
-        return SearchBuilder.Reduce(LogicalOperators.And, elements.ToArray());
+        return SearchBuilder.Reduce(global::VelviNix.FinancialsApis.LogicalOperators.And, elements.ToArray());
     }
 
     public RequestOptions LoadRequestOptions(ISettings setting)

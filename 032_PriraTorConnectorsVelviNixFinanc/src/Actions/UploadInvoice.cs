@@ -34,270 +34,270 @@ namespace PriraTor.Connectors.VelviNix.Financials.Actions
         {
             upload_field_set.AddField(
                 name: HeaderFieldNames.Title,
-                default_value: "Invoice",
-                ignore: false,
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: "Invoice",
+                false,
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(
                 name: HeaderFieldNames.DocumentReference1,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             upload_field_set.AddField(
                 name: HeaderFieldNames.DocumentReference2,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             upload_field_set.AddField(
                 name: HeaderFieldNames.DocumentDate1,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.DateOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.Date,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.DateOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.Date,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             upload_field_set.AddField(
                 name: HeaderFieldNames.DocumentId,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             // Default "APINV" with ignore true: the value is only sent when the user turns the
             // field on.
             upload_field_set.AddField(
                 name: HeaderFieldNames.DocumentType,
-                default_value: "APINV",
-                ignore: true, // default for this is no value, but available for user to select
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: "APINV",
+                true, // default for this is no value, but available for user to select
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             upload_field_set.AddField(
                 name: HeaderFieldNames.ExternalDocumentTypeCode,
-                default_value: "APINV",
-                ignore: true, // default for this is no value, but available for user to select
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: "APINV",
+                true, // default for this is no value, but available for user to select
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             // The template defines the columns for each row. "Line[1]" below is one starting row
             // built from it.
             var document_lines = upload_field_set.AddFieldSet(
                 name: HeaderFieldNames.DocumentLines,
-                allowed_field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                ignore: true,
-                value_required: ValueRequiredTypes.Optional);
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                true,
+                valueRequired: ValueRequiredTypes.Optional);
 
             var document_line_template = document_lines.Templates.AddFieldSet(
                 name: TemplateNames.DocumentLine,
-                allowed_field_types: UploadFieldTypes.AllFieldTypes,
-                ignore: true,
-                value_required: ValueRequiredTypes.No);
+                uploadFieldTypes: UploadFieldTypes.AllFieldTypes,
+                true,
+                valueRequired: ValueRequiredTypes.No);
 
             document_line_template.AddField(
                 name: LineFieldNames.LineSequenceNumber,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.IntegerOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.Integer,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.IntegerOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.Integer,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             document_line_template.AddField(
                 name: LineFieldNames.LedgerCode,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             document_line_template.AddField(
                 name: LineFieldNames.AccountNumberInternal,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             document_line_template.AddField(
                 name: LineFieldNames.Amount1,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.DecimalOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.Decimal,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.DecimalOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.Decimal,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             document_line_template.AddField(
                 name: LineFieldNames.VatType,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             document_line_template.AddField(
                 name: LineFieldNames.VatRateCode,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             document_line_template.AddField(
                 name: LineFieldNames.DocumentLineNarration1,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             document_line_template.AddField(
                 name: LineFieldNames.DocumentLineNarration2,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             document_line_template.AddField(
                 name: LineFieldNames.UserField1,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.AllFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.AllFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             document_line_template.AddField(
                 name: LineFieldNames.UserField2,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.AllFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.AllFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             document_line_template.AddField(
                 name: LineFieldNames.UserField3,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.AllFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.AllFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             // One line row is present by default. More rows follow the same template.
             document_lines.AddFieldSet(
                 name: "Line[1]",
                 template: document_line_template,
-                value_required: ValueRequiredTypes.No);
+                valueRequired: ValueRequiredTypes.No);
 
 
             var order_matches = upload_field_set.AddFieldSet(
                 name: HeaderFieldNames.OrderMatches,
-                allowed_field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                ignore: true,
-                value_required: ValueRequiredTypes.No);
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                true,
+                valueRequired: ValueRequiredTypes.No);
 
             var order_match_template = order_matches.Templates.AddFieldSet(
                 name: TemplateNames.OrderMatch,
-                allowed_field_types: UploadFieldTypes.AllFieldTypes,
-                ignore: true,
-                value_required: ValueRequiredTypes.No);
+                uploadFieldTypes: UploadFieldTypes.AllFieldTypes,
+                true,
+                valueRequired: ValueRequiredTypes.No);
 
             order_match_template.AddField(
                 name: OrderMatchFieldNames.SystemCiAGoodsReceiptNumber,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             order_match_template.AddField(
                 name: OrderMatchFieldNames.SystemCiAPurchaseOrderNumber,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
             order_match_template.AddField(
                 name: OrderMatchFieldNames.SystemCiAPurchasingSystemCode,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
 
             var recurring_document_types = upload_field_set.AddFieldSet(
                 name: HeaderFieldNames.RecurringDocuments,
-                allowed_field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                ignore: true,
-                value_required: ValueRequiredTypes.No);
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                true,
+                valueRequired: ValueRequiredTypes.No);
 
             var recurring_document_type_template = recurring_document_types.Templates.AddFieldSet(
                 name: TemplateNames.RecurringDocument,
-                allowed_field_types: UploadFieldTypes.AllFieldTypes,
-                ignore: true,
-                value_required: ValueRequiredTypes.No);
+                uploadFieldTypes: UploadFieldTypes.AllFieldTypes,
+                true,
+                valueRequired: ValueRequiredTypes.No);
 
             recurring_document_type_template.AddField(
                 name: RecurringDocumentFieldNames.RecurringDocumentType,
-                default_value: string.Empty,
-                ignore: false,
-                field_types: UploadFieldTypes.StringOnlyFieldTypes,
-                default_type: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
-                max_length: 0,
-                scale: 0,
+                defaultValue: string.Empty,
+                false,
+                uploadFieldTypes: UploadFieldTypes.StringOnlyFieldTypes,
+                displayFieldType: PriraTor.WebApps.Connectors.Common.MetadataStringTypes.String,
+                0,
+                0,
                 ValueRequiredTypes.No);
 
 
@@ -305,9 +305,9 @@ namespace PriraTor.Connectors.VelviNix.Financials.Actions
             // property.
             upload_field_set.AddFieldSet(
                 name: HeaderFieldNames.Batch,
-                allowed_field_types: UploadFieldTypes.AllFieldTypes,
-                ignore: true,
-                value_required: ValueRequiredTypes.No);
+                uploadFieldTypes: UploadFieldTypes.AllFieldTypes,
+                true,
+                valueRequired: ValueRequiredTypes.No);
 
 
             // Allows header fields beyond the built-in names. Those fields reach the service
@@ -328,41 +328,41 @@ namespace PriraTor.Connectors.VelviNix.Financials.Actions
         public bool SettingDefinitions(IContext context, ISettings setting_definitions)
         {
             setting_definitions.AddTextSetting(
-                id: SettingIds.SourceIdentifier,
-                name: "Source Identifier",
-                hint: "The source identifier to use for invoice imports",
+                key: SettingIds.SourceIdentifier,
+                displayName: "Source Identifier",
+                description: "The source identifier to use for invoice imports",
                 validation: TextBoxValidations.None,
-                default_value: string.Empty);
+                defaultValue: string.Empty);
 
             setting_definitions.AddTextSetting(
-                id: SettingIds.SourceIdentifierReference,
-                name: "Source Identifier Reference",
-                hint: "The source identifier reference for invoice imports",
+                key: SettingIds.SourceIdentifierReference,
+                displayName: "Source Identifier Reference",
+                description: "The source identifier reference for invoice imports",
                 validation: TextBoxValidations.None,
-                default_value: "PriraTor");
+                defaultValue: "PriraTor");
             
             setting_definitions.AddTextSetting(
-                id: SettingIds.ValidationType,
-                name: "Validation Type",
-                hint: "The validation type for invoice imports",
+                key: SettingIds.ValidationType,
+                displayName: "Validation Type",
+                description: "The validation type for invoice imports",
                 validation: TextBoxValidations.None,
-                default_value: "none");
+                defaultValue: "none");
 
             // Defaults to checked, so the scanned file is attached unless the user turns this off.
             setting_definitions.AddCheckBoxSetting(
-                id: SettingIds.AttachDocument,
-                name: "Attach Document",
-                hint: "Include document as attachment when importing invoice or credit note",
-                checked_value: "true",
-                unchecked_value: "false",
-                default_checked: true);
+                key: SettingIds.AttachDocument,
+                displayName: "Attach Document",
+                description: "Include document as attachment when importing invoice or credit note",
+                checkedValue: "true",
+                uncheckedValue: "false",
+                isChecked: true);
 
             setting_definitions.AddTextSetting(
-                id: SettingIds.DocumentFileDocumentType,
-                name: "Document File Document Type",
-                hint: "The document file document type (e.g. APINV), or leave blank to ignore",
+                key: SettingIds.DocumentFileDocumentType,
+                displayName: "Document File Document Type",
+                description: "The document file document type (e.g. APINV), or leave blank to ignore",
                 validation: TextBoxValidations.None,
-                default_value: "APINV");
+                defaultValue: "APINV");
 
             return true;
         }
@@ -458,7 +458,7 @@ namespace PriraTor.Connectors.VelviNix.Financials.Actions
                 var client_info = _connector.CreateWebServicesClient(context, connectionSettings);
                 if (!client_info.success)
                 {
-                    return new ActionResult(StatusCodes.Error, client_info.error);
+                    return new ActionResult(StatusCodes.Error, client_info.errorMessage);
                 }
 
                 // The client is disposed after the single call, whether it succeeds, returns an

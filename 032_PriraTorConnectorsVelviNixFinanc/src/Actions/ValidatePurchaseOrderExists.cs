@@ -1,7 +1,6 @@
 using PriraTor.WebApps.Connectors.Sdk.Actions.Validation;
 using PriraTor.WebApps.Connectors.Sdk;
 using Microsoft.Extensions.Logging;
-using PriraTor.WebApps.Connectors.Sdk.Search;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
 using VelviNix.FinancialsApis;
 using VelviNix.FinancialsApis.Search;

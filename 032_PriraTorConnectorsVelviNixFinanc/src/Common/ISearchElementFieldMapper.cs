@@ -1,4 +1,3 @@
-using PriraTor.WebApps.Connectors.Sdk.Localisation;
 
 namespace PriraTor.Connectors.VelviNix.Financials.Common;
 

@@ -124,7 +124,7 @@ namespace VelviNix.FinancialsApis.BusinessView
             throw new NotSupportedException("Contract schedule line search is not supported for Business View API");
         }
 
-        public IApiCollection<IChartAccountDetails> SearchSupplierListAsync(
+        public IApiCollection<FinancialsApis.IChartAccountDetails> SearchSupplierListAsync(
             ISearchElement<SupplierSearchFields> search_expression, RequestOptions? options = null,
             CancellationToken cancellation_token = default)
         {
@@ -134,19 +134,19 @@ namespace VelviNix.FinancialsApis.BusinessView
             // A null expression sends no filters, so the whole list is paged through.
             var query_params = search_expression != null ? query_mapper.Map(search_expression) : new Dictionary<string, string>();
 
-            return GetPaginatedRecords<ChartAccountDetails, IChartAccountDetails>("Supplier_List",
+            return GetPaginatedRecords<ChartAccountDetails, FinancialsApis.IChartAccountDetails>("Supplier_List",
                 query_params,
                 cancellation_token);
         }
 
-        public IApiCollection<IPurchaseInvoiceDetails> SearchPurchaseInvoiceListAsync(
+        public IApiCollection<FinancialsApis.IPurchaseInvoiceDetails> SearchPurchaseInvoiceListAsync(
             ISearchElement<PurchaseInvoiceSearchFields>? search_expression,
             RequestOptions? options = null, CancellationToken cancellation_token = default)
         {
             var query_mapper = new SearchExpressionToBusinessViewQueryMapper<PurchaseInvoiceSearchFields>(new PurchaseInvoiceSearchFieldBusinessViewHandler());
             var query_params = search_expression != null ? query_mapper.Map(search_expression) : new Dictionary<string, string>();
 
-            return GetPaginatedRecords<PurchaseInvoiceDetails, IPurchaseInvoiceDetails>("APInvoice_List",
+            return GetPaginatedRecords<PurchaseInvoiceDetails, FinancialsApis.IPurchaseInvoiceDetails>("APInvoice_List",
                     query_params,
                     cancellation_token);
         }
@@ -158,14 +158,14 @@ namespace VelviNix.FinancialsApis.BusinessView
             throw new NotSupportedException("Purchase Order Dissection search is not supported for Business View API");
         }
 
-        public IApiCollection<IPurchaseOrderDetails> SearchPurchaseOrderListAsync(
+        public IApiCollection<FinancialsApis.IPurchaseOrderDetails> SearchPurchaseOrderListAsync(
             ISearchElement<PurchaseOrderSearchFields>? search_expression, RequestOptions? options = null,
             CancellationToken cancellation_token = default)
         {
             var query_mapper = new SearchExpressionToBusinessViewQueryMapper<PurchaseOrderSearchFields>(new PurchaseOrderSearchFieldBusinessViewHandler());
             var query_params = search_expression != null ? query_mapper.Map(search_expression) : new Dictionary<string, string>();
 
-            return GetPaginatedRecords<PurchaseOrderDetails, IPurchaseOrderDetails>("PurchaseOrder_List",
+            return GetPaginatedRecords<PurchaseOrderDetails, FinancialsApis.IPurchaseOrderDetails>("PurchaseOrder_List",
                     query_params,
                     cancellation_token);
         }
@@ -195,7 +195,7 @@ namespace VelviNix.FinancialsApis.BusinessView
             throw new NotSupportedException("Task search is not supported for Business View API");
         }
 
-        public IApiCollection<IUserDetails> SearchUserListAsync(ISearchElement<UserSearchFields>? search_expression, RequestOptions? options = null,
+        public IApiCollection<FinancialsApis.IUserDetails> SearchUserListAsync(ISearchElement<UserSearchFields>? search_expression, RequestOptions? options = null,
             CancellationToken cancellation_token = default)
         {
             throw new NotSupportedException("User search is not supported for Business View API");

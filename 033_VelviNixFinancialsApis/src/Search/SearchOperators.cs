@@ -14,5 +14,10 @@ public enum SearchOperators {
   /// IsNotOneOf and IsOneOf compare against a set of values rather than a single one.
   /// </summary>
   IsNotOneOf,
-  IsOneOf
+  IsOneOf,
+  LessThan,
+  GreaterThan,
+  DoesNotStartWith,
+
+  Equal = Equals, EqualTo = Equals, DoesNotEqual = NotEquals, InList = IsOneOf, NotInList = IsNotOneOf
 }

@@ -4,7 +4,7 @@ using System;
 namespace VelviNix.FinancialsApis.BusinessView.Models
 {
     [Serializable()]
-    public class ChartAccountDetails : IChartAccountDetails
+    public class ChartAccountDetails : IChartAccountDetails, FinancialsApis.IChartAccountDetails
     {
         /// <summary>
         /// Business Register Number

@@ -10,7 +10,7 @@ namespace VelviNix.FinancialsApis.BusinessView.Models
     /// raw strings sent, and nothing here parses them.
     /// </summary>
     [Serializable()]
-    public class PurchaseInvoiceDetails : IPurchaseInvoiceDetails
+    public class PurchaseInvoiceDetails : IPurchaseInvoiceDetails, FinancialsApis.IPurchaseInvoiceDetails
     {
         /// <summary>
         /// Document register name

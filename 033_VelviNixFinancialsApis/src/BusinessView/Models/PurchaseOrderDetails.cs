@@ -13,7 +13,7 @@ namespace VelviNix.FinancialsApis.BusinessView.Models
     /// as 0 or false. DefaultDueDate is left as the raw string.
     /// </summary>
     [Serializable()]
-    public class PurchaseOrderDetails : IPurchaseOrderDetails
+    public class PurchaseOrderDetails : IPurchaseOrderDetails, FinancialsApis.IPurchaseOrderDetails
     {
         /// <summary>
         /// Purchasing System

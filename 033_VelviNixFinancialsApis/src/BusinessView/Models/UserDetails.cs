@@ -8,7 +8,7 @@ namespace VelviNix.FinancialsApis.BusinessView.Models
     /// ACCOUNT_DISABLED reads as false, meaning enabled.
     /// </summary>
     [Serializable()]
-    public class UserDetails : IUserDetails
+    public class UserDetails : IUserDetails, FinancialsApis.IUserDetails
     {
         /// <summary>
         /// Portal 

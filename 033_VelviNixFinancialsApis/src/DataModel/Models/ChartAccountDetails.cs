@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 
 namespace VelviNix.FinancialsApis.DataModel.Models;
 
-using Client;
 
 /// <summary>
 /// Chart account record as read from the service; every property is bound by its JsonProperty name,

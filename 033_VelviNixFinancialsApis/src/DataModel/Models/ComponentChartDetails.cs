@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 
 namespace VelviNix.FinancialsApis.DataModel.Models;
 
-using Client;
 
 /// <summary>
 /// Component chart record; its JSON names have no underscores, unlike ChartAccountDetails.

@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 
 namespace VelviNix.FinancialsApis.DataModel.Models;
 
-using Client;
 
 /// <summary>
 /// Contract claim record with init-only properties, so values are set only while the object is

@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 
 namespace VelviNix.FinancialsApis.DataModel.Models;
 
-using Client;
 
 /// <summary>
 /// Every property is required, so the object cannot be built in code without setting all of them.

@@ -1,4 +1,3 @@
-using ALNETIA.Standard.Services;
 
 namespace VelviNix.FinancialsApis.DataModel.Models;
 

@@ -8,5 +8,7 @@ public enum GoodsReceiptCISearchFields
   PurchaseOrderNumber,
   LocationCode,
   TotalReceiptAmount,
-  BackOrderNumber
+  BackOrderNumber,
+
+  TotalReceiptIncludingBaseAmount = TotalReceiptAmount
 }

@@ -11,5 +11,7 @@ public enum PurchaseInvoiceSearchFields
   DocumentDate,
   SupplierAccountNumber,
   SupplierLedgerName,
-  Amount
+  Amount,
+
+  PostedAmount = Amount, InvoiceAmount = Amount
 }

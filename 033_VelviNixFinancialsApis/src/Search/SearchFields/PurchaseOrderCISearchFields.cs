@@ -9,5 +9,8 @@ public enum PurchaseOrderCISearchFields
   POStatus,
   SupplierAccountNumber,
   LocationCode,
-  Reference1
+  Reference1,
+
+  PurchaseOrderNumber = PONumber, OrderNumber = PONumber, PurchaseOrderStatus = POStatus, OrderStatus = POStatus,
+  OrderLocationCode = LocationCode, SupplierAccountNumberInternal = SupplierAccountNumber
 }

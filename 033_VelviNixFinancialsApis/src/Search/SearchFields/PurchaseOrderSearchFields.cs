@@ -27,5 +27,9 @@ public enum PurchaseOrderSearchFields
   SupplierName,
   UserField1,
   UserField2,
-  UserField3
+  UserField3,
+
+  PurchaseOrderNumber = PONumber, PurchaseOrderStatus = POStatus, IsBeingAmended = AmendmentInProgress, IsBeingInvoiced = InvoiceInProgress,
+  TotalNumberLines = NumberOfLines, TotalOrderAmountCurrencyInclusive = OrderAmountInclusive,
+  TotalReceiptAmountCurrencyInclusive = ReceiptAmountInclusive, RequisitionUserName = RequisitionUser
 }

@@ -33,5 +33,7 @@ public enum SelectionCodeSearchFields
   UserField17,
   UserField18,
   UserField19,
-  UserField20
+  UserField20,
+
+  Id = SelectionCode, Type = SelectionType
 }

@@ -106,5 +106,7 @@ public enum SupplierSearchFields {
   VatRateCodeDef,
   EftReferenceCode,
   PayAccount,
-  PaymentMethodCode
+  PaymentMethodCode,
+
+  EFTReferenceCode = EftReferenceCode, BSBCode = BsbCode, Postcode = PostCode
 }

@@ -97,5 +97,5 @@ public enum NodePropertyTypes
     Tag,
     KeyValue,
 
-    STRING = String, VarText = Text, Numeric = Number, WholeNumber = Integer, CURRENCY = Currency, BOOLEAN = Boolean,
+    STRING = String, string_type = String, VarText = Text, Numeric = Number, WholeNumber = Integer, CURRENCY = Currency, BOOLEAN = Boolean,
 }
