@@ -66,7 +66,7 @@ internal class Search<TSearchField, TSearchResult> : ISearch where TSearchField 
     private static SearchSettings LoadSettings(ISettings action_settings) =>
         new()
         {
-            DisplayFields = DELIMITER_REGEX.Split(action_settings[DISPLAY_FIELDS].Value)
+            DisplayFields = DELIMITER_REGEX.Split(action_settings[DISPLAY_FIELDS].Value ?? "")
                                            .Where(x => !string.IsNullOrEmpty(x))
                                            .ToList(),
             ResultsLimit = action_settings[RESULTS_LIMIT].ValueAsInt32()

@@ -51,50 +51,50 @@ namespace PriraTor.Connectors.VelviNix.Financials.Actions
                 .AddTextField(
                     "BankAccountNumber",
                     "Bank Account Number",
-                    FilterOperators.None,
+                    FilterOperators.Equals,
                     SupplierSearchFields.BankAccount)
                 .AddTextField(
                     "BusinessRegistrationNumber",
                     localisation.BusinessRegistrationNumberDisplayName,
-                    FilterOperators.None,
+                    FilterOperators.Equals,
                     SupplierSearchFields.BusinessRegisterNumber)
                 .AddTextField(
                     "BusinessRegistrationNumber2",
                     localisation.BusinessRegistrationNumber2DisplayName,
-                    FilterOperators.None,
+                    FilterOperators.Equals,
                     SupplierSearchFields.BusinessRegisterNumber2)
                 .AddTextField(
                     "ChartName",
                     "Chart Name",
-                    FilterOperators.None,
+                    FilterOperators.Equals,
                     SupplierSearchFields.ChartName,
                     "CAUAP")
                 .AddTextField(
                     "ChartType",
                     "Chart Type",
-                    FilterOperators.None,
+                    FilterOperators.Equals,
                     SupplierSearchFields.ChartType,
                     "AP")
                 .AddTextField(
                     "PostCode",
                     "Post Code",
-                    FilterOperators.None,
+                    FilterOperators.Equals,
                     SupplierSearchFields.PostCode)
                 .AddTextField(
                     "Status",
                     "Status",
-                    FilterOperators.None,
+                    FilterOperators.Equals,
                     SupplierSearchFields.Status,
                     "Active")
                 .AddTextField(
                     "SupplierName",
                     "Supplier Name",
-                    FilterOperators.None,
+                    FilterOperators.Contains,
                     SupplierSearchFields.Description)
                 .AddTextField(
                     "SupplierAccountNumber",
                     "Supplier Account Number",
-                    FilterOperators.None,
+                    FilterOperators.Equals,
                     SupplierSearchFields.AccountNumberInternal)
                 .Build();
         }
