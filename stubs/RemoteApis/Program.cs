@@ -34,6 +34,7 @@ public static class App
         Graph.Map(app);
         Xero.Map(app);
         VelviNixEcm.Map(app);
+        Financials.Map(app);
         return app;
     }
 }
