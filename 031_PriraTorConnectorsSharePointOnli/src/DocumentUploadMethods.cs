@@ -10,5 +10,7 @@ namespace PriraTor.Connectors.SharePointOnline.Client
         /// </summary>
         NewDocument,
         ReplaceDocument,
+        Overwrite = NewDocument,
+        Update = ReplaceDocument,
     }
 }

@@ -13,7 +13,7 @@ namespace PriraTor.Connectors.SharePointOnline.Client {
 
     protected override void OnExecutingWebRequest(WebRequestEventArgs args) {
       // Fetched for every web request, blocking until the token is available.
-      var accessToken = _authenticationHandler.GetAccessTokenAsync().GetAwaiter().GetResult();
+      var accessToken = _authenticationHandler.GetAccessTokenAsync(CancellationToken.None).GetAwaiter().GetResult();
       args.WebRequestExecutor.RequestHeaders["Authorization"] = $"Bearer {accessToken}";
       base.OnExecutingWebRequest(args);
     }
@@ -24,10 +24,10 @@ namespace PriraTor.Connectors.SharePointOnline.Client {
         ExecuteWithRetry(requestContext);
       }
       catch (WebException ex) when (ex.Status == WebExceptionStatus.ProtocolError) {
-        // On 401 the cached token is dropped and the query runs once more with the same request
-        // context. A second 401 propagates.
-        if (ex.Response is HttpWebResponse response && response.StatusCode == HttpStatusCode.Unauthorized) {
-          _authenticationHandler.InvalidateAsync().GetAwaiter().GetResult();
+        // On 401 a token that can be invalidated is dropped and the query runs once more with the
+        // same request context. A second 401, or a 401 on a token that can't be renewed, propagates.
+        if (ex.Response is HttpWebResponse response && response.StatusCode == HttpStatusCode.Unauthorized && _authenticationHandler.CanBeInvalidated) {
+          _authenticationHandler.InvalidateAsync(CancellationToken.None).GetAwaiter().GetResult();
           ExecuteWithRetry(requestContext);
           return;
         }

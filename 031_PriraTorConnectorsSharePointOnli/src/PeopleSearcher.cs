@@ -74,7 +74,8 @@ namespace PriraTor.Connectors.SharePointOnline.Client {
           QueryString = queryString,
           PrincipalSource = PrincipalSource.All,
           PrincipalType = PrincipalType.None,
-          Required = true
+          Required = true,
+          SharePointGroupID = _parentGroup?.Id ?? 0
         };
 
         if (_includeUsers) {

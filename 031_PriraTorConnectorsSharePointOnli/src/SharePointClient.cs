@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Xml.Linq;
 using Microsoft.Extensions.Logging;
+using PriraTor.Connectors.SharePointOnline.Client.Search;
 using Microsoft.SharePoint.Client;
 using Microsoft.SharePoint.Client.CompliancePolicy;
 using Microsoft.SharePoint.Client.Taxonomy;
@@ -550,6 +551,70 @@ public class SharePointClient
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// Adds the folders, and the files too when includeFiles is set, that sit directly in the folder
+    /// weburl names (the list's root folder when it names the list itself).
+    /// </summary>
+    private void GetSubFolders(ClientContext clientContext, WebUrl weburl, bool includeFiles,
+        SpObservableCollection<SpNode> observableNodeCollection, CancellationToken cancellationToken)
+    {
+        var list = GetListFromWebByRootFolder(clientContext, weburl.ListRootFolder);
+        var folderUrl = '/' + SpHelper.UrlJoin(clientContext.Web.ServerRelativeUrl, weburl.FileUrl).Trim('/');
+        var filter = includeFiles ? null : FieldSearchFilter.IsEqualTo(SearchFields.ObjectType, 1);
+        cancellationToken.ThrowIfCancellationRequested();
+        observableNodeCollection.AddRange(QueryListItems(clientContext, list, folderUrl, filter, false, 0));
+    }
+
+    /// <summary>
+    /// Finds the files and/or folders below the list or folder that url names, or below every
+    /// visible document library of the site it names, that match the filter: at most maxResults.
+    /// </summary>
+    public IEnumerable<SpNode> SearchForNodes(string url, IEnumerable<SpNodeType> includeTypes, ISearchFilter filter, int maxResults)
+    {
+        using var clientContext = GetClientContext(url, out var weburl);
+        var searchFilter = new GroupSearchFilter();
+        searchFilter.Items.Add(filter);
+        // FSObjType is 0 for a file and 1 for a folder; asked for both, it is not filtered on.
+        var includesFolders = includeTypes.Contains(SpNodeType.Folder);
+        if (includesFolders != includeTypes.Contains(SpNodeType.File))
+        {
+            searchFilter.Items.Add(FieldSearchFilter.IsEqualTo(SearchFields.ObjectType, includesFolders ? 1 : 0));
+        }
+
+        IEnumerable<List> lists;
+        if (string.IsNullOrEmpty(weburl.ListRootFolder))
+        {
+            lists = clientContext.LoadQuery(clientContext.Web.Lists
+                .Where(list => list.BaseType == BaseType.DocumentLibrary && !list.Hidden)
+                .Include(list => list.RootFolder));
+            clientContext.ExecuteQuery();
+        }
+        else
+        {
+            lists = new[] { GetListFromWebByRootFolder(clientContext, weburl.ListRootFolder) };
+        }
+
+        var folderUrl = '/' + SpHelper.UrlJoin(clientContext.Web.ServerRelativeUrl, weburl.FileUrl).Trim('/');
+        _logger.LogInformation("Searching {Count} list(s) for: {Filter}", lists.Count(), searchFilter.ToCamlQuery());
+        return lists
+            .SelectMany(list => QueryListItems(clientContext, list,
+                string.IsNullOrEmpty(weburl.ListRootFolder) ? list.RootFolder.ServerRelativeUrl : folderUrl, searchFilter, true, maxResults))
+            .Take(maxResults)
+            .ToArray();
+    }
+
+    private IEnumerable<SpNode> QueryListItems(ClientContext clientContext, List list, string folderUrl, ISearchFilter filter, bool recursive, int rowLimit)
+    {
+        var view = new XElement("View",
+            recursive ? new XAttribute("Scope", "RecursiveAll") : null,
+            new XElement("Query", filter is null ? null : new XElement("Where", filter.ToCamlQuery())),
+            rowLimit > 0 ? new XElement("RowLimit", rowLimit) : null);
+        var items = list.GetItems(new CamlQuery { ViewXml = view.ToString(), FolderServerRelativeUrl = folderUrl });
+        clientContext.Load(items);
+        clientContext.ExecuteQuery();
+        return items.Select(item => GetListItemInfo(clientContext, item)).ToArray();
     }
 
     /// <summary>

@@ -9,6 +9,8 @@ public record SpClientResult(bool Succeeded, string? ErrorMessage)
 
 public record SpClientResult<TValue>(bool Succeeded, TValue? Value, string? ErrorMessage) : SpClientResult(Succeeded, ErrorMessage)
 {
+    public static SpClientResult<TValue> Ok(TValue value) => new(true, value, null);
+
     /// <summary>
     /// Any value, even null, becomes a success.
     /// </summary>

@@ -10,6 +10,7 @@ namespace PriraTor.Connectors.SharePointOnline.Client
         /// </summary>
         Site,
         Documentlibrary,
+        Library = Documentlibrary,
         Genericlist,
         Folder,
         File,

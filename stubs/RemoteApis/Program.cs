@@ -29,6 +29,7 @@ public static class App
         SkyApi.Map(app);
         TalviTra.Map(app);
         PrimeEcosystem.Map(app);
+        SharePoint.Map(app);
         return app;
     }
 }

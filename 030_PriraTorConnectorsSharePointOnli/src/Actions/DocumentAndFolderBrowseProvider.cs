@@ -1,5 +1,4 @@
 using PriraTor.Connectors.SharePointOnline.Client;
-using PriraTor.WebApps.Connectors.Authentication.Abstractions;
 using PriraTor.WebApps.Connectors.Sdk;
 using PriraTor.WebApps.Connectors.Sdk.Actions;
 using PriraTor.WebApps.Connectors.Sdk.Actions.Browse;
@@ -149,14 +148,14 @@ namespace PriraTor.Connectors.SharePointOnline.Actions
             {
                 var result = _connector.CreateConnection(context, connectionSettings, clientAuthorisation);
 
-                if (result.statusCode != StatusCodes.Success)
+                if (result.StatusCode != StatusCodes.Success)
                 {
-                    return Task.FromResult(new GetChildrenResult(result.statusCode, result.message));
+                    return Task.FromResult(new GetChildrenResult(result.StatusCode, result.ErrorMessage));
                 }
 
                 // The null-forgiving operator relies on CreateConnection returning a client
                 // whenever the status is Success.
-                SharePointClient client = result.client!;
+                SharePointClient client = result.Client!;
 
                 nodeId = GetRootNodeIdIfBlank(context, client, browseSettings, nodeId);
 

@@ -6,6 +6,7 @@ using PriraTor.WebApps.Connectors.Sdk.Actions.Search;
 using PriraTor.WebApps.Connectors.Sdk.Authorisation;
 using PriraTor.WebApps.Connectors.Sdk.Extensions;
 using Microsoft.Extensions.Logging;
+using LogicalOperators = PriraTor.WebApps.Connectors.Sdk.Actions.Search.LogicalOperators;
 
 namespace PriraTor.Connectors.SharePointOnline.Actions;
 

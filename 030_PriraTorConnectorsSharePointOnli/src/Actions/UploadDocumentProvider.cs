@@ -454,7 +454,7 @@ internal class UploadDocumentProvider : IUpload
 
                     // From here on, documentFolder is the full document URL. The conflict check,
                     // the upload and the cleanup delete all use it.
-                    documentFolder = SpHelper.UrlJoin(documentFolder, fileName);
+                    documentFolder = SpHelper.UrlJoin(baseFolder, fileName);
                     context.Logger.LogDebug($"Using document url '{documentFolder}'");
                 }
 
@@ -572,7 +572,7 @@ internal class UploadDocumentProvider : IUpload
                 return new ActionResult(StatusCodes.Fail, fieldUpdateErrorMessage);
             }
 
-            var result = connection.CreateDocumentSet(documentSetUrl, documentSetContentType, null);
+            var result = connection.CreateDocumentSet(documentSetUrl, documentSetContentType, fields);
             if (!result)
             {
                 context.Logger.LogWarning($"Could not create/verify the destination documentset: '{documentSetUrl}'");
@@ -813,7 +813,7 @@ internal class UploadDocumentProvider : IUpload
         var results = new List<Workflow>();
         foreach (var parentedField in parentedFields)
         {
-            var workflowNumber = parentedField.Key.NumberFromKey();
+            var workflowNumber = FieldValueUtility.NumberFromKey(parentedField.Key);
             results.Add(Workflow.Parse(workflowNumber, parentedField.ToList(), logger));
         }
 

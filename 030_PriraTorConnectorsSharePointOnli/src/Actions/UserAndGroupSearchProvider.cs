@@ -59,7 +59,7 @@ internal class UserAndGroupSearchProvider(Connector connectionManager) : ISearch
             TextBoxValidations.NotRequired);
 
         searchSettings.AddTextSetting(
-            name: MaxResults,
+            key: MaxResults,
             "Max Results",
             "Specify the maximum number of results that search can return",
             TextBoxValidations.Numeric,
@@ -93,9 +93,9 @@ internal class UserAndGroupSearchProvider(Connector connectionManager) : ISearch
                     [
                         new SearchField(
                             id: "Name",
-                            name: "Name",
-                            supportedOperators: [FilterOperators.Equals],
-                            hintText: string.Empty)
+                            displayName: "Name",
+                            operators: [FilterOperators.Equals],
+                            hint: string.Empty)
                     ]);
 
                 return Task.FromResult(
@@ -186,7 +186,7 @@ internal class UserAndGroupSearchProvider(Connector connectionManager) : ISearch
                             new("Description", "Description", NodePropertyTypes.String)
                         };
 
-                        using PeopleSearcher peopleSearcher = client.CreatePeopleSearcher(parentId!, searchForUsers: true, searchForGroups: false, userGroup: userSearchGroup);
+                        using PeopleSearcher peopleSearcher = client.CreatePeopleSearcher(parentId!, includeUsers: true, includeGroups: false, parentGroup: userSearchGroup);
 
                         // Only the first filter is used; an empty filter list makes FirstOrDefault
                         // return null and the dereference throws, which the general catch turns
@@ -206,7 +206,7 @@ internal class UserAndGroupSearchProvider(Connector connectionManager) : ISearch
                             new("Description", "Description", NodePropertyTypes.String)
                         };
 
-                        using PeopleSearcher peopleSearcher = client.CreatePeopleSearcher(parentId!, searchForUsers: false, searchForGroups: true, userGroup: userSearchGroup);
+                        using PeopleSearcher peopleSearcher = client.CreatePeopleSearcher(parentId!, includeUsers: false, includeGroups: true, parentGroup: userSearchGroup);
 
                         var result = peopleSearcher
                             .Search(searchQuery.Filters.FirstOrDefault()!.Value, maxResults)
@@ -223,7 +223,7 @@ internal class UserAndGroupSearchProvider(Connector connectionManager) : ISearch
                             new("Description", "Description", NodePropertyTypes.String)
                         };
 
-                        using PeopleSearcher peopleSearcher = client.CreatePeopleSearcher(parentId!, searchForUsers: true, searchForGroups: true, userGroup: userSearchGroup);
+                        using PeopleSearcher peopleSearcher = client.CreatePeopleSearcher(parentId!, includeUsers: true, includeGroups: true, parentGroup: userSearchGroup);
 
                         var result = peopleSearcher
                             .Search(searchQuery.Filters.FirstOrDefault()!.Value, maxResults)

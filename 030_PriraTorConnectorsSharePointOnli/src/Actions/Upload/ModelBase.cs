@@ -10,7 +10,7 @@ namespace PriraTor.Connectors.SharePointOnline.Actions.Upload;
 /// Base class for a model to be parsed from a multivalue field.
 /// </summary>
 internal abstract class ModelBase<TObjectFields>
-    where TObjectFields : Enum
+    where TObjectFields : struct, Enum
 {
     readonly int _keyNumber;
     readonly ILogger _logger;

@@ -19,7 +19,7 @@ public enum InteractiveAuthorisationTypes
     OAuth2,
     ResourceOwnerPassword,
 
-    OAuth = OAuth2, OAuth2CodeFlow = OAuth2, Delegated = OAuth2, Open = OAuth2,
+    OAuth = OAuth2, OAuth2CodeFlow = OAuth2, Delegated = OAuth2, Open = None,
 }
 
 /// <summary>
