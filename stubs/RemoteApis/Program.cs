@@ -35,6 +35,7 @@ public static class App
         Xero.Map(app);
         VelviNixEcm.Map(app);
         Financials.Map(app);
+        SharePoint.Map(app);
         return app;
     }
 }
