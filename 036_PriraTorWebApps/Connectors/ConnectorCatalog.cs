@@ -22,7 +22,6 @@ public sealed class ConnectorCatalog : IDisposable
             var services = new ServiceCollection();
             services.AddSingleton(loggerFactory);
             services.AddLogging();
-            services.AddSingleton(loggerFactory.CreateLogger(type.FullName!));
             services.AddOptions();
             services.AddHttpClient();
             services.AddSingleton<IOAuth2AuthenticationHandlerFactory, OAuth2AuthenticationHandlerFactory>();
