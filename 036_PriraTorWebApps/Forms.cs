@@ -1,5 +1,4 @@
 extern alias IOAbstractions17;
-using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection.Extensions;
 using PriraTor.WebApps.App.Forms.Cleaner;
@@ -20,22 +19,6 @@ public static class FormsSetup
         builder.Services.TryAddSingleton<IOAbstractions17::System.IO.Abstractions.IFileSystem, IOAbstractions17::System.IO.Abstractions.FileSystem>();
         builder.Services.AddScoped<IFormStorageRepository>(_ => new FormStorageRepository(configuration["apps:forms:storage:path"]));
         builder.Services.AddSingleton<FormsCleanupService>();
-        builder.Services.AddHostedService<FormsReadStore>();
         return builder;
-    }
-
-    /// <summary>Creates the forms read model on start.</summary>
-    private class FormsReadStore(IServiceProvider services) : IHostedService
-    {
-        public Task StartAsync(CancellationToken cancellationToken)
-        {
-            using var scope = services.CreateScope();
-            var context = scope.ServiceProvider.GetRequiredService<FormsReadContext>();
-            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(new SqliteConnectionStringBuilder(context.Database.GetConnectionString()).DataSource)));
-            context.Database.EnsureCreated();
-            return Task.CompletedTask;
-        }
-
-        public Task StopAsync(CancellationToken cancellationToken) => Task.CompletedTask;
     }
 }

@@ -15,6 +15,7 @@ using PriraTor.WebApps.Administration.TemporaryAccessKeys;
 using PriraTor.WebApps.Authorization.Legacy;
 using PriraTor.WebApps.Authorization.PermissionService;
 using PriraTor.WebApps.FileManagement.Infrastructure.EF;
+using PriraTor.WebApps.Forms.EF;
 using PriraTor.WebApps.GroupSync;
 using PriraTor.WebApps.Indexing.ReadModel;
 using PriraTor.WebApps.License;
@@ -61,7 +62,7 @@ public static class Platform
     {
         using (var scope = app.Services.CreateScope())
         {
-            foreach (DbContext context in new DbContext[] { scope.ServiceProvider.GetRequiredService<StorageContext>(), scope.ServiceProvider.GetRequiredService<IndexingReadContext>(), scope.ServiceProvider.GetRequiredService<FileStorageContext>() })
+            foreach (DbContext context in new DbContext[] { scope.ServiceProvider.GetRequiredService<StorageContext>(), scope.ServiceProvider.GetRequiredService<IndexingReadContext>(), scope.ServiceProvider.GetRequiredService<FileStorageContext>(), scope.ServiceProvider.GetRequiredService<FormsReadContext>() })
             {
                 string file = new SqliteConnectionStringBuilder(context.Database.GetConnectionString()).DataSource;
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));

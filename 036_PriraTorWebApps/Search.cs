@@ -1,5 +1,6 @@
 extern alias IOAbstractions17;
 using IOAbstractions17::System.IO.Abstractions;
+using Microsoft.Extensions.DependencyInjection.Extensions;
 using PriraTor.WebApps.Administration.Infrastructure.Services;
 using PriraTor.WebApps.Search;
 
@@ -10,7 +11,7 @@ public static class SearchSetup
 {
     public static WebApplicationBuilder AddSearch(this WebApplicationBuilder builder)
     {
-        builder.Services.AddSingleton<IFileSystem, FileSystem>();
+        builder.Services.TryAddSingleton<IFileSystem, FileSystem>();
         builder.Services.AddSingleton<ConfigurationService>();
         builder.Services.AddSingleton<SearchService>();
         return builder;

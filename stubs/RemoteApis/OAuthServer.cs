@@ -1,4 +1,8 @@
 using System.Collections.Concurrent;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.WebUtilities;
 
 namespace RemoteApis;
@@ -114,6 +118,29 @@ public sealed class OAuthServer
         _accessTokens[accessToken] = user;
         _refreshTokens[refreshToken] = user;
         return accessToken;
+    }
+
+    /// <summary>
+    /// The claims of a client assertion (RFC 7523) signed with the key of one of the certificates,
+    /// or null when none of them signed it.
+    /// </summary>
+    public static JsonNode ClientAssertionClaims(string assertion, IEnumerable<X509Certificate2> certificates)
+    {
+        var parts = assertion.Split('.');
+        if (parts.Length != 3)
+        {
+            return null;
+        }
+
+        var signed = Encoding.ASCII.GetBytes(parts[0] + "." + parts[1]);
+        var signature = WebEncoders.Base64UrlDecode(parts[2]);
+        return certificates.Any(certificate =>
+        {
+            using var key = certificate.GetRSAPublicKey();
+            return key != null && key.VerifyData(signed, signature, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+        })
+            ? JsonNode.Parse(WebEncoders.Base64UrlDecode(parts[1]))
+            : null;
     }
 
     private static IResult Error(string error, string description)

@@ -22,10 +22,7 @@
 //   contentType: { "id": "0x0101...", "name": "Contract", "hidden": false, "fields": ["Client"] }
 // A url under a site's url makes a sub-site. Folders, files, list items, their metadata and
 // permissions, retention labels and workflow instances are made by the connector's own calls.
-using System.Buffers.Text;
-using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using System.Text;
 using System.Text.Json.Nodes;
 using System.Xml.Linq;
 
@@ -89,12 +86,10 @@ public static class SharePoint
 
     private static bool AssertionValid(IFormCollection form)
     {
-        var parts = form["client_assertion"].ToString().Split('.');
-        if (parts.Length != 3 || !Apps.TryGetValue(form["client_id"].ToString(), out var certificate)) return false;
-        var claims = JsonNode.Parse(Base64Url.DecodeFromChars(parts[1]));
-        using var key = certificate.GetRSAPublicKey();
-        return (string)claims["iss"] == form["client_id"] && (long)claims["exp"] > DateTimeOffset.UtcNow.ToUnixTimeSeconds()
-            && key.VerifyData(Encoding.ASCII.GetBytes(parts[0] + "." + parts[1]), Base64Url.DecodeFromChars(parts[2]), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+        var claims = Apps.TryGetValue(form["client_id"].ToString(), out var certificate)
+            ? OAuthServer.ClientAssertionClaims(form["client_assertion"].ToString(), [certificate])
+            : null;
+        return claims != null && (string)claims["iss"] == form["client_id"] && (long)claims["exp"] > DateTimeOffset.UtcNow.ToUnixTimeSeconds();
     }
 
     // --- the sites' state ---
