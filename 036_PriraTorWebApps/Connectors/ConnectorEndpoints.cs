@@ -193,9 +193,20 @@ public static class ConnectorEndpoints
         return FieldSet.Read(request.ArgumentElement("fieldSet")).Find(names);
     }
 
+    /// <summary>
+    /// The implicit grant gives its token in the fragment, which a browser never sends: this page
+    /// requests the same address again with the fragment as its query.
+    /// </summary>
+    private const string FragmentPage = "<!DOCTYPE html><script>if (location.hash) location.replace(location.pathname + '?' + location.hash.substring(1));</script>";
+
     private static async Task<IResult> OAuthCallbackAsync(HttpRequest http, ConnectorCatalog catalog, IDataProtectionProvider protection, ILoggerFactory loggers, CancellationToken ct)
     {
         var query = http.Query;
+        if (query.Count == 0)
+        {
+            return Results.Content(FragmentPage, "text/html");
+        }
+
         PendingAuthorisation pending;
         try
         {

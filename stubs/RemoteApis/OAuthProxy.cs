@@ -6,8 +6,8 @@ namespace RemoteApis;
 /// <summary>
 /// Stand-in for the OAuth proxy service that connectors send their interactive sign-in through
 /// (PriraTor.WebApps.Connectors.OAuthProxy): /v1/authorise forwards the user to the provider named
-/// in forward_to with the proxy's own callback, and /v1/oauth-callback returns the code to the
-/// redirect URI the connector gave.
+/// in forward_to with the proxy's own callback, and /v1/oauth-callback returns the code (or the
+/// implicit grant's token, passed on from the fragment by a page) to the redirect URI the connector gave.
 /// </summary>
 public static class OAuthProxy
 {
@@ -36,6 +36,12 @@ public static class OAuthProxy
 
         proxy.MapGet("oauth-callback", (HttpRequest request) =>
         {
+            if (request.Query.Count == 0)
+            {
+                // The implicit grant's token is in the fragment: the page requests this address again with it as the query.
+                return Results.Content("<!DOCTYPE html><script>if (location.hash) location.replace(location.pathname + '?' + location.hash.substring(1));</script>", "text/html");
+            }
+
             var query = request.Query.ToDictionary(q => q.Key, q => q.Value.ToString());
             var state = query.GetValueOrDefault("state") ?? "";
             var dot = state.IndexOf('.');

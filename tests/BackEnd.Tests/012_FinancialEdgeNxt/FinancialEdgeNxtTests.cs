@@ -37,6 +37,7 @@ public class FinancialEdgeNxtTests : IClassFixture<SkyEnvironment>
     [InlineData("Custom", "Authorization Code", "oauth2.sky.blackbaud.com")]
     [InlineData("Custom", "Implicit", "oauth2.sky.blackbaud.com")]
     [InlineData("Inbuilt", "Authorization Code", "oauth.services.prirator.net")]
+    [InlineData("Inbuilt", "Implicit", "oauth.services.prirator.net")]
     public async Task Interactive_sign_in_completes_through_oAuthCallback(string registration, string grant, string host)
     {
         _api.ConnectionSettings = new { OAuthRegistration = registration, AuthorisationType = grant, ClientId = "fe-client", ClientSecret = "secret" };

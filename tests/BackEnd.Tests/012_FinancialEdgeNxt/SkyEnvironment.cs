@@ -74,21 +74,34 @@ public sealed class SkyEnvironment : ConnectorsFactory, IAsyncLifetime
 
     /// <summary>
     /// Signs in as a browser would: from the connector's authorisation URI through the redirects to
-    /// the program's oAuthCallback, which answers the authorisation.
+    /// the program's oAuthCallback, which answers the authorisation. A fragment is kept, never sent;
+    /// where a callback answers its page, the page's one step is taken: the same address with the
+    /// fragment as its query.
     /// </summary>
     public static async Task<(string AuthorisationUri, string Token)> SignInAsync(ConnectorApi api)
     {
         var start = (await api.PostAsync("authorisation")).Json.GetProperty("authorisationUri").GetString()!;
         using var browser = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
-        var uri = start;
-        while (!uri.StartsWith("http://localhost/"))
+        var (uri, fragment) = (start, "");
+        while (true)
         {
-            uri = (await browser.GetAsync(uri)).Headers.Location!.ToString();
+            using var response = uri.StartsWith("http://localhost/") ? await api.Client.GetAsync(uri) : await browser.GetAsync(uri);
+            if (response.Content.Headers.ContentType?.MediaType == "text/html")
+            {
+                Assert.NotEmpty(fragment);
+                Assert.Contains("location.replace(location.pathname + '?' + location.hash.substring(1))", await response.Content.ReadAsStringAsync());
+                uri += "?" + fragment;
+            }
+            else if (response.Headers.Location != null)
+            {
+                var next = response.Headers.Location.ToString().Split('#');
+                (uri, fragment) = (next[0], next.Length > 1 ? next[1] : fragment);
+            }
+            else
+            {
+                return (start, (await response.Content.ReadFromJsonAsync<JsonObject>())!["oAuth"]!["accessToken"]!.ToString());
+            }
         }
-
-        // The implicit grant hands the token back in the fragment, which a browser page passes on.
-        var callback = await api.Client.GetFromJsonAsync<JsonObject>("api/integrations/oAuthCallback?" + uri[(uri.IndexOfAny(['?', '#']) + 1)..]);
-        return (start, callback!["oAuth"]!["accessToken"]!.ToString());
     }
 
     public async Task<JsonObject> GetAsync(string path) => (await Sky.GetFromJsonAsync<JsonObject>(Fill(path)))!;

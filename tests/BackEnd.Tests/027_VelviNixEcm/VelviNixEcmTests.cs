@@ -54,10 +54,20 @@ public class VelviNixEcmTests : IClassFixture<ConnectorsFactory>, IAsyncLifetime
     }
 
     [Fact]
+    public async Task Client_credentials_sign_in_is_delegated_with_nowhere_to_send_the_user()
+    {
+        var answer = (await _api.PostAsync("authorisation")).Json;
+
+        Assert.Equal(("Delegated", JsonValueKind.Null), (answer.GetProperty("type").GetString(), answer.GetProperty("authorisationUri").ValueKind));
+    }
+
+    [Fact]
     public async Task Interactive_sign_in_completes_through_oAuthCallback()
     {
         _api.ConnectionSettings = Connection(grantType: "Authorization Code");
-        var start = (await _api.PostAsync("authorisation")).Json.GetProperty("authorisationUri").GetString()!;
+        var authorisation = (await _api.PostAsync("authorisation")).Json;
+        Assert.Equal("OAuth2", authorisation.GetProperty("type").GetString());
+        var start = authorisation.GetProperty("authorisationUri").GetString()!;
         Assert.StartsWith(CmisRepository.Server + "/oauth2/authorize?", start);
 
         using var browser = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });

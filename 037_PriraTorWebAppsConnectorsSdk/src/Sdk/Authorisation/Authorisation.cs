@@ -18,8 +18,9 @@ public enum InteractiveAuthorisationTypes
     None,
     OAuth2,
     ResourceOwnerPassword,
+    Delegated,
 
-    OAuth = OAuth2, OAuth2CodeFlow = OAuth2, Delegated = OAuth2, Open = None,
+    OAuth = OAuth2, OAuth2CodeFlow = OAuth2, Open = None,
 }
 
 /// <summary>
