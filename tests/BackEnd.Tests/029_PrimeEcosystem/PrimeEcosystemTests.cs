@@ -154,6 +154,20 @@ public class PrimeEcosystemTests : IClassFixture<ConnectorsFactory>
     }
 
     [Fact]
+    public async Task Search_by_id_reads_that_job_or_reports_an_unknown_id()
+    {
+        var (_, b, _) = await JobsAsync();
+        var unknownId = Guid.NewGuid().ToString();
+
+        var known = await _api.RunAsync("search", "SearchJobs", "search", null, Query("SearchJobs", "And", ("id", "Equals", b)));
+        var unknown = await _api.RunAsync("search", "SearchJobs", "search", null, Query("SearchJobs", "And", ("id", "Equals", unknownId)));
+
+        var node = Assert.Single(known["nodes"]);
+        Assert.Equal((b, _p + "-B"), (node.GetProperty("id").GetString(), node.GetProperty("name").GetString()));
+        Assert.Equal($"Server returned HTTP status 404. HTTP Error = Not Found. API Error = No jobs with id '{unknownId}'", Assert.Single(unknown.Errors));
+    }
+
+    [Fact]
     public async Task Search_contacts_work_orders_and_ar_invoices()
     {
         var (a, b, _) = await JobsAsync();

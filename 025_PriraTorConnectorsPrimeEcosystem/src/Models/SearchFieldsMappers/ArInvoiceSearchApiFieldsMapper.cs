@@ -60,6 +60,10 @@ namespace PriraTor.Connectors.PrimeEcosystem.Api.Models.SearchFieldsMappers
                     apiField = "invoicedTo";
                     break;
 
+                case ArInvoiceFields.Id:
+                    apiField = "id";
+                    break;
+
                 case ArInvoiceFields.IsSynced:
                     apiField = "isSynced";
                     break;

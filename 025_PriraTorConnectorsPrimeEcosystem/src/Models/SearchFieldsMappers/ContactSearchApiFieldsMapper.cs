@@ -81,6 +81,10 @@ namespace PriraTor.Connectors.PrimeEcosystem.Api.Models.SearchFieldsMappers
                     apiField = "homeNumber";
                     break;
 
+                case ContactFields.Id:
+                    apiField = "id";
+                    break;
+
                 case ContactFields.IsIndividual:
                     apiField = "isIndividual";
                     break;

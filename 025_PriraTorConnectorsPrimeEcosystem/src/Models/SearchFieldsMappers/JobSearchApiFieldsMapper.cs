@@ -102,6 +102,10 @@ namespace PriraTor.Connectors.PrimeEcosystem.Api.Models.SearchFieldsMappers
                     apiField = "filterTags";
                     break;
 
+                case JobFields.Id:
+                    apiField = "id";
+                    break;
+
                 case JobFields.JobNumber:
                     apiField = "jobNumber";
                     break;

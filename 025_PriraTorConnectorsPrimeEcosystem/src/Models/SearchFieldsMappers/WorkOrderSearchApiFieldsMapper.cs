@@ -59,6 +59,10 @@ namespace PriraTor.Connectors.PrimeEcosystem.Api.Models.SearchFieldsMappers
                     apiField = "endTime";
                     break;
 
+                case WorkOrderFields.Id:
+                    apiField = "id";
+                    break;
+
                 case WorkOrderFields.IncludesTax:
                     apiField = "includesTax";
                     break;
