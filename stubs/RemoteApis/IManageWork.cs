@@ -1,7 +1,9 @@
 // Stands in for the document management server that connector 016 (iManageWork, through its REST
 // client 038) calls, under /imanage/: OAuth sign-in (login/oauth2/authorize, access_token, by
 // OAuthServer) and the library REST API under api/v2/ (on-premises) and work/api/v2/ (cloud),
-// customers/{customer}/libraries/{library}/. State lives in memory, one store per customer and
+// customers/{customer}/libraries/{library}/; and, by Host header, the cloud service at its fixed
+// host cloudimanage.com, with the same sign-in and libraries: auth/oauth2/authorize and
+// auth/oauth2/token, _seed and work/api/v2/. State lives in memory, one store per customer and
 // library. The users, classes, captions, custom attribute values, workspaces and user lists the
 // connector only reads are posted to _seed/customers/{customer}/libraries/{library}; everything
 // else comes from the connector's own requests.
@@ -24,6 +26,8 @@ public static class IManageWork
         public int Next;
     }
 
+    private const string CloudHost = "cloudimanage.com";
+
     private static readonly ConcurrentDictionary<string, Library> Libraries = new();
     private static readonly OAuthServer SignIn = new();
 
@@ -34,6 +38,12 @@ public static class IManageWork
         app.MapPost(prefix + "/_seed/customers/{customer}/libraries/{library}", Seed);
         foreach (var api in new[] { "/api/v2", "/work/api/v2" })
             MapLibrary(app.MapGroup(prefix + api + "/customers/{customer}/libraries/{library}").AddEndpointFilter(RequireToken));
+
+        var cloud = app.MapGroup("").RequireHost(CloudHost);
+        SignIn.MapAuthorise(cloud, "/auth/oauth2/authorize");
+        SignIn.MapToken(cloud, "/auth/oauth2/token");
+        cloud.MapPost("/_seed/customers/{customer}/libraries/{library}", Seed);
+        MapLibrary(cloud.MapGroup("/work/api/v2/customers/{customer}/libraries/{library}").AddEndpointFilter(RequireToken));
     }
 
     private static void MapLibrary(RouteGroupBuilder g)

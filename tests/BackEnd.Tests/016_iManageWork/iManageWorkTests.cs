@@ -81,6 +81,21 @@ public class iManageWorkTests(ConnectorsFactory factory) : IClassFixture<Connect
         Assert.Equal("Unauthorised", (await _api.PostAsync("check")).Status);
     }
 
+    [Fact]
+    public async Task The_cloud_edition_signs_in_through_the_OAuth_proxy_at_its_fixed_host()
+    {
+        _api.ConnectionSettings = new { CustomerId = "1", LibraryId = _library };
+        var hops = new List<string>();
+        using var remote = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+        var uri = new Uri((await _api.PostAsync("authorisation")).Json.GetProperty("authorisationUri").GetString() + "&login_hint=jdoe");
+        for (; uri.Host != "localhost"; uri = (await remote.GetAsync(uri)).Headers.Location)
+            hops.Add(uri.Host);
+        _api.Authorisation = await _api.Client.GetFromJsonAsync<JsonElement>(uri.PathAndQuery);
+
+        Assert.Equal(new[] { "oauth.services.prirator.net", "cloudimanage.com", "oauth.services.prirator.net" }, hops);
+        Assert.Equal(new[] { "Correspondence", "Document" }, Names(await _api.RunAsync("lookup", "DocumentClass", "values"), "values"));
+    }
+
     [Theory]
     [InlineData("V3", "Connector Version 'V3' is not valid")]
     [InlineData("v2", "Connector Version 'v2' is not valid")]
