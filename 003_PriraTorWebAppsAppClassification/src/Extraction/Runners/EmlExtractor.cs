@@ -20,6 +20,7 @@ public class EmlExtractor : IExtractionRunner
         
         var message = MailMessage.Load(input);
         await RenderMessage(message, pdfStream);
+        pdfStream.Position = 0;
         
         var buffer = new StringBuilder();
         var doc = new Aspose.Pdf.Document(pdfStream);
