@@ -67,11 +67,10 @@ public class GroupSyncService(IAuthenticationService authenticationService)
         {
             if (cancellationToken.Token.CanBeCanceled)
             {
+                // The sync stays marked running until the sync task has observed the
+                // cancellation; RunSync then resets it to idle.
+                status.Status = "Cancelling";
                 cancellationToken.Cancel();
-                // Marks the sync idle right away, before the sync task has observed the
-                // cancellation.
-                status.Status = "Idle";
-                status.Running = false;
                 return true;
             }
         }

@@ -31,14 +31,35 @@ public class GroupSyncTests
         var sync = factory.Get<GroupSyncService>();
         Assert.False(await sync.CancelSync());
 
+        // The sync's continuations wait in this context until the test runs them.
+        var held = new HeldContext();
+        var outer = SynchronizationContext.Current;
+        SynchronizationContext.SetSynchronizationContext(held);
         var running = sync.RunSync();
+        SynchronizationContext.SetSynchronizationContext(outer);
         Assert.Equal((true, "Syncing"), (sync.GetStatus().Running, sync.GetStatus().Status));
         Assert.Same(sync.GetStatus(), await sync.RunSync());
         Assert.True(await sync.CancelSync());
 
-        Assert.Equal((false, "Idle"), (sync.GetStatus().Running, sync.GetStatus().Status));
+        // Until the sync has stopped, it stays running and a new RunSync starts no second one.
+        Assert.Equal((true, "Cancelling"), (sync.GetStatus().Running, sync.GetStatus().Status));
+        Assert.Same(sync.GetStatus(), await sync.RunSync());
+        while (!running.IsCompleted)
+            held.RunPosted();
         await Assert.ThrowsAnyAsync<OperationCanceledException>(() => running);
+        Assert.Equal((false, "Idle"), (sync.GetStatus().Running, sync.GetStatus().Status));
         Assert.False(await sync.CancelSync());
+    }
+
+    class HeldContext : SynchronizationContext
+    {
+        readonly System.Collections.Concurrent.ConcurrentQueue<(SendOrPostCallback, object)> _posted = new();
+        public override void Post(SendOrPostCallback d, object state) => _posted.Enqueue((d, state));
+        public void RunPosted()
+        {
+            while (_posted.TryDequeue(out var post))
+                post.Item1(post.Item2);
+        }
     }
 
     [Fact]
