@@ -11,6 +11,7 @@ namespace PriraTor.WebApps.Search
         private readonly LuceneVersion _version;
 
         public CustomSearchAnalyzer(LuceneVersion version)
+            : base(PER_FIELD_REUSE_STRATEGY)
         {
             _version = version;
         }
