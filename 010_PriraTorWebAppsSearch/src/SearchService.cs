@@ -87,10 +87,21 @@ public class SearchService : IDisposable
 
     public Task<SearchServiceStatus> GetStatus()
     {
+        int indexItemCount;
+        try
+        {
+            indexItemCount = GetNumberOfIndexedItems();
+        }
+        catch (IndexNotFoundException)
+        {
+            // nothing indexed just yet
+            indexItemCount = 0;
+        }
+
         var result = new SearchServiceStatus
         {
             CurrentStatus = _currentStatus,
-            IndexItemCount = GetNumberOfIndexedItems(),
+            IndexItemCount = indexItemCount,
             RebuildCountCurrent = _rebuildCountCurrent,
             RebuildCountTotal = _rebuildCountTotal,
             QueuedItemCount = _queued.Count
@@ -231,6 +242,8 @@ public class SearchService : IDisposable
         var timer = Stopwatch.StartNew();
         using (var dir = createReadDirectory())
         {
+            if (!DirectoryReader.IndexExists(dir))
+                return Task.FromResult(serviceResults);
             using (var reader = DirectoryReader.Open(dir))
             {
                 var searcher = new IndexSearcher(reader);
@@ -295,11 +308,19 @@ public class SearchService : IDisposable
 
     public void ClearIndex()
     {
-        using (var writer = createIndexWriter())
+        _updateLock.Wait();
+        try
         {
-            _logger.Information("Clearing search index data");
-            writer.DeleteAll();
-            writer.Commit();
+            using (var writer = createIndexWriter())
+            {
+                _logger.Information("Clearing search index data");
+                writer.DeleteAll();
+                writer.Commit();
+            }
+        }
+        finally
+        {
+            _updateLock.Release();
         }
     }
 
@@ -336,13 +357,14 @@ public class SearchService : IDisposable
         }
 
         _rebuildCountTotal = queuedItems.Count;
-        while (_queued.Any())
+        var skipped = new HashSet<Guid>();
+        while (_queued.Keys.Any(k => !skipped.Contains(k)))
         {
             // Progress counter. For example, with a total of 250 and 150 still queued, the current
             // count is 100.
             _rebuildCountCurrent = _rebuildCountTotal - _queued.Count;
 
-            var itemsToProcess = _queued.Take(100).Select(q => q.Key).ToList();
+            var itemsToProcess = _queued.Keys.Where(k => !skipped.Contains(k)).Take(100).ToList();
 
             try
             {
@@ -353,6 +375,8 @@ public class SearchService : IDisposable
             {
                 _updateLock.Release();
             }
+
+            skipped.UnionWith(itemsToProcess.Where(_queued.ContainsKey));
         }
 
         _currentStatus = ServiceStatus.Ready;

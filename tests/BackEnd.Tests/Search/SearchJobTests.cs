@@ -69,8 +69,11 @@ public class SearchJobTests
         f.Search.ClearIndex();
         Directory.Delete("App_Data/_internal/search/ewa_search_index", true);
         Assert.Throws<IndexNotFoundException>(() => f.Search.GetNumberOfIndexedItems());
+        Assert.Equal(0, (await f.Search.GetStatus()).IndexItemCount);
+        Assert.Empty(await Names(f, "metadata.k:*"));
+        f.Search.QueueItem(Guid.NewGuid(), null); // not in the read model: stays queued
 
-        await f.Search.IndexAllItems();
+        await Task.Run(f.Search.IndexAllItems).WaitAsync(TimeSpan.FromSeconds(30));
         var status = await f.Search.GetStatus();
         Assert.Equal((ServiceStatus.Ready, 2, 2), (status.CurrentStatus, status.IndexItemCount, status.RebuildCountTotal));
 
