@@ -682,8 +682,12 @@ internal sealed class PurchaseInvoiceUpload : IUpload
 
         context.Logger.LogInformation("Uploading file to record {recordId}, Description='{description}', ContentType={contentType}", recordId, attachmentDescription, contentType);
 
-        // The stream is passed on without being reset, so a retry reads it from wherever the
-        // previous attempt stopped.
+        // A seekable stream is rewound before it is passed on, so a retry reads it from the start.
+        if (attachmentFile.Stream.CanSeek)
+        {
+            attachmentFile.Stream.Position = 0;
+        }
+
         var param = new FileParameter(attachmentFile.Stream, attachmentFile.Name, contentType);
         await accountsPayableClient.AttachmentUploadAsync(recordId, param, attachmentFile.Name, attachmentDescription).ConfigureAwait(false);
     }
