@@ -6,7 +6,7 @@ namespace PriraTor.Connectors.TalviTra.Actions;
 internal static class SearchFieldOperators
 {
     public static readonly FilterOperators[] NumberOperators = new[]
-        {FilterOperators.Equal, FilterOperators.NotEqual, FilterOperators.LessThan, FilterOperators.LessThanOrEqual, FilterOperators.GreaterThan, FilterOperators.GreaterThanOrEqual};
+        {FilterOperators.Equal};
 
     public static readonly FilterOperators[] StringOperators = new[]
         {FilterOperators.Contains, FilterOperators.StartsWith};
