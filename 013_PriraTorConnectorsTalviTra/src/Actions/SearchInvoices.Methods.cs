@@ -59,12 +59,12 @@ internal sealed class SearchInvoices : ISearchHandler
             return new SearchNodesResult(StatusCodes.Error, apiResponse?.Errors ?? ["Query error"]);
 
         var properties = NodeProperties.Values.ToList();
-        // Id is the creditor id alone, so several invoices from the same supplier share one node
-        // Id.
+        // Id combines the creditor id and the invoice reference, so invoices from the same supplier
+        // get distinct node Ids.
         var nodes = apiResponse.Result?
             .Select(invoice => new SearchNode
             {
-                Id = $"{invoice.CreditorId}",
+                Id = $"{invoice.CreditorId}-{invoice.InvoiceReference}",
                 IsContainer = false,
                 Name = invoice.InvoiceReference,
                 HasChildren = false,

@@ -103,9 +103,11 @@ public class TalviTraTests(ConnectorsFactory factory) : IClassFixture<Connectors
     public async Task Invoice_search_finds_a_posted_invoice_by_its_number()
     {
         await UploadAsync(new { fields = Invoice("Held Invoice without PO", "INV-S1", ("Creditor", "100")) });
+        await UploadAsync(new { fields = Invoice("Held Invoice without PO", "INV-S2", ("Creditor", "100")) });
 
         var answer = await SearchAsync("SearchInvoices", null, new { fieldId = "InvoiceReference", @operator = "StartsWith", value = "INV-S" });
-        Assert.Equal(new[] { "INV-S1" }, Names(answer));
+        Assert.Equal(new[] { "INV-S1", "INV-S2" }, Names(answer));
+        Assert.Equal(2, answer["nodes"].Select(n => n.GetProperty("id").GetString()).Distinct().Count());
     }
 
     [Fact]
