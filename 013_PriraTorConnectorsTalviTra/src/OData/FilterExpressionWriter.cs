@@ -154,12 +154,12 @@ internal sealed class FilterExpressionWriter
     public void WriteValue(long value) => Append(value.ToString());
 
     /// <summary>
-    /// Uses the current culture, so a comma decimal separator would produce an invalid literal; the
+    /// Uses the invariant culture, so the literal always has a period decimal separator; the
     /// double overload does the same.
     /// </summary>
-    public void WriteValue(decimal value) => Append($"{value}M");
+    public void WriteValue(decimal value) => Append(value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "M");
 
-    public void WriteValue(double value) => Append($"{value}d");
+    public void WriteValue(double value) => Append(value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "d");
 
     /// <summary>
     /// Drops seconds and time zone, so values are matched at minute precision.
@@ -177,19 +177,19 @@ internal sealed class FilterExpressionWriter
 
 
     /// <summary>
-    /// Unlike WriteValue(string), these helpers insert the value without escaping quotes.
+    /// Like WriteValue(string), these helpers double single quotes in the value.
     /// </summary>
     public void WriteStartsWith(string propertyName, string value)
-        => Append($"startswith({propertyName}, '{value}')");
+        => Append($"startswith({propertyName}, '{value.Replace("'", "''")}')");
 
     public void WriteEndsWith(string propertyName, string value)
-        => Append($"endswith({propertyName}, '{value}')");
+        => Append($"endswith({propertyName}, '{value.Replace("'", "''")}')");
 
     public void WriteSubstringOf(string propertyName, string value)
-        => Append($"substringof('{value}', {propertyName})");
+        => Append($"substringof('{value.Replace("'", "''")}', {propertyName})");
 
     public void WriteContains(string propertyName, string value)
-        => Append($"contains({propertyName}, '{value}')");
+        => Append($"contains({propertyName}, '{value.Replace("'", "''")}')");
 
     public void Write(string rawText)
     {

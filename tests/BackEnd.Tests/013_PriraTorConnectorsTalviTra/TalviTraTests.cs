@@ -35,7 +35,8 @@ public class TalviTraTests(ConnectorsFactory factory) : IClassFixture<Connectors
             new { orderId = 5003, creditorId = 300, description = "Signs", lines = new[] { new { orderLineId = 1, description = "Stop signs", value = 300, gstValue = 30 }, new { orderLineId = 2, description = "Posts", value = 100, gstValue = 10 } } });
         await Seed("nameaddresses",
             new { id = 11, familyName = "Smith", dateOfBirth = "1984-03-07T00:00:00", fullName = new { name = "Joanne Smith" }, primaryAddress = new { postcode = "3053" } },
-            new { id = 12, familyName = "Brown", dateOfBirth = "1975-11-30T00:00:00", fullName = new { name = "Alan Brown" }, primaryAddress = new { postcode = "3065" } });
+            new { id = 12, familyName = "Brown", dateOfBirth = "1975-11-30T00:00:00", fullName = new { name = "Alan Brown" }, primaryAddress = new { postcode = "3065" } },
+            new { id = 13, familyName = "O'Neil", dateOfBirth = "1990-05-12T00:00:00", fullName = new { name = "Mary O'Neil" }, primaryAddress = new { postcode = "2000" } });
         await Seed("crmcategories", new { id = 40, categoryDescription = "Pothole", checklists = new[] { new { items = new[] { new { itemNumber = 100, labelText = "Location" }, new { itemNumber = 101, labelText = "Size" } } } } },
             new { id = 41, categoryDescription = "Missed bin", checklists = Array.Empty<object>() });
         await Seed("moduleparameters", new { invoiceAttachmentType = "PDF", defaultPostingDate = "I", displayBankDetails = "N", heldInvoiceToPostedLinkType = 2, lineValueGstOverrideTolerance = 0.05, purchasingCategorisationFlag = "Y" });
@@ -144,6 +145,7 @@ public class TalviTraTests(ConnectorsFactory factory) : IClassFixture<Connectors
     [InlineData("PrimaryAddress/Postcode", "StartsWith", "306", "Alan Brown")]
     [InlineData("Id", "Equals", "11", "Joanne Smith")]
     [InlineData("DateOfBirth", "Equals", "1975-11-30", "Alan Brown")]
+    [InlineData("FamilyName", "StartsWith", "O'N", "Mary O'Neil")]
     public async Task Name_address_search_filters_string_integer_and_date_fields(string field, string op, string value, string name)
     {
         var answer = await SearchAsync("SearchNameAddressRegister", null, new { fieldId = field, @operator = op, value });
