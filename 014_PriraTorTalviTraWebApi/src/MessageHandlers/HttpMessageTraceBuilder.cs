@@ -139,8 +139,8 @@ namespace PriraTor.TalviTra.WebApi.MessageHandlers
                     return;
             }
 
-            // Content of any other type is read in full with no media-type check, so its body is
-            // logged whatever it holds.
+            // Content of any other type is read only when its media type is in the allowed list,
+            // like the types above.
             await WriteUnsureContent(content).ConfigureAwait(false);
         }
 
@@ -190,6 +190,11 @@ namespace PriraTor.TalviTra.WebApi.MessageHandlers
 
         private async Task WriteUnsureContent(HttpContent httpContent)
         {
+            if (!_allowedMediaTypes.Contains(httpContent.Headers?.ContentType?.MediaType, StringComparer.CurrentCultureIgnoreCase))
+            {
+                _stringBuilder.AppendLine("<ignored-media-type>");
+                return;
+            }
             var content = await httpContent.ReadAsStringAsync().ConfigureAwait(false);
             _stringBuilder.AppendLine(content);
         }
