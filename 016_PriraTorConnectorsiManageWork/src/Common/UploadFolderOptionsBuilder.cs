@@ -70,7 +70,7 @@ internal class UploadFolderOptionsBuilder
     {
         // The spaces are part of the delimiter, so "a || b" gives two ids while "a||b" stays one.
         const string delimiter = " || ";
-        string[]? folders = input?.Split([delimiter], StringSplitOptions.None);
+        string[]? folders = string.IsNullOrEmpty(input) ? null : input.Split([delimiter], StringSplitOptions.None);
         return folders?.Any() != true ? null : folders;
     }
 
