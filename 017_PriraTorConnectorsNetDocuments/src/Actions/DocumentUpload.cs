@@ -502,6 +502,12 @@ namespace PriraTor.Connectors.NetDocuments.Actions
                                 return new ActionResult(folderIdResult.ToStatusCode(), folderIdResult.ErrorMessage ?? "");
                             }
 
+                            if (folderIdResult.Value == null && !string.IsNullOrEmpty(fields.FolderName))
+                            {
+                                context.Logger.LogWarning("The sub folder path could not be resolved");
+                                return new ActionResult(StatusCodes.ResponseError, "The sub folder path could not be resolved");
+                            }
+
                             var model = LoadDocument(fields);
 
                             // The resolved id decides the target. A folder or environment id
@@ -621,30 +627,42 @@ namespace PriraTor.Connectors.NetDocuments.Actions
                                 VersionName = $"V{checkoutResult.Value.LatestVersionNumber + 1}",
                             };
 
-                            var newVerResult = await client.DocumentNewVersionPutAsync(fields.ParentDocument, verRequest, verBody, fileInfo, cancellationToken).ConfigureAwait(false);
+                            var versionCompleted = false;
 
-                            if (!newVerResult.Success)
+                            try
                             {
-                                context.Logger.LogWarning(newVerResult.ErrorMessage);
-                                return new ActionResult(newVerResult.ToStatusCode(), newVerResult.ErrorMessage);
-                            }
+                                var newVerResult = await client.DocumentNewVersionPutAsync(fields.ParentDocument, verRequest, verBody, fileInfo, cancellationToken).ConfigureAwait(false);
 
-                            // Update the metadata
-                            var updateDocInfo = LoadDocumentInfo(fields);
-                            // The same rule as for replace applies: a Sent date alone does not
-                            // cause a metadata update.
-                            var newAttributes = (object?)updateDocInfo.BodyModel?.Attributes?.Name ?? updateDocInfo.BodyModel?.CustomAttributes;
-
-                            if (newAttributes != null)
-                            {
-                                context.Logger.LogDebug("Updating metadata: DocumentId=" + fields.ParentDocument);
-                                var updateResult = await client.DocumentPutInfoAsync(fields.ParentDocument, updateDocInfo.QueryModel, updateDocInfo.BodyModel, cancellationToken).ConfigureAwait(false);
-
-                                if (!updateResult.Success)
+                                if (!newVerResult.Success)
                                 {
-                                    context.Logger.LogWarning(updateResult.ErrorMessage);
-                                    return new ActionResult(updateResult.ToStatusCode(), updateResult.ErrorMessage);
+                                    context.Logger.LogWarning(newVerResult.ErrorMessage);
+                                    return new ActionResult(newVerResult.ToStatusCode(), newVerResult.ErrorMessage);
                                 }
+
+                                // Update the metadata
+                                var updateDocInfo = LoadDocumentInfo(fields);
+                                // The same rule as for replace applies: a Sent date alone does not
+                                // cause a metadata update.
+                                var newAttributes = (object?)updateDocInfo.BodyModel?.Attributes?.Name ?? updateDocInfo.BodyModel?.CustomAttributes;
+
+                                if (newAttributes != null)
+                                {
+                                    context.Logger.LogDebug("Updating metadata: DocumentId=" + fields.ParentDocument);
+                                    var updateResult = await client.DocumentPutInfoAsync(fields.ParentDocument, updateDocInfo.QueryModel, updateDocInfo.BodyModel, cancellationToken).ConfigureAwait(false);
+
+                                    if (!updateResult.Success)
+                                    {
+                                        context.Logger.LogWarning(updateResult.ErrorMessage);
+                                        return new ActionResult(updateResult.ToStatusCode(), updateResult.ErrorMessage);
+                                    }
+                                }
+
+                                versionCompleted = true;
+                            }
+                            finally
+                            {
+                                if (!versionCompleted)
+                                    await client.DocumentPostCheckinAsync(new DocumentCheckin { Id = fields.ParentDocument }, CancellationToken.None).ConfigureAwait(false);
                             }
 
                             // Now check the doc back in
