@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 
 namespace PriraTor.Connectors.NetDocuments.OData
@@ -210,12 +211,12 @@ namespace PriraTor.Connectors.NetDocuments.OData
         public void WriteValue(decimal value)
         {
             // The M and d suffixes mark decimal and double literals, e.g. 2.5 becomes 2.5M.
-            _stringBuilder.Append($"{value}M");
+            _stringBuilder.Append($"{value.ToString(CultureInfo.InvariantCulture)}M");
         }
 
         public void WriteValue(double value)
         {
-            _stringBuilder.Append($"{value}d");
+            _stringBuilder.Append($"{value.ToString(CultureInfo.InvariantCulture)}d");
         }
         public void WriteValue(DateTime value)
         {
@@ -236,21 +237,21 @@ namespace PriraTor.Connectors.NetDocuments.OData
 
         public void WriteStartsWith(string propertyName, string value)
         {
-            // The value is wrapped in double quotes while only single quotes are doubled.
+            // The value is wrapped in single quotes, and single quotes inside it are doubled.
             string ValueToFind = value.Replace("'", "''");
-            _stringBuilder.Append($"startswith({propertyName},\"{ValueToFind}\")");
+            _stringBuilder.Append($"startswith({propertyName},'{ValueToFind}')");
         }
 
         public void WriteEndsWith(string propertyName, string value)
         {
             string ValueToFind = value.Replace("'", "''");
-            _stringBuilder.Append($"endswith({propertyName},\"{ValueToFind}\")");
+            _stringBuilder.Append($"endswith({propertyName},'{ValueToFind}')");
         }
 
         public void WriteSubstringOf(string propertyName, string value)
         {
             string ValueToFind = value.Replace("'", "''");
-            _stringBuilder.Append($"substringof(\"{ValueToFind}\",{propertyName})");
+            _stringBuilder.Append($"substringof('{ValueToFind}',{propertyName})");
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ public class NetDocumentsTests(ConnectorsFactory factory) : IClassFixture<Connec
             {"repositories":[{"Guid":"{{{_repository}}}","Name":"Acme Legal","members":["{{{_user}}}","app"],
               "profileAttributes":[{"Id":"1","Name":"Client","Type":"Text","IsRequired":true,"UseLookup":true,"MaxLength":10},
                 {"Id":"2","Name":"Matter","Type":"Text","UseLookup":true},{"Id":"3","Name":"Filed","Type":"Date"},{"Id":"4","Name":"Pages","Type":"Numeric"}],
-              "lookups":{"1":[{"key":"ACME","description":"Acme Ltd"},{"key":"GLOBEX","description":"Globex Corp"},{"key":"INITECH","description":"Initech"}],
+              "lookups":{"1":[{"key":"ACME","description":"Acme Ltd"},{"key":"GLOBEX","description":"Globex Corp"},{"key":"INITECH","description":"Initech"},{"key":"OBRIEN","description":"O'Brien Lawyers"}],
                 "2":[{"key":"M1","description":"Merger","parent":"ACME"},{"key":"M2","description":"Audit","parent":"ACME"},{"key":"G1","description":"Lease","parent":"GLOBEX"}],
                 "5":[{{{clients}}}]}}],
              "cabinets":[{"Guid":"{{{_cabinet}}}","Name":"Main","Description":"Main cabinet","repository":"{{{_repository}}}","CustomAttributes":[1,2,3],"wsOrgAttrNum":1,"wsAttrNum":2},
@@ -196,6 +196,7 @@ public class NetDocumentsTests(ConnectorsFactory factory) : IClassFixture<Connec
         var either = await SearchAsync("SearchCustomAttributeValues", new { RootRepository = _repository, Attribute = "1" }, "Or",
             Filter("Key", "Equals", "GLOBEX"), Filter("Description", "Equals", "initech"));
         Assert.Equal(new[] { "Globex Corp", "Initech" }, Names(either, "nodes"));
+        Assert.Equal(new[] { "O'Brien Lawyers" }, Names(await Search("SearchCustomAttributeValues", new { RootRepository = _repository, Attribute = "1" }, Filter("Description", "Contains", "o'brien")), "nodes"));
         Assert.Equal("Invalid", (await Search("SearchCustomAttributeValues", new { RootRepository = _repository })).Status);
     }
 
