@@ -13,9 +13,9 @@ namespace PriraTor.Connectors.NetDocuments.Search
         private static readonly string SIMPLE_SEARCH_STATEMENT = @"({(?<field>([^{}]|\\{|\\})*?)}\s+(?<operator>(eq|neq|lt|leq|gt|geq|contains|startswith|endswith)?)\s+{(?<value>([^{}]|\\{|\\})*?)})";
 
         /// <summary>
-        /// Greedy, so it spans from the first opening to the last closing bracket.
+        /// Matches one bracketed group, up to the closing bracket that balances its opening one.
         /// </summary>
-        private static readonly string ANY_GROUPING = @"(\(.*\))";
+        private static readonly string ANY_GROUPING = @"(\((?>[^()]+|\((?<d>)|\)(?<-d>))*(?(d)(?!))\))";
 
         /// <summary>
         /// Used only to locate the and/or keywords that sit between top-level parts.
@@ -68,7 +68,7 @@ namespace PriraTor.Connectors.NetDocuments.Search
 
             SearchExpression retval = null;
 
-            // Strips as many outer bracket pairs as both ends share, so "((a and b))" becomes "a
+            // Strips outer bracket pairs that enclose the whole text, so "((a and b))" becomes "a
             // and b".
             int begin_brackets = BEGINNING_BRACKETS_REGEX.Match(search_string).Value.Count(x => x == '(');
 
@@ -76,9 +76,18 @@ namespace PriraTor.Connectors.NetDocuments.Search
 
             int enclosing_brackets = Math.Min(begin_brackets, ending_brackets);
 
-            if (enclosing_brackets > 0)
+            while (enclosing_brackets > 0)
             {
-                search_string = search_string.Substring(enclosing_brackets, search_string.Length - (2 * enclosing_brackets));
+                Match outer = ANY_GROUPING_REGEX.Match(search_string);
+
+                if (!outer.Success || outer.Index != 0 || outer.Length != search_string.Length)
+                {
+                    break;
+                }
+
+                search_string = search_string.Substring(1, search_string.Length - 2);
+
+                enclosing_brackets--;
             }
 
             // A compound needs at least two parts joined by the same keyword throughout.
