@@ -171,6 +171,9 @@ namespace PriraTor.Connectors.NetDocuments.Search
 
                     case SearchOperatorTypes.Contains:
                         return (x, y) => (x as string)?.IndexOf(y as string, StringComparison.InvariantCultureIgnoreCase) >= 0;
+
+                    case SearchOperatorTypes.NotEquals:
+                        return (x, y) => (x as string)?.Equals(y as string, StringComparison.InvariantCultureIgnoreCase) == false;
                 }
             }
 
