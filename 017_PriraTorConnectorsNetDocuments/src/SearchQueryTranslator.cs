@@ -20,9 +20,9 @@ internal static class SearchQueryTranslator
         foreach (var filter in searchQuery.Filters)
         {
             // The operator is written only once the builder has text, so it never starts the
-            // filter. Filters with an empty value add nothing, but an operator is still written
-            // before them, so a later empty filter can leave a dangling operator.
-            if (!string.IsNullOrEmpty(builder.Text))
+            // filter. Filters with an empty value add nothing, and no operator is written
+            // before them.
+            if (!string.IsNullOrEmpty(builder.Text) && !string.IsNullOrEmpty(filter.Value))
             {
                 var logicalOperator = searchQuery.Operator switch
                 {

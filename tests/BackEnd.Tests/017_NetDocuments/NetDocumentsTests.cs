@@ -196,6 +196,7 @@ public class NetDocumentsTests(ConnectorsFactory factory) : IClassFixture<Connec
         var either = await SearchAsync("SearchCustomAttributeValues", new { RootRepository = _repository, Attribute = "1" }, "Or",
             Filter("Key", "Equals", "GLOBEX"), Filter("Description", "Equals", "initech"));
         Assert.Equal(new[] { "Globex Corp", "Initech" }, Names(either, "nodes"));
+        Assert.Equal(new[] { "Globex Corp" }, Names(await Search("SearchCustomAttributeValues", new { RootRepository = _repository, Attribute = "1" }, Filter("Key", "Equals", "GLOBEX"), Filter("Description", "Equals", "")), "nodes"));
         Assert.Equal(new[] { "O'Brien Lawyers" }, Names(await Search("SearchCustomAttributeValues", new { RootRepository = _repository, Attribute = "1" }, Filter("Description", "Contains", "o'brien")), "nodes"));
         Assert.Equal("Invalid", (await Search("SearchCustomAttributeValues", new { RootRepository = _repository })).Status);
     }
