@@ -33,6 +33,8 @@ public class BooleanJsonConverter : JsonConverter
         };
     }
 
+    public override bool CanWrite => false;
+
     /// <summary>
     /// Writing is left to the default path, so this converter only affects reading.
     /// </summary>
