@@ -391,9 +391,9 @@ internal class JsonHttpClient : IDisposable
     /// <inheritdoc/>
     public Task<TResponse> PutAsync<TRequest, TResponse>(string path, TRequest request, CancellationToken cancellation_token = default)
     {
-        // Unlike POST and PATCH, this serialises with the default JSON settings, so the date, enum
-        // and boolean options set in the constructor do not apply.
-        var requestContent = new StringContent(JsonConvert.SerializeObject(request), Encoding.UTF8, "application/json");
+        // Like POST and PATCH, this serialises with the shared serialiser settings, so the date, enum
+        // and boolean options set in the constructor apply.
+        var requestContent = new StringContent(JsonConvert.SerializeObject(request, _serialiserSettings), Encoding.UTF8, "application/json");
 
         return PutAsync<TResponse>(path, requestContent, cancellation_token);
     }
