@@ -18,7 +18,13 @@ namespace PriraTor.Connectors.NetDocuments.ApiClients.Models
         /// <summary>
         /// Gets or Sets Item2
         /// </summary>
-        [DataMember(Name="Item2", EmitDefaultValue=false)]
         public List<string> Item2 { get; set; }
+
+        [DataMember(Name="Item2", EmitDefaultValue=false)]
+        private string Item2Value
+        {
+            get { return Item2 == null ? null : string.Concat(Item2); }
+            set { Item2 = value == null ? null : new List<string> { value }; }
+        }
     }
 }
