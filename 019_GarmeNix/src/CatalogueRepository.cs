@@ -25,10 +25,10 @@ internal class CatalogueRepository : IGetCatalogue
 
     private void AddOrUpdate(ResponseCatalogue catalogue)
     {
-        // Dictionary.Add throws on a duplicate key, so a catalogue whose id or name is already
-        // cached under another entry raises an exception here.
-        _idMap.Add(catalogue.Id, catalogue);
-        _nameMap.Add(catalogue.Name, catalogue);
+        // A catalogue whose id or name is already cached under another entry replaces that
+        // entry here.
+        _idMap[catalogue.Id] = catalogue;
+        _nameMap[catalogue.Name] = catalogue;
     }
 
     public async Task<ResponseCatalogue> GetCatalogueById(string id)
