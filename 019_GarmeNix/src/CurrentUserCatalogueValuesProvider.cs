@@ -62,7 +62,7 @@ internal class CurrentUserCatalogueValuesProvider : ICatalogueValuesProvider
     }
 
     /// <summary>
-    /// Once loaded, no second request is made, even if the first load failed.
+    /// Once loaded, no second request is made; a failed load is tried again on the next call.
     /// </summary>
     private Task EnsureLoadedAsync()
     {
@@ -83,9 +83,9 @@ internal class CurrentUserCatalogueValuesProvider : ICatalogueValuesProvider
         }
         finally
         {
-            // Set in finally, so after a failed load _currentUser stays null and later calls fail
-            // with a null reference rather than retrying.
-            _isLoaded = true;
+            // Set in finally, so after a failed load _currentUser stays null and the next call
+            // loads again.
+            _isLoaded = _currentUser != null;
         }
     }
 }
