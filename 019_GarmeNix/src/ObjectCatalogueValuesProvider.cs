@@ -62,7 +62,7 @@ internal class ObjectCatalogueValuesProvider : ICatalogueValuesProvider
     }
 
     /// <summary>
-    /// Once loaded, no second request is made, even if the first load failed.
+    /// Once loaded, no second request is made; a failed load is retried on the next call.
     /// </summary>
     private Task EnsureLoadedAsync()
     {
@@ -94,9 +94,9 @@ internal class ObjectCatalogueValuesProvider : ICatalogueValuesProvider
         }
         finally
         {
-            // Set in finally, so after a failure _catalogueableObject stays null and later calls
-            // fail with a null reference rather than retrying.
-            _isLoaded = true;
+            // Set in finally from the result, so after a failure _catalogueableObject stays null
+            // and the next call retries the load.
+            _isLoaded = _catalogueableObject != null;
         }
     }
 }
