@@ -266,6 +266,11 @@ internal class ObjectSearch : ISearch
                                 {
                                     var fieldView = catalogue.FieldViews.FirstOrDefault(f =>
                                         f.Field.Id == fieldValue.Field.Id);
+                                    if (fieldView is null)
+                                    {
+                                        continue;
+                                    }
+
                                     // Each key has the form "CatalogueName|FieldName", and only
                                     // the first value of a multi-valued field is kept.
                                     // Dictionary.Add throws if the same key occurs twice on one

@@ -154,6 +154,19 @@ public class GarmeNixTests : IClassFixture<ConnectorsFactory>
     }
 
     [Fact]
+    public async Task Search_skips_a_catalogue_value_whose_field_the_catalogue_does_not_show()
+    {
+        var folder = await Ecm.FolderAsync("Unshown");
+        var document = await Ecm.DocumentAsync("Invoice U-1", folder, "U-1");
+        await Ecm.PutAsync($"api/resources/documents/{document}/fields?retainExistingValues=true", new[] { new { id = "cA1", fields = new[] { new { id = "tsysA2", values = new[] { new { value = "N-1" } } } } } });
+
+        var answer = await _api.RunAsync("search", "ObjectSearch", "search", new { ParentId = folder }, new { query = new { typeId = "dotdA9", filters = Array.Empty<object>() } });
+
+        Assert.Equal("Success", answer.Status);
+        Assert.Equal("U-1", Assert.Single(answer["nodes"]).GetProperty("properties").GetProperty("Finance|Invoice Number").GetString());
+    }
+
+    [Fact]
     public async Task Upload_creates_a_document_with_its_catalogue_values()
     {
         var folder = await Ecm.FolderAsync("Upload");
@@ -338,6 +351,8 @@ internal static class Ecm
     public static async Task<JsonElement> GetAsync(string path) => await (await Client.Value).GetFromJsonAsync<JsonElement>(path);
 
     public static async Task<JsonElement> PostAsync(string path, object body) => await PostAsync(await Client.Value, path, body);
+
+    public static async Task PutAsync(string path, object body) => (await (await Client.Value).PutAsJsonAsync(path, body)).EnsureSuccessStatusCode();
 
     public static async Task<string> FolderAsync(string name, string parentId = "fA0")
         => (await PostAsync("api/resources/folders", new { name, objectType = "dotdA12", parentId })).GetProperty("id").GetString();
