@@ -66,8 +66,8 @@ namespace GarmeNix.Upload
                 };
                 if (!string.IsNullOrEmpty(options.Comment))
                 {
-                    releaseRequest.VersionComment = options.ReasonForChange; 
-                    _logger.LogInformation("Version Comment = '" + options.ReasonForChange + "'");
+                    releaseRequest.VersionComment = options.Comment; 
+                    _logger.LogInformation("Version Comment = '" + options.Comment + "'");
                 }
                 // In this path the corporate value travels with the release request.
                 // UpdateDocumentMetadataCore sets it through a separate call instead.

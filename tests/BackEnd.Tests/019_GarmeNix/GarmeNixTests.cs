@@ -199,9 +199,10 @@ public class GarmeNixTests : IClassFixture<ConnectorsFactory>
     {
         var document = await Ecm.DocumentAsync("Contract", await Ecm.FolderAsync("Versions"), "C-1");
 
-        var version = await UploadAsync(new() { ["Parent Document"] = $"Contract -obj$ID {document},1", ["Reason For Change"] = "signed" },
+        var version = await UploadAsync(new() { ["Parent Document"] = $"Contract -obj$ID {document},1", ["Reason For Change"] = "signed", ["Comment"] = "as agreed" },
             custom: new() { ["Invoice Number"] = "C-2" });
         Assert.Equal("2.0", Reference(version, "VersionLabel"));
+        Assert.Equal("as agreed", Text(await Ecm.GetAsync($"api/resources/documentversions/{Reference(version, "VersionId")}"), "comment"));
 
         var stale = await UploadAsync(new() { ["Parent Document"] = $"{document},1" }, expected: "Error");
         Assert.Equal("Current document version '2' does not match target version '1', aborting upload", Assert.Single(stale.Errors));
