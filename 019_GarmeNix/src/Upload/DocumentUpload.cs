@@ -1073,12 +1073,12 @@ namespace GarmeNix.Upload
 
                 // After the loop, definitionObjectId is set only when the Document Type value
                 // carried an id part, or when the Add Version branch read it from an existing
-                // document. In the first case the lookup is by typeId and the resolved name
-                // replaces typeId; otherwise the lookup is by name and the id is taken from the
+                // document. In the first case the lookup is by definitionObjectId and the resolved
+                // name replaces typeId; otherwise the lookup is by name and the id is taken from the
                 // result.
                 if (!string.IsNullOrEmpty(definitionObjectId))
                 {
-                    definition = await typeDefinitionRepository.GetDefinitionById(typeId).ConfigureAwait(false);
+                    definition = await typeDefinitionRepository.GetDefinitionById(definitionObjectId).ConfigureAwait(false);
                     typeId = definition.Name;
                 }
                 else

@@ -166,12 +166,14 @@ public class GarmeNixTests : IClassFixture<ConnectorsFactory>
         Assert.Equal("U-1", Assert.Single(answer["nodes"]).GetProperty("properties").GetProperty("Finance|Invoice Number").GetString());
     }
 
-    [Fact]
-    public async Task Upload_creates_a_document_with_its_catalogue_values()
+    [Theory]
+    [InlineData("Invoice")]
+    [InlineData("Invoice -obj$ID duotA1")]
+    public async Task Upload_creates_a_document_with_its_catalogue_values(string documentType)
     {
         var folder = await Ecm.FolderAsync("Upload");
 
-        var answer = await UploadAsync(new() { ["Name"] = "Invoice 1", ["Document Type"] = "Invoice", ["Parent Folder"] = folder, ["Status"] = "Published" },
+        var answer = await UploadAsync(new() { ["Name"] = "Invoice 1", ["Document Type"] = documentType, ["Parent Folder"] = folder, ["Status"] = "Published" },
             custom: new() { ["Finance||Invoice Number"] = "INV-1", ["Finance||Status"] = "Open" });
 
         var document = await Ecm.GetAsync($"api/resources/documents/{DocumentId(answer)}");
