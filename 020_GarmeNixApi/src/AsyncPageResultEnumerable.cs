@@ -30,7 +30,7 @@ internal class AsyncPageResultEnumerable<T>(
             // The next page starts right after the last index received. For example, a page
             // covering 0..49 leads to a request starting at 50.
             long nextStartIndex = page.ItemRange.EndIndex + 1;
-            if (nextStartIndex >= _maxItems - 1)
+            if (nextStartIndex >= _maxItems)
                 break;
 
             pageRange = GetNextPageRange(nextStartIndex);
@@ -44,8 +44,8 @@ internal class AsyncPageResultEnumerable<T>(
         // clamped to the limit.
         PageRange pageRange = PageRange.FromCount(startIndex, _requestHandler.PageSize);
 
-        if (pageRange.EndIndex > _maxItems)
-            pageRange = pageRange with { EndIndex = _maxItems };
+        if (pageRange.EndIndex > _maxItems - 1)
+            pageRange = pageRange with { EndIndex = _maxItems - 1 };
 
         return pageRange;
     }
