@@ -24,8 +24,8 @@ namespace GarmeNix.Api.Converters
 
         private readonly ILogger _logger;
         /// <summary>
-        /// Has no converters registered, so reading a ResponseRef with it does not re-enter
-        /// ReadJson and recurse.
+        /// Has no converters registered, so reading or writing a ResponseRef with it does not
+        /// re-enter ReadJson or WriteJson and recurse.
         /// </summary>
         private readonly JsonSerializer _nonRecursiveSerialiser;
         private readonly IDictionary<string, Type> _typeMap;
@@ -77,6 +77,11 @@ namespace GarmeNix.Api.Converters
         public override object ReadJson(JsonReader reader, Type objectType,
                 object existingValue, JsonSerializer serializer)
         {
+            if(reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
             var obj = JObject.Load(reader);
             var typeValueProp = obj.Property("type");
             if(typeValueProp != null)
@@ -120,6 +125,6 @@ namespace GarmeNix.Api.Converters
 
         public override void WriteJson(JsonWriter writer, object value,
                 JsonSerializer serializer)
-                => serializer.Serialize(writer, value);
+                => _nonRecursiveSerialiser.Serialize(writer, value);
     }
 }
