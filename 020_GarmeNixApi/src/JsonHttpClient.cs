@@ -196,9 +196,9 @@ namespace GarmeNix.Api
 
         public async Task PutAsync<TRequest>(string path, TRequest request, List<KeyValuePair<string, string>>? queryParams = null, PageRange? range = null, CancellationToken cancellationToken = default(CancellationToken))
         {
-            // PUT serialises with default settings, so the custom date format and enum-as-name
-            // converters are not applied here.
-            var stringContent = new StringContent(JsonConvert.SerializeObject(request), Encoding.UTF8, "application/json");
+            // PUT serialises with the client's settings, so the custom date format and enum-as-name
+            // converters are applied here as well.
+            var stringContent = new StringContent(JsonConvert.SerializeObject(request, SerialiserSettings), Encoding.UTF8, "application/json");
 
             var httpRequest = new HttpRequestMessage
             {
@@ -238,7 +238,7 @@ namespace GarmeNix.Api
 
 		public Task<TResponse> PutAsync<TRequest, TResponse>(string path, TRequest request, List<KeyValuePair<string, string>>? queryParams = null, PageRange? range = null, CancellationToken cancellationToken = default(CancellationToken))
 		{
-			var stringContent = new StringContent(JsonConvert.SerializeObject(request), Encoding.UTF8, "application/json");
+			var stringContent = new StringContent(JsonConvert.SerializeObject(request, SerialiserSettings), Encoding.UTF8, "application/json");
 
 			return PutAsync<TResponse>(path, stringContent, queryParams, range, cancellationToken);
 		}
