@@ -34,7 +34,7 @@ public sealed class KeywordNarrowerRequestBuilder
         var requestHandlerOptions = new PaginatedRequestHandlerOptions()
         {
             HttpMethod = HttpMethod.Get,
-            Path = $"api/resources/keywords/{Uri.EscapeUriString(_id)}/narrower",
+            Path = $"api/resources/keywords/{Uri.EscapeDataString(_id)}/narrower",
             QueryParams = _options?.ToQueryParams(),
             PageSize = pageSize
         };
