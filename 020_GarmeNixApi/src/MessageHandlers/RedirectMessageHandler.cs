@@ -51,9 +51,15 @@ namespace GarmeNix.Api.MessageHandlers
 
         private async Task<HttpResponseMessage> FollowRedirectAsync(HttpRequestMessage request, Uri location, HttpMethod httpMethod, CancellationToken cancellationToken)
         {
-            // Host comparison is case-sensitive and ignores scheme and port; a move to a different
-            // host drops the Authorization header for this and every later hop.
-            if (!location.Host.Equals(request.RequestUri.Host))
+            // Host comparison is case-sensitive and ignores port; a move to a different host, or
+            // from https to http, drops the Authorization header for this and every later hop.
+            if (!location.IsAbsoluteUri)
+            {
+                location = new Uri(request.RequestUri, location);
+            }
+
+            if (!location.Host.Equals(request.RequestUri.Host) ||
+                (request.RequestUri.Scheme == Uri.UriSchemeHttps && location.Scheme == Uri.UriSchemeHttp))
             {
                 _logger.LogDebug("Clearing Authorization header");
                 request.Headers.Authorization = null;
