@@ -5,7 +5,7 @@ namespace GarmeNix.Api.Models;
 /// <summary>
 /// Negates one expression; serialised with type "not".
 /// </summary>
-public class ExpressionNot
+public class ExpressionNot : IExpression
 {
     [JsonProperty(PropertyName = "type")]
     public string Type => "not";
