@@ -284,6 +284,7 @@ internal sealed class FileAndFolderBrowseProvider : IBrowse
                 {
                     foreach (var entity in entities)
                     {
+                        if (entity is DriveItem { File: null, Folder: null }) continue;
                         children.Add(convertToNode(entity, selectableTypes));
                     }
                 }
@@ -303,9 +304,9 @@ internal sealed class FileAndFolderBrowseProvider : IBrowse
     }
 
     private static async IAsyncEnumerable<object[]> getTargetChildren(ILogger logger, GraphServiceClient client,
-        string? nodeId, string? siteUrl, NodeTypes[] displayTypes, [EnumeratorCancellation] CancellationToken cancellationToken)
+        string? nodeId, string? targetUser, NodeTypes[] displayTypes, [EnumeratorCancellation] CancellationToken cancellationToken)
     {
-        // The node id takes precedence over the second argument. An empty node id means the tree
+        // The node id takes precedence over the target user. An empty node id means the tree
         // is being opened at its top level.
         if (!string.IsNullOrEmpty(nodeId))
         {
@@ -327,9 +328,16 @@ internal sealed class FileAndFolderBrowseProvider : IBrowse
                                     .GetAsync(options => { options.QueryParameters.Filter = filter; },
                                                 cancellationToken: cancellationToken)
                                     .ConfigureAwait(false);
-                // Each branch yields one batch per request. A missing response or value yields an
-                // empty array, so the caller never sees null.
+                // Each branch yields one batch per request, following the next-page links. A
+                // missing response or value yields an empty array, so the caller never sees null.
                 yield return children?.Value?.ToArray() ?? [];
+                while (!string.IsNullOrEmpty(children?.OdataNextLink))
+                {
+                    children = await client.Drives[target.DriveId].Items[target.ItemId].Children
+                        .WithUrl(children.OdataNextLink).GetAsync(cancellationToken: cancellationToken)
+                        .ConfigureAwait(false);
+                    yield return children?.Value?.ToArray() ?? [];
+                }
             }
             else if (!string.IsNullOrEmpty(target.DriveId))
             {
@@ -343,6 +351,13 @@ internal sealed class FileAndFolderBrowseProvider : IBrowse
                                                 cancellationToken: cancellationToken)
                                     .ConfigureAwait(false);
                 yield return children?.Value?.ToArray() ?? [];
+                while (!string.IsNullOrEmpty(children?.OdataNextLink))
+                {
+                    children = await client.Drives[target.DriveId].Items["root"].Children
+                        .WithUrl(children.OdataNextLink).GetAsync(cancellationToken: cancellationToken)
+                        .ConfigureAwait(false);
+                    yield return children?.Value?.ToArray() ?? [];
+                }
             }
             else if (!string.IsNullOrEmpty(target.SiteId))
             {
@@ -374,20 +389,30 @@ internal sealed class FileAndFolderBrowseProvider : IBrowse
                 }
             }
         }
-        else if (!string.IsNullOrEmpty(siteUrl))
+        else if (!string.IsNullOrEmpty(targetUser))
         {
-            logger.LogInformation("Using site children: Url={SiteUrl}", siteUrl);
-            // new Uri throws UriFormatException for text that is not an absolute URI. The outer
-            // catch in GetChildrenAsync turns that into an Error result.
-            var siteRequestBuilder = client.Sites.GetByUri(new Uri(siteUrl));
-            if (displayTypes.Contains(NodeTypes.Site))
+            // The Target User setting holds a UPN or object id, so the top level is the root of
+            // that user's drive.
+            logger.LogInformation("Using target user drive children: User={TargetUser}", targetUser);
+            var userDrive = await client.Users[targetUser].Drive
+                                .GetAsync(cancellationToken: cancellationToken)
+                                .ConfigureAwait(false);
+            var filter = createDriveItemsODataFilter(displayTypes.Contains(NodeTypes.Folder),
+                            displayTypes.Contains(NodeTypes.File));
+            var children = await client
+                                .Drives[userDrive?.Id ?? throw new Exception("Target user drive is null")]
+                                .Items["root"]
+                                .Children
+                                .GetAsync(options => { options.QueryParameters.Filter = filter; },
+                                            cancellationToken: cancellationToken)
+                                .ConfigureAwait(false);
+            yield return children?.Value?.ToArray() ?? [];
+            while (!string.IsNullOrEmpty(children?.OdataNextLink))
             {
-                yield return await getSubSites(siteRequestBuilder, cancellationToken).ConfigureAwait(false);
-            }
-
-            if (displayTypes.Contains(NodeTypes.Drive))
-            {
-                yield return await getDrives(siteRequestBuilder, cancellationToken).ConfigureAwait(false);
+                children = await client.Drives[userDrive.Id].Items["root"].Children
+                    .WithUrl(children.OdataNextLink).GetAsync(cancellationToken: cancellationToken)
+                    .ConfigureAwait(false);
+                yield return children?.Value?.ToArray() ?? [];
             }
         }
         else
@@ -431,7 +456,15 @@ internal sealed class FileAndFolderBrowseProvider : IBrowse
         var sites = await siteRequestBuilder.Sites
                         .GetAsync(cancellationToken: cancellationToken)
                         .ConfigureAwait(false);
-        return sites?.Value?.ToArray() ?? [];
+        var result = new List<Site>();
+        result.AddRange(sites?.Value ?? []);
+        while (!string.IsNullOrEmpty(sites?.OdataNextLink))
+        {
+            sites = await siteRequestBuilder.Sites.WithUrl(sites.OdataNextLink)
+                .GetAsync(cancellationToken: cancellationToken).ConfigureAwait(false);
+            result.AddRange(sites?.Value ?? []);
+        }
+        return result.ToArray();
     }
 
     private static async Task<Drive[]> getDrives(SiteItemRequestBuilder siteRequestBuilder, CancellationToken cancellationToken)
@@ -439,7 +472,15 @@ internal sealed class FileAndFolderBrowseProvider : IBrowse
         var sites = await siteRequestBuilder.Drives
                         .GetAsync(cancellationToken: cancellationToken)
                         .ConfigureAwait(false);
-        return sites?.Value?.ToArray() ?? [];
+        var result = new List<Drive>();
+        result.AddRange(sites?.Value ?? []);
+        while (!string.IsNullOrEmpty(sites?.OdataNextLink))
+        {
+            sites = await siteRequestBuilder.Drives.WithUrl(sites.OdataNextLink)
+                .GetAsync(cancellationToken: cancellationToken).ConfigureAwait(false);
+            result.AddRange(sites?.Value ?? []);
+        }
+        return result.ToArray();
     }
 
     private static IBrowseNode convertToNode(object obj, NodeTypes[] selectableTypes)
@@ -452,7 +493,7 @@ internal sealed class FileAndFolderBrowseProvider : IBrowse
                 return convertDriveToBrowseNode(drive, selectableTypes.Contains(NodeTypes.Drive));
             // DriveItems are matched on their File facet before their Folder facet, so an item
             // carrying both is shown as a file. An item with neither facet falls through to the
-            // NotSupportedException below and fails the whole call.
+            // NotSupportedException below; GetChildrenAsync skips such items.
             case DriveItem { File: not null } driveItem:
                 return convertDriveFileToBrowseNode(driveItem, selectableTypes.Contains(NodeTypes.File));
             case DriveItem { Folder: not null } driveItem:

@@ -103,6 +103,9 @@ public class OneDriveGraphTests(ConnectorsFactory factory) : IClassFixture<Conne
         var reports = all["children"].Last().GetProperty("id").GetString();
         Assert.Equal(new[] { "a.txt" }, Names(await _api.RunAsync("browse", "FileAndFolder", "children", new { BrowseType = "Files" }, new { nodeId = reports }), "children"));
         Assert.Equal("Success", (await UploadAsync("c.txt", new Dictionary<string, string> { ["Folder"] = reports })).Status);
+
+        await UploadAsync("memo.txt", new Dictionary<string, string> { ["Target User"] = _tenant.User("bob") });
+        Assert.Equal(new[] { "memo.txt" }, Names(await _api.RunAsync("browse", "FileAndFolder", "children", new { BrowseType = "Files and Folders", TargetUser = _tenant.User("bob") }, new { nodeId = (string)null }), "children"));
     }
 
     [Fact]
