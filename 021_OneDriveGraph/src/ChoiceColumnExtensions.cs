@@ -5,14 +5,14 @@ namespace OneDriveGraph
     internal static class ChoiceColumnExtensions
     {
         /// <summary>
-        /// Display styles other than "checkBoxes" and "radioButtons", including null, count as
+        /// Display styles other than "checkBoxes", including null, count as
         /// false.
         /// </summary>
         public static bool IsMultiChoice(this ChoiceColumn column)
         {
             return column.DisplayAs switch
             {
-                "checkBoxes" or "radioButtons" => true,
+                "checkBoxes" => true,
                 _ => false
             };
         }
