@@ -22,10 +22,10 @@ public record ObjectReference(string? Name, long? Uri)
 
     public static ObjectReference Parse(string input)
     {
-        // A non-numeric part after " -uri " throws. A repeated delimiter keeps the whole input as
-        // the name.
+        // A non-empty, non-numeric part after " -uri " throws; an empty part means no uri. A repeated
+        // delimiter keeps the whole input as the name.
         if (input.Split(Delimiter) is [var name, var uri])
-            return new ObjectReference(name, ParseUri(uri));
+            return new ObjectReference(name, uri.Length == 0 ? (long?)null : ParseUri(uri));
 
         if (Int64.TryParse(input, out long justUri))
             return new ObjectReference(null, justUri);
