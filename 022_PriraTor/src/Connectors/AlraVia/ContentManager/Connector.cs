@@ -235,9 +235,9 @@ internal sealed class Connector : IConnector
     {
         var grantType = GrantTypeNames.ToEnum(connectionSettings[Connector.GrantType].Value);
 
-        // Authorisation and device code flows both need the authorisation endpoint; every grant
+        // The authorisation code flow needs the authorisation endpoint; every grant
         // except device code needs the token endpoint.
-        var requireOidcAuthorisationEndpoint = grantType is OAuth2GrantTypes.AuthorisationCode or OAuth2GrantTypes.DeviceCode;
+        var requireOidcAuthorisationEndpoint = grantType is OAuth2GrantTypes.AuthorisationCode;
         var requireOidcTokenEndpoint = grantType is not OAuth2GrantTypes.DeviceCode;
 
         var tokenEndpoint = ParseUriSetting(connectionSettings[Connector.TokenEndpoint], requireOidcTokenEndpoint);
