@@ -171,9 +171,11 @@ internal sealed class TrimClient(ILogger context, JsonHttpClient trimClient) : I
     public async Task<FieldDefinitionsResponse> GetFieldDefinitionsForRecordTypeAsync(string uriOrName, IList<string>? includeProperties = null, PaginationOptions? paginationOptions = null, CancellationToken cancellationToken = default)
     {
         var pathBuilder = new PathAndQueryBuilder("/FieldDefinition");
-        // The value is put in without escaping, so a name with spaces or commas goes into the
-        // query exactly as given.
-        pathBuilder.AppendParameter("q", $"forRecords={uriOrName}");
+        // The value is escaped, so a name with spaces or commas cannot split the query.
+        var q = new TextQueryBuilder()
+            .AndPropertyEqualTo("forRecords", uriOrName)
+            .Build();
+        pathBuilder.AppendParameter("q", q);
         pathBuilder.AppendParameter("propertySets", "Detailed");
 
         // An empty list sends no properties parameter, leaving the choice of fields to the server.
@@ -198,8 +200,8 @@ internal sealed class TrimClient(ILogger context, JsonHttpClient trimClient) : I
 
     public async Task<UploadFileResponse> UploadFile(Stream stream, string fileName, string mimeType, CancellationToken cancellationToken = default)
     {
-        // Reading Length throws for a stream that cannot seek, before anything is sent.
-        _logger.LogInformation($"Posting file: FileName='{fileName}' Length={stream.Length} MimeType='{mimeType}'");
+        // Length is only read for a stream that can seek; otherwise it is logged as unknown.
+        _logger.LogInformation($"Posting file: FileName='{fileName}' Length={(stream.CanSeek ? stream.Length.ToString() : "unknown")} MimeType='{mimeType}'");
 
         var response = await _client.PostFileAsync<UploadFileResponse>("/UploadFile", stream, fileName, mimeType, "file", cancellationToken)
             .ConfigureAwait(false);
