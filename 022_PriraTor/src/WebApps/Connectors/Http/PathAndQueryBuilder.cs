@@ -20,8 +20,8 @@ public sealed class PathAndQueryBuilder
 	/// </summary>
 	public PathAndQueryBuilder(string base_path)
 	{
-		// A null base path is rejected, but an empty one is accepted; Build then fails on sb[^1]
-		// once a segment is added.
+		// A null base path is rejected, but an empty one is accepted; Build then starts the path
+		// with a slash once a segment is added.
 		ArgumentNullException.ThrowIfNull(base_path);
 
 		_basePath = base_path;
@@ -98,7 +98,7 @@ public sealed class PathAndQueryBuilder
 		{
 			// A slash is added only when the text so far doesn't already end in one. Example:
 			// "api/" + "items" + "7" gives "api/items/7", and "api" + "items" gives "api/items".
-			if (sb[^1] != '/')
+			if (sb.Length == 0 || sb[^1] != '/')
 			{
 				sb.Append('/');
 			}
