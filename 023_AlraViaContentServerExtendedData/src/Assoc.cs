@@ -79,7 +79,8 @@ public class Assoc : IReadOnlyDictionary<object, object>
 
     public IReadOnlyList<T> GetList<T>(string key)
     {
-        return (IReadOnlyList<T>)this[key];
+        object value = this[key];
+        return value as IReadOnlyList<T> ?? ((IReadOnlyList<object>)value).Cast<T>().ToArray();
     }
 
     /// <summary>
