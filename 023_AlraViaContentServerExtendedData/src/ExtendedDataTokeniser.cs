@@ -102,19 +102,22 @@ internal class ExtendedDataTokeniser
             }
             else if (lookAhead[0] == '\'')
             {
-                // Reads up to the first quote not preceded by a backslash. An unterminated string
+                // Reads up to the first quote not escaped by a backslash. An unterminated string
                 // simply consumes the rest of the input.
                 StringBuilder value = new StringBuilder();
+                bool escaped = false;
 
                 value.Append(reader.Read(1).ToArray());
                 while (reader.TryRead(out char c))
                 {
                     value.Append(c);
 
-                    if (c == '\'' && value[value.Length - 2] != '\\')
+                    if (c == '\'' && !escaped)
                     {
                         break;
                     }
+
+                    escaped = c == '\\' && !escaped;
                 }
 
                 yield return new Token(TokenTypes.String, value.ToString());
