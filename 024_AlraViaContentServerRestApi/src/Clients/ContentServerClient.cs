@@ -129,10 +129,17 @@ namespace AlraVia.ContentServer.Rest.Api.Clients
 		public async Task<ClientResult<NodesV2ResponseElement>> GetClassificationVolume( CancellationToken cancellation_token = default )
 		{
 			var volumes = await GetVolumes2Async(cancellation_token: cancellation_token).ConfigureAwait(false);
-			// First throws InvalidOperationException when no volume has this exact type name, and
-			// Value is read without checking Success, so a failed volume request surfaces as an
-			// exception rather than a ClientResult error.
-			var classifications_volume = volumes.Value.Results.First(x => x.Data.Properties.TypeName == "Classification Volume");
+			// A failed volume request, or no volume with this exact type name, is returned as a
+			// ClientResult error.
+			if (!volumes.Success)
+			{
+				return volumes.AsType<NodesV2ResponseElement>();
+			}
+			var classifications_volume = volumes.Value.Results.FirstOrDefault(x => x.Data.Properties.TypeName == "Classification Volume");
+			if (classifications_volume == null)
+			{
+				return (ClientResult<NodesV2ResponseElement>)ClientResult.Error("Could not find the Classification Volume");
+			}
 			Int64 classifications_volume_node_id = classifications_volume.Data.Properties.Id;
 			return await GetNode2Async(classifications_volume_node_id, cancellation_token: cancellation_token).ConfigureAwait(false);
 		}
@@ -144,19 +151,35 @@ namespace AlraVia.ContentServer.Rest.Api.Clients
 		public async Task<ClientResult<NodesV2ResponseElement>> GetCategoriesVolume( CancellationToken cancellation_token = default )
 		{
 			var volumes = await GetVolumes2Async(cancellation_token: cancellation_token).ConfigureAwait(false);
-			var categories_volume = volumes.Value.Results.First( x => x.Data.Properties.TypeName == "Categories Volume" );
+			if (!volumes.Success)
+			{
+				return volumes.AsType<NodesV2ResponseElement>();
+			}
+			var categories_volume = volumes.Value.Results.FirstOrDefault( x => x.Data.Properties.TypeName == "Categories Volume" );
+			if (categories_volume == null)
+			{
+				return (ClientResult<NodesV2ResponseElement>)ClientResult.Error("Could not find the Categories Volume");
+			}
 			Int64 categories_volume_node_id = categories_volume.Data.Properties.Id;
 			return await GetNode2Async( categories_volume_node_id, cancellation_token: cancellation_token ).ConfigureAwait( false );
 		}
 
 		/// <summary>
 		/// Same two-step lookup, matched on the type name "Enterprise Workspace"; a missing match
-		/// throws rather than returning an error result.
+		/// returns an error result.
 		/// </summary>
 		public async Task<ClientResult<NodesV2ResponseElement>> GetEnterpriseWorkspace(CancellationToken cancellation_token = default)
 		{
 			var volumes = await GetVolumes2Async(cancellation_token: cancellation_token).ConfigureAwait(false);
-			var enterprise_workspace = volumes.Value.Results.First(x => x.Data.Properties.TypeName == "Enterprise Workspace");
+			if (!volumes.Success)
+			{
+				return volumes.AsType<NodesV2ResponseElement>();
+			}
+			var enterprise_workspace = volumes.Value.Results.FirstOrDefault(x => x.Data.Properties.TypeName == "Enterprise Workspace");
+			if (enterprise_workspace == null)
+			{
+				return (ClientResult<NodesV2ResponseElement>)ClientResult.Error("Could not find the Enterprise Workspace");
+			}
 			Int64 enterprise_wksp_node_id = enterprise_workspace.Data.Properties.Id;
 			return await GetNode2Async(enterprise_wksp_node_id, cancellation_token: cancellation_token).ConfigureAwait(false);
 		}
@@ -168,7 +191,15 @@ namespace AlraVia.ContentServer.Rest.Api.Clients
 		public async Task<ClientResult<NodesV2ResponseElement>> GetPersonalWorkspace(CancellationToken cancellation_token = default)
 		{
 			var volumes = await GetVolumes2Async(cancellation_token: cancellation_token).ConfigureAwait(false);
-			var my_workspace = volumes.Value.Results.First(x => x.Data.Properties.TypeName == "My Workspace");
+			if (!volumes.Success)
+			{
+				return volumes.AsType<NodesV2ResponseElement>();
+			}
+			var my_workspace = volumes.Value.Results.FirstOrDefault(x => x.Data.Properties.TypeName == "My Workspace");
+			if (my_workspace == null)
+			{
+				return (ClientResult<NodesV2ResponseElement>)ClientResult.Error("Could not find the personal workspace");
+			}
 			Int64 personal_wksp_node_id = my_workspace.Data.Properties.Id;
 			return await GetNode2Async(personal_wksp_node_id, cancellation_token: cancellation_token).ConfigureAwait(false);
 		}
@@ -319,12 +350,21 @@ namespace AlraVia.ContentServer.Rest.Api.Clients
             if( defined_params.Any() )
             {
                 // Values are formatted with the current culture's ToString; a Boolean becomes
-                // "True" or "False", and an IEnumerable gives its type name rather than its items.
-                var query_string = defined_params.OrderBy( kvp => kvp.Key ).Select( kvp => kvp.Key + "=" + Uri.EscapeDataString( kvp.Value.ToString() ) );
+                // "True" or "False", and an IEnumerable gives one key=value pair per item.
+                var query_string = defined_params.OrderBy( kvp => kvp.Key ).SelectMany( FormatQueryParam );
                 path = path + '?' + string.Join( "&", query_string );
             }
 
             return path;
+        }
+
+        private static IEnumerable<string> FormatQueryParam( KeyValuePair<string, object> kvp )
+        {
+            if( kvp.Value is System.Collections.IEnumerable items && !( kvp.Value is string ) )
+            {
+                return items.Cast<object>().Select( item => kvp.Key + "=" + Uri.EscapeDataString( item?.ToString() ?? string.Empty ) ).ToList();
+            }
+            return new[] { kvp.Key + "=" + Uri.EscapeDataString( kvp.Value.ToString() ) };
         }
         public Task<ClientResult<AuthUserInfo>> GetCurrentUserInfoAsync( System.String fields = default, System.String expand = default, System.String expand_fields = default, System.Nullable<System.Boolean> perspective = default, System.String suppress_response_codes = default, CancellationToken cancellation_token = default )
            {
