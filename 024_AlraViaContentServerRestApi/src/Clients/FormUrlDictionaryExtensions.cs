@@ -41,9 +41,9 @@ namespace AlraVia.ContentServer.Rest.Api.Clients
             if( token == null )
             {
                 // A plain object is first turned into a JObject, ignoring reference loops, so
-                // cyclic graphs do not fail. The include_blank_values flag is not passed on at
+                // cyclic graphs do not fail. The include_blank_values flag is passed on at
                 // this step.
-                return ToFormDictionary( JObject.FromObject( meta_token, serializer ), false );
+                return ToFormDictionary( JObject.FromObject( meta_token, serializer ), include_blank_values );
             }
 
             if( token.HasValues )
@@ -54,7 +54,7 @@ namespace AlraVia.ContentServer.Rest.Api.Clients
                 // normally unique.
                 foreach( var child in token.Children().ToList() )
                 {
-                    var child_dictionary = ToFormDictionary( child, false );
+                    var child_dictionary = ToFormDictionary( child, include_blank_values );
                     if( child_dictionary != null )
                     {
                         // Blank values are filtered at every merge unless include_blank_values is
