@@ -215,9 +215,9 @@ internal sealed class CreateDocumentUpload : IUpload, IActionProvider
                     // columns, so they are re-encoded to the internal names the fields endpoint
                     // expects.
                     var columnName = EncodeColumnName(field.Name);
-                    // Single lookups are set through the companion "<name>LookupId" field, so the
+                    // Lookups are set through the companion "<name>LookupId" field, so the
                     // value must be the target item's id.
-                    if (field.SelectedType == "Lookup")
+                    if (field.SelectedType is "Lookup" or "MultiLookup")
                     {
                         columnName += "LookupId";
                     }
@@ -349,12 +349,13 @@ internal sealed class CreateDocumentUpload : IUpload, IActionProvider
         if (!string.IsNullOrEmpty(contentTypeName))
         {
             logger.LogInformation("Getting content type {name}", contentTypeName);
-            // The content type is addressed by the name given in the field and only its id is
-            // requested, which is all the patch needs.
-            var contentType = await listItemRequestBuilder.ContentTypes[contentTypeName].GetAsync(options =>
+            // The content type is matched by the name given in the field and only its id and
+            // name are requested, which is all the patch needs.
+            var contentTypes = await listItemRequestBuilder.ContentTypes.GetAsync(options =>
             {
-                options.QueryParameters.Select = [ "id" ];
+                options.QueryParameters.Select = [ "id", "name" ];
             }, cancellationToken).ConfigureAwait(false);
+            var contentType = contentTypes?.Value?.FirstOrDefault(x => string.Equals(x.Name, contentTypeName, StringComparison.CurrentCultureIgnoreCase));
 
             logger.LogInformation("Setting ContentType: Name='{ContentType}' Id='{id}'", contentTypeName, contentType!.Id);
             listItemRequestBody.ContentType = new ContentTypeInfo
