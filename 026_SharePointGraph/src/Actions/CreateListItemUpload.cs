@@ -171,18 +171,22 @@ namespace SharePointGraph.Actions
 						continue;
 					}
 					string columnName = EncodeColumnName(customField.Name);
-					if (customField.SelectedType == "Lookup")
+					if (customField.SelectedType == "Lookup" || customField.SelectedType == "MultiLookup")
 					{
-						// Single-value lookups are sent under the column name with "LookupId"
-						// appended, so the value given for them is used as the lookup id.
+						// Lookups are sent under the column name with "LookupId" appended, so
+						// the values given for them are used as the lookup ids.
 						columnName += "LookupId";
 					}
-					if (customField.SelectedType == "MultiChoice" || customField.SelectedType == "MultiLookup")
+					if (customField.SelectedType == "MultiChoice")
 					{
 						// The annotation is written under its own key next to the value, so the
 						// multi-value array is typed as a string collection when the fields are
 						// sent.
 						fieldValues[columnName + "@odata.type"] = "Collection(Edm.String)";
+					}
+					if (customField.SelectedType == "MultiLookup")
+					{
+						fieldValues[columnName + "@odata.type"] = "Collection(Edm.Int32)";
 					}
 					context.Logger.LogInformation("Setting field value '{columnName}' = '{value}' (Type={type})", columnName, customField.Value, customField.SelectedType);
 					// The selected type, not the column itself, decides the conversion, so a field
@@ -195,7 +199,7 @@ namespace SharePointGraph.Actions
 						"Currency" => StringConverter.ConvertToDecimal(customField.Value), 
 						"Date & Time" => StringConverter.ConvertToDate(customField.Value)?.ToString("s"), 
 						"MultiChoice" => customField.Value.Split('|'), 
-						"MultiLookup" => customField.Value.Split('|'), 
+						"MultiLookup" => customField.Value.Split('|').Select((string v) => int.Parse(v)).ToArray(), 
 						"Number" => StringConverter.ConvertToDecimal(customField.Value), 
 						_ => customField.Value, 
 					};
@@ -210,12 +214,14 @@ namespace SharePointGraph.Actions
 				if (!string.IsNullOrEmpty(contentTypeName))
 				{
 					context.Logger.LogInformation("Getting content type {name}", contentTypeName);
-					// The content type is addressed by the name the user entered, and only its id
-					// is requested, since the id is all the new item needs.
-					ContentType contentType = await listItemRequestBuilder.ContentTypes[contentTypeName].GetAsync(delegate(Microsoft.Kiota.Abstractions.RequestConfiguration<ContentTypeItemRequestBuilder.ContentTypeItemRequestBuilderGetQueryParameters>? options)
+					// The list's content types are matched by the name the user entered, and only
+					// the id is used, since the id is all the new item needs.
+					ContentTypeCollectionResponse contentTypes = await listItemRequestBuilder.ContentTypes.GetAsync(null, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+					ContentType contentType = contentTypes?.Value?.FirstOrDefault((ContentType x) => (x.Name != null && x.Name.Equals(contentTypeName, StringComparison.CurrentCultureIgnoreCase)) || x.Id == contentTypeName);
+					if (contentType == null)
 					{
-						options.QueryParameters.Select = new string[1] { "id" };
-					}, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+						throw new Exception("Could not find content type '" + contentTypeName + "'");
+					}
 					context.Logger.LogInformation("Setting ContentType: Name='{ContentType}' Id='{id}'", contentTypeName, contentType.Id);
 					listItemRequestBody.ContentType = new ContentTypeInfo
 					{
