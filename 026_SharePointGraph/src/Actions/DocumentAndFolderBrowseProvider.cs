@@ -267,13 +267,13 @@ namespace SharePointGraph.Actions
                     // All batches are collected before returning; the browse result is not paged
                     // to the caller.
                     var children = new List<IBrowseNode>();
-                    // Only the first page of each Graph collection is read, because the next-page
-                    // links are never followed.
+                    // Every page of each Graph collection is read, following the next-page links.
                     await foreach (var objects in GetTargetChildren(context.Logger, client, nodeId, siteUrl, displayTypes,
                                        cancellationToken).ConfigureAwait(false))
                     {
                         foreach (var obj in objects)
                         {
+                            if (obj is DriveItem { File: null, Folder: null }) continue;
                             children.Add(ConvertToNode(obj, selectableTypes));
                         }
                     }
@@ -324,6 +324,13 @@ namespace SharePointGraph.Actions
                     // separate batches; a missing response or value becomes an empty batch rather
                     // than an error.
                     yield return children?.Value?.ToArray() ?? [];
+                    while (!string.IsNullOrEmpty(children?.OdataNextLink))
+                    {
+                        children = await client.Drives[parent.DriveId].Items[parent.ItemId].Children
+                            .WithUrl(children.OdataNextLink).GetAsync(cancellationToken: cancellationToken)
+                            .ConfigureAwait(false);
+                        yield return children?.Value?.ToArray() ?? [];
+                    }
                 }
                 else if (parent.DriveId != null)
                 {
@@ -337,6 +344,13 @@ namespace SharePointGraph.Actions
                         .GetAsync(options => { options.QueryParameters.Filter = filter; }, cancellationToken)
                         .ConfigureAwait(false);
                     yield return children?.Value?.ToArray() ?? [];
+                    while (!string.IsNullOrEmpty(children?.OdataNextLink))
+                    {
+                        children = await client.Drives[parent.DriveId].Items["root"].Children
+                            .WithUrl(children.OdataNextLink).GetAsync(cancellationToken: cancellationToken)
+                            .ConfigureAwait(false);
+                        yield return children?.Value?.ToArray() ?? [];
+                    }
                 }
                 else if (parent.SiteId != null)
                 {
@@ -438,7 +452,15 @@ namespace SharePointGraph.Actions
         {
             var sites = await siteRequestBuilder.Sites.GetAsync(cancellationToken: cancellationToken)
                 .ConfigureAwait(false);
-            return sites?.Value?.ToArray() ?? [];
+            var result = new List<Site>();
+            result.AddRange(sites?.Value ?? []);
+            while (!string.IsNullOrEmpty(sites?.OdataNextLink))
+            {
+                sites = await siteRequestBuilder.Sites.WithUrl(sites.OdataNextLink)
+                    .GetAsync(cancellationToken: cancellationToken).ConfigureAwait(false);
+                result.AddRange(sites?.Value ?? []);
+            }
+            return result.ToArray();
         }
 
         private static async Task<Drive[]> GetDrives(SiteItemRequestBuilder siteRequestBuilder,
@@ -446,14 +468,21 @@ namespace SharePointGraph.Actions
         {
             var drives = await siteRequestBuilder.Drives.GetAsync(cancellationToken: cancellationToken)
                 .ConfigureAwait(false);
-            return drives?.Value?.ToArray() ?? [];
+            var result = new List<Drive>();
+            result.AddRange(drives?.Value ?? []);
+            while (!string.IsNullOrEmpty(drives?.OdataNextLink))
+            {
+                drives = await siteRequestBuilder.Drives.WithUrl(drives.OdataNextLink)
+                    .GetAsync(cancellationToken: cancellationToken).ConfigureAwait(false);
+                result.AddRange(drives?.Value ?? []);
+            }
+            return result.ToArray();
         }
 
         private static IBrowseNode ConvertToNode(object obj, NodeTypes[] selectableTypes)
         {
             // A DriveItem with neither File nor Folder set, such as a package or other facet,
-            // falls through to the throw, which the callers turn into a GeneralError for the whole
-            // listing, not just a skipped item.
+            // falls through to the throw; GetChildrenAsync skips such items.
             return obj switch
             {
                 Site site => ConvertToBrowseNode(site, selectableTypes.Contains(NodeTypes.Site)),
