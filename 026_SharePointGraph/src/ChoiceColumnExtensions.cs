@@ -7,11 +7,11 @@ namespace SharePointGraph;
 internal static class ChoiceColumnExtensions
 {
     /// <summary>
-    /// Checkbox and radio-button display styles are both treated as multi-choice.
+    /// Only the checkbox display style is treated as multi-choice.
     /// </summary>
     public static bool IsMultiChoice(this ChoiceColumn column)
     {
         var displayAs = column.DisplayAs;
-        return displayAs is "checkBoxes" or "radioButtons";
+        return displayAs is "checkBoxes";
     }
 }
