@@ -25,7 +25,7 @@ internal class IndexSearchProvider : ISearch
     {
         // Views are matched by exact, case-sensitive name, so the ids entered here must match the
         // view names on the server.
-        search_settings.AddTextSetting( SEARCH_VIEWS, "Search Views", "Comma delimited list of view ids to search.", TextBoxValidations.Alphanumeric, "" );
+        search_settings.AddTextSetting( SEARCH_VIEWS, "Search Views", "Comma delimited list of view ids to search.", TextBoxValidations.None, "" );
         search_settings.AddTextSetting( MAX_RESULTS, "Max Results", "Maximum size of search results", TextBoxValidations.Numeric, "200" );
         return true;
     }
