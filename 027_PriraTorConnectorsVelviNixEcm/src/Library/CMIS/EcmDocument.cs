@@ -149,7 +149,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
             _logger.LogInformation("Getting document content stream");
             var content_stream = _document.GetContentStream();
 
-            var output_path = Path.Combine(output_folder, content_stream.FileName);
+            var output_path = Path.Combine(output_folder, Path.GetFileName(content_stream.FileName));
             _logger.LogInformation($"Writing to file '{output_path}'");
 
             using (var input_stream = content_stream.Stream)
