@@ -120,7 +120,7 @@ internal sealed class CmisRepository
     /// <summary>
     /// An entry of index 132400 at the level its ids reach, e.g. indexentry-11-21-x-x-x-x-132400.
     /// </summary>
-    private Task<string> Entry(int[] ids, params (string Id, object Value)[] properties)
+    public Task<string> Entry(int[] ids, params (string Id, object Value)[] properties)
     {
         var entry = new JsonObject
         {

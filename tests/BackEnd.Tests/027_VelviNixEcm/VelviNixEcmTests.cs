@@ -162,6 +162,15 @@ public class VelviNixEcmTests : IClassFixture<ConnectorsFactory>, IAsyncLifetime
         Assert.Equal(new[] { "11-x-x-x-x-x-132400=True", "11-21-x-x-x-x-132400=False", "11-22-x-x-x-x-132400=False" }, Pairs(parent, "nodes", "id", "isContainer"));
         Assert.Equal("Could not find view 'index-404'", Assert.Single(views.Errors));
         Assert.Equal("Search settings are not configured correctly. One or more search views are required.", Assert.Single(none.Errors));
+
+        await _repo.ItemAsync("rootfolder", new JsonObject
+        {
+            ["cmis:objectTypeId"] = "t1fielddetailtype", ["cmis:name"] = "userText3", ["cmis:indexNumber"] = 132400, ["cmis:userFieldNumber"] = 3,
+            ["cmis:defaultCaption"] = "Deed", ["cmis:display"] = true, ["cmis:fieldType"] = 10, ["cmis:levelNumber"] = 6
+        });
+        await _repo.Entry([12, 31, 41, 51, 61, 71], ("cmis:userText3", "Deed"), ("cmis:description", "Deed"));
+        var deepest = await _api.RunAsync("search", "Index", "search", null, Query("index-132400", ("cmis:userText3,6", "Equals", "Deed")));
+        Assert.Equal(new[] { "12-x-x-x-x-x-132400=Matter M-200", "12-31-41-51-61-71-132400=Deed" }, Pairs(deepest, "nodes", "id", "name"));
     }
 
     [Fact]

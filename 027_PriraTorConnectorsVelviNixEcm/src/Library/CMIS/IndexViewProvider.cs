@@ -279,9 +279,9 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
                 var indexList = query_results.Select<IQueryResult, IndexInfo>(result => QueryResultToIndexInfo(result)).ToDictionary(i => i.Url, i => i);
                 foreach (IQueryResult item in query_results)
                 {
-                    // A true return can still leave children null for a level-6 entry. In that
-                    // case the foreach over children would throw NullReferenceException.
-                    if (GetIndexEntryDescendants(item, out var children))
+                    // A true return can still leave children null for a level-6 entry. Such
+                    // entries have no children to add.
+                    if (GetIndexEntryDescendants(item, out var children) && children != null)
                     {
                         foreach (IndexInfo i in children)
                         {
@@ -302,10 +302,12 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
                     {
                         if (EcmClient.GetIndexInfo(this._session, this._logger, parent_id, out IndexInfo ancestor))
                         {
-                            // Add throws if an ancestor's Url is already a key, for example when
-                            // it was also returned as a descendant. The outer catch then fails the
-                            // whole search.
-                            indexList.Add(ancestor.Url, ancestor);
+                            // An ancestor whose Url is already a key, for example when it was
+                            // also returned as a descendant, is not added again.
+                            if (!indexList.ContainsKey(ancestor.Url))
+                            {
+                                indexList.Add(ancestor.Url, ancestor);
+                            }
                         }
                     }
                 }
