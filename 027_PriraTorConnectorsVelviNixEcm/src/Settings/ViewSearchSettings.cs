@@ -16,7 +16,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Settings
 
         /// <summary>
         /// The parameterless constructor is used by deserialisation. It turns the add-index button
-        /// on, even though the attribute default is false.
+        /// on, matching the attribute default.
         /// </summary>
         public ViewSearchSettings()
         {
@@ -69,7 +69,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Settings
         [DefaultValue(false)]
         public bool AutoExpandResults { get; set; }
 
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool EnableAddIndexButton { get; set; }
 
         [DefaultValue(false)]
