@@ -149,12 +149,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm
         {
             if (authentication_options is OAuthAuthenticationOptions oauthOptions)
             {
-                // Authorization Code uses the token the host obtained through interactive sign-in,
-                // carried in client_authorisation, while Client Credentials fetches its own token
-                // from the configured client ID and secret.
+                // Authorization Code and Implicit use the token the host obtained through interactive
+                // sign-in, carried in client_authorisation, while Client Credentials fetches its own
+                // token from the configured client ID and secret.
                 switch (oauthOptions.GrantType)
                 {
                     case OAuth2GrantTypes.AuthorizationCode:
+                    case OAuth2GrantTypes.Implicit:
                         return new ClientAuthorisationAuthenticationHandler(client_authorisation);
 
                     case OAuth2GrantTypes.ClientCredentials:
@@ -166,7 +167,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm
                 }
             }
 
-            // Implicit, any other grant type and non-OAuth options fall through to a handler that
+            // Any other grant type and non-OAuth options fall through to a handler that
             // supplies no token.
             return new NullOAuthAuthenticationHandler();
         }
