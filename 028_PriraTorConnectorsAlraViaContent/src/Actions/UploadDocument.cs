@@ -1004,7 +1004,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Rest.Actions
                     }
 
                     // Mark as official if provided
-                    if (properties.MarkOfficial.HasValue) {
+                    if (properties.MarkOfficial == true) {
                         context.Logger.LogInformation("Marking uploaded document as official");
                         var applyClassificationRequest = new ApplyRmClassificationRequest {
                             Official = true,

@@ -234,6 +234,17 @@ public class AlraViaContentServerTests(ConnectorsFactory factory) : IClassFixtur
     }
 
     [Fact]
+    public async Task Upload_leaves_a_document_unofficial_when_MarkOfficial_is_false()
+    {
+        var fields = new Dictionary<string, string> { ["Title"] = "Draft.txt", ["Document/Folder"] = _folder.ToString(), ["MarkOfficial"] = "false" };
+
+        var answer = await _api.UploadAsync("UploadDocument", "draft"u8.ToArray(), "draft.txt", new { fields });
+
+        var document = await PropertiesAsync(long.Parse(answer["documentReferences"].First().GetProperty("internalValue").GetString()));
+        Assert.False(document.TryGetProperty("official", out var official) && official.GetBoolean());
+    }
+
+    [Fact]
     public async Task Upload_adds_a_version_to_a_document_of_the_same_name_only_when_allowed()
     {
         var fields = new Dictionary<string, string> { ["Title"] = "Plan.txt", ["Document/Folder"] = _folder.ToString(), ["Description"] = "second" };
