@@ -50,8 +50,8 @@ namespace PriraTor.Connectors.PrimeEcosystem.UI.Search
             var fieldEnum = _displayFieldsMapper.EnumFromId(fieldSearchCondition.Field.Id);
             var conditionField = _searchFieldsMapper.Map(fieldEnum);
             var conditionOperator = fieldSearchCondition.Operator.Id;
-            var conditionValue = MapSearchValue(conditionOperator, fieldSearchCondition.Value);
-            // The value is placed between single quotes without escaping.
+            var conditionValue = MapSearchValue(conditionOperator, fieldSearchCondition.Value).Replace("'", "''");
+            // The value is placed between single quotes, with any single quote inside it doubled.
             return $"\'{conditionField}\'.{conditionOperator}(\'{conditionValue}\')";
         }
     }
