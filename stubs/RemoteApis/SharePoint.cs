@@ -645,7 +645,8 @@ public static class SharePoint
 
         /// <summary>
         /// The items a CAML view selects: in the folder (or below it, Scope="RecursiveAll"), where
-        /// the And/Or of Eq, Neq, BeginsWith and Contains comparisons holds, up to RowLimit.
+        /// the And/Or (of exactly two conditions each) of Eq, Neq, BeginsWith and Contains comparisons
+        /// holds, up to RowLimit.
         /// </summary>
         private static List<Item> Query(SpList list, JsonObject caml)
         {
@@ -661,6 +662,7 @@ public static class SharePoint
         {
             switch (condition.Name.LocalName)
             {
+                case "And" or "Or" when condition.Elements().Count() != 2: throw new Fail("Cannot complete this action.\n\nPlease try again.");
                 case "And": return condition.Elements().All(c => Matches(c, item));
                 case "Or": return condition.Elements().Any(c => Matches(c, item));
             }

@@ -43,15 +43,15 @@ namespace PriraTor.Connectors.SharePointOnline.Client.Search
             {
                 case LogicalOperators.And:
                     {
-                        // All items are placed under one element, so three or more children give a
-                        // flat And/Or rather than nested pairs.
-                        return new XElement("And",
-                            this.Items.Select(item => item.ToCamlQuery()));
+                        // Items are combined as nested pairs, because a CAML And/Or element takes
+                        // exactly two children.
+                        return this.Items.Select(item => item.ToCamlQuery())
+                            .Aggregate((left, right) => new XElement("And", left, right));
                     }
                 case LogicalOperators.Or:
                     {
-                        return new XElement("Or",
-                            this.Items.Select(item => item.ToCamlQuery()));
+                        return this.Items.Select(item => item.ToCamlQuery())
+                            .Aggregate((left, right) => new XElement("Or", left, right));
                     }
                 default:
                     {

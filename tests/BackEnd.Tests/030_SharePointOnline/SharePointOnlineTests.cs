@@ -127,6 +127,8 @@ public class SharePointOnlineTests : IClassFixture<SharePointSite>
         Assert.Equal(new[] { $"{_p}-Offers" }, Names(folders, "nodes"));
         Assert.Equal(new[] { $"{_p}-contract" }, Names(inFolder, "nodes"));
         Assert.Single(limited["nodes"]);
+        Assert.Equal(new[] { $"{_p}-offer", $"{_p}-contract" }, Names(await _api.RunAsync("search", "DocumentAndFolder", "search", null,
+            Query("Files", "Or", ("Title", "Contains", "acme " + _p), ("Title", "Equals", $"beta {_p} proposal"), ("Name", "StartsWith", $"{_p}-none"))), "nodes"));
     }
 
     [Theory]
