@@ -1861,9 +1861,14 @@ public class SharePointClient
         }
 
         _logger.LogInformation("Checking in document");
-        // The check-in result is not checked. errorMessage is cleared below, and success is
-        // reported once the upload and metadata steps have succeeded.
-        CheckInDocument(clientContext, fileInfo, options.Comments, out errorMessage);
+        // A failed check-in returns false. Otherwise errorMessage is cleared below, and success is
+        // reported once the upload, metadata and check-in steps have succeeded.
+        if (!CheckInDocument(clientContext, fileInfo, options.Comments, out errorMessage))
+        {
+            _logger.LogWarning("Unable to check in document: " + fileInfo.Url);
+            errorMessage = "Check-in document failed - " + errorMessage;
+            return false;
+        }
 
         errorMessage = null;
         return true;
@@ -1951,7 +1956,7 @@ public class SharePointClient
             }
 
             // IsCheckedOut holds the server state that CheckOutDocument read back. The check-in
-            // result is not checked, as in UploadNewVersion.
+            // result is not checked here.
             if (fileInfo.IsCheckedOut)
             {
                 _logger.LogInformation("Checking in document");
