@@ -226,14 +226,17 @@ internal class SearchContractScheduleLines : ISearchHandler<ContractScheduleLine
     #region mappers
 
     /// <summary>
-    /// Id comes from the schedule number alone, so all lines of one schedule, and schedules with
-    /// the same number in different contracts, get the same node Id. Name is the raw description.
+    /// Id combines the contract system, contract number, contract version, schedule number and
+    /// line number, so each schedule line gets its own node Id. Name is the raw description.
     /// </summary>
     private SearchNode MapSearchNode(IContractScheduleLineDetails contract)
     {
         return new SearchNode
         {
-            Id = contract.ContractScheduleNumber.ToString(CultureInfo.InvariantCulture),
+            Id = string.Join("|", contract.ContractSystem, contract.ContractNumber,
+                contract.ContractVersion.ToString(CultureInfo.InvariantCulture),
+                contract.ContractScheduleNumber.ToString(CultureInfo.InvariantCulture),
+                contract.ContractScheduleLineNumber.ToString(CultureInfo.InvariantCulture)),
             Name = contract.Description.ToString(CultureInfo.InvariantCulture),
             Properties = _nodePropertyMappings.ToDictionary(x => x.Id, x => x.ValueGetter.Invoke(contract))
         };
