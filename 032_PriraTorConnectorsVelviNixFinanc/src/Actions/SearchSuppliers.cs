@@ -220,13 +220,12 @@ namespace PriraTor.Connectors.VelviNix.Financials.Actions
 
             foreach (var item in selected_items)
             {
-                // Node identity comes from the business registration number, not the account
-                // number. Two selected suppliers with the same registration number get the same
-                // Id, and a missing number gives an empty Id.
+                // Node identity comes from the supplier account number, which is unique for each
+                // supplier, so selected suppliers can always be told apart.
                 var search_node = new SearchNode
                 {
-                    Id = item.BusinessRegisterNumber ?? "",
-                    Name = "Supplier " + item.BusinessRegisterNumber,
+                    Id = item.AccountNumberInternal ?? "",
+                    Name = "Supplier " + item.AccountNumberInternal,
                     Properties = properties?.ToDictionary(
                         x => x.Id,
                         x => GetPropertyValue(item, x.Id))

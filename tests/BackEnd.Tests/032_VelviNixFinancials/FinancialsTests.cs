@@ -114,7 +114,7 @@ public class FinancialsTests : IClassFixture<ConnectorsFactory>
     [InlineData("SearchPurchaseOrders", "PurchaseOrders", "SupplierAccountNumber", "Equals", "S100", "PO-1,PO-2,PO-4", "PO-1,PO-12")]
     [InlineData("SearchPurchaseOrdersCi", "PurchaseOrders", "LocationCode", "Equals", "MEL", "PO-1,PO-3,PO-4", "Purchase Order search for CI")]
     [InlineData("SearchPurchaseOrderDissections", "PurchaseOrderDissection", "OrderNumber", "Equals", "PO-1", "PO-1,PO-1", "Purchase Order Dissection search")]
-    [InlineData("SearchSuppliers", "Suppliers", "SupplierName", "Contains", "acme", "518,998", "518,998")]
+    [InlineData("SearchSuppliers", "Suppliers", "SupplierName", "Contains", "acme", "S100,S300", "S100,S300")]
     [InlineData("SearchGoodsReceipts", "GoodsReceipts", "PurchaseOrderNumber", "Equals", "PO-1", "GR-1,GR-2", "Goods receipt search")]
     [InlineData("SearchGoodsReceiptsCi", "GoodsReceipts", "LocationCode", "Equals", "MEL", "PO-1,PO-3", "Goods receipt search for CI")]
     [InlineData("SearchSelectionCodes", "SelectionCodes", "Description", "Contains", "department", "FIN,OPS", "Selection Codes search")]
@@ -138,7 +138,7 @@ public class FinancialsTests : IClassFixture<ConnectorsFactory>
     }
 
     [Theory]
-    [InlineData("SearchSuppliers", "Suppliers", "Status = Active and (Description contains \"acme\" or PostCode = 3051)", "518,112")]
+    [InlineData("SearchSuppliers", "Suppliers", "Status = Active and (Description contains \"acme\" or PostCode = 3051)", "S100,S200")]
     [InlineData("SearchContractParties", "Contract", "ContractNumber = \"C-1\" or ContractNumber = 'C-3'", "C-1,C-3")]
     [InlineData("SearchWorkTasks", "Task", "TaskNumber != T2 and (TypeCode = M or Status = C)", "T1,T3")]
     [InlineData("SearchWorkTasks", "Task", "TypeCode = ", "Invalid filter expression at 12: a value expected in 'TypeCode = '")]
