@@ -51,7 +51,7 @@ static class UploadFieldTypes
         if(!DateTime.TryParseExact(field.Value!, "yyyy'-'M'-'d", CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal, out DateTime dt))
             throw new Exception($"Unable to convert field value '{field.Value}' to date. Field='{field.Name}'");
 
-        return dt.ToString("yyyy'-'MM'-'dd");
+        return dt.ToString("yyyy'-'MM'-'dd", CultureInfo.InvariantCulture);
     }
 
 
