@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using PriraTor.WebApps.Connectors.Common;
 using VelviNix.FinancialsApis;
@@ -70,7 +71,7 @@ namespace PriraTor.Connectors.VelviNix.Financials.Common
             {
                 bool booleanValue => booleanValue ? "True" : "False",
                 
-                DateTime dateTimeValue => dateTimeValue.ToString("yyyy'-'MM'-'dd' HH':'mm':'ss"),
+                DateTime dateTimeValue => dateTimeValue.ToString("yyyy'-'MM'-'dd' 'HH':'mm':'ss", CultureInfo.InvariantCulture),
                 
                 _ => value?.ToString()
             };

@@ -64,8 +64,8 @@ public class FinancialsTests : IClassFixture<ConnectorsFactory>
         await Seed(_dm, "PurchaseOrderDissection_List", "PUR_ORD_NBR,ACCNBRI,PUR_ORD_LINE_NBR", "PO-1,6100,1", "PO-1,6200,2", "PO-3,6100,1");
         await Seed(_dm, "GoodsReceipt_List", "PUR_RCPT_NBR,PUR_ORD_NBR,PURCHASE_ORDER,PLOCN_CODE", "GR-1,PO-1,PO-1,MEL", "GR-2,PO-1,PO-1,SYD", "GR-3,PO-3,PO-3,MEL");
         await Seed(_dm, "SelectionCode_List", "SelectionType,SelectionCode,Description", "DEPT,FIN,Finance department", "DEPT,OPS,Operations department", "REGION,VIC,Victoria");
-        await Seed(_dm, "User_List", "PORTAL,USER_ID,GIVEN_NAME,FAMILY_NAME,ACCOUNT_DISABLED",
-            "Main,JSMITH,Jane,Smith,false", "Main,BSMITH,Bob,Smithers,false", "Main,AJONES,Ann,Jones,true");
+        await Seed(_dm, "User_List", "PORTAL,USER_ID,GIVEN_NAME,FAMILY_NAME,ACCOUNT_DISABLED,LAST_LOGIN",
+            "Main,JSMITH,Jane,Smith,false,2024-03-05T14:07:09", "Main,BSMITH,Bob,Smithers,false,2024-03-06T08:30:00", "Main,AJONES,Ann,Jones,true,2023-11-20T17:45:00");
         await Seed(_dm, "ComponentChart_List", "ACCOUNT,ACCOUNTNAME,CHARTNAME", "6100,Stationery,GLCHART", "6200,Travel,GLCHART", "S100,Acme Pty,CAUAP");
         await Seed(_dm, "Contract_List", "CONTRACT_NUMBER,DESCRIPTION,CONTRACT_STATUS_CODE", "C-1,Cleaning,A", "C-2,Security,A", "C-3,Catering,X");
         await Seed(_dm, "ContractSchedule_List", "CONTRACT,CONTRACTSCHEDULE", "C-1,1", "C-1,2", "C-2,1");
@@ -186,6 +186,7 @@ public class FinancialsTests : IClassFixture<ConnectorsFactory>
     [Theory]
     [InlineData("LookupExpression=FamilyName contains \"smith\";NameFormat={GivenName} {FamilyName} ({RecordCount});ValueFormat={UserId}", "Success", "Jane Smith (2)=JSMITH|Bob Smithers (2)=BSMITH")]
     [InlineData("ResultsLimit=1", "Success", "Jane Smith=JSMITH")]
+    [InlineData("ResultsLimit=1;NameFormat={GivenName} ({LAST_LOGIN})", "Success", "Jane (2024-03-05 14:07:09)=JSMITH")]
     [InlineData("LookupExpression=Nickname = bob", "Error", "Specified argument was out of the range of valid values. (Parameter 'User Search field Nickname is not recognised')")]
     public async Task User_lookup_formats_the_users_the_expression_finds(string settings, string status, string expected)
     {
