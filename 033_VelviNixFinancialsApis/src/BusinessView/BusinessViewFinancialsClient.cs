@@ -40,7 +40,7 @@ namespace VelviNix.FinancialsApis.BusinessView
 
         /// <summary>
         /// Requests pages lazily, one per enumeration step, until the running record count reaches
-        /// the total reported by the first page.
+        /// the total reported by the first page or an empty page arrives.
         /// </summary>
         private async IAsyncEnumerable<CollectionResponse<TRecord>> GetPaginatedRecordsCore<TRecord>(
             string path,
@@ -78,6 +78,11 @@ namespace VelviNix.FinancialsApis.BusinessView
                 records_retrieved += response.DataSet.Count;
 
                 yield return response;
+
+                if (response.DataSet.Count == 0)
+                {
+                    break;
+                }
 
             } while (records_retrieved < current_record_count);
         }
