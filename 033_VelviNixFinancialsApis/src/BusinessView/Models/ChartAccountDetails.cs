@@ -117,6 +117,7 @@ namespace VelviNix.FinancialsApis.BusinessView.Models
         /// <summary>
         /// What is your post code ?
         /// </summary>
+        [JsonProperty("CHARTACCOUNT_PostCode")]
         public string PostCode { get; set; }
         
         /// <summary>
