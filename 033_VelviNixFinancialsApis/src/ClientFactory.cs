@@ -74,7 +74,11 @@ public sealed class ClientFactory
     // should not be present if Authorization was sent.
     // Note: HttpClient also creates a SocketsHttpHandler if we don't pass an instance.
 
-    return new HttpClient(CreateMessageHandlerChain(), disposeHandler: true);
+    lock (_chainLock)
+      _messageHandlerChain ??= CreateMessageHandlerChain();
+
+    // The chain is shared by all clients from this factory, so a client must not dispose it.
+    return new HttpClient(_messageHandlerChain, disposeHandler: false);
   }
 
   private HttpMessageHandler CreateMessageHandlerChain()
@@ -100,8 +104,7 @@ public sealed class ClientFactory
       (HttpMessageHandler)null, (previous, current) =>
         { if (previous is DelegatingHandler h) { h.InnerHandler = current; } return current; });
 
-    // The head of the chain is the authentication handler, so the HttpClient disposes the whole
-    // chain through it.
+    // The head of the chain is the authentication handler; the chain is built once and shared.
     return _authenticationHandler;
   }
 
@@ -122,4 +125,6 @@ public sealed class ClientFactory
   private readonly Uri _baseUri;
   private readonly AuthenticationHandler _authenticationHandler;
   private readonly IUrlMapper _urlMapper;
+  private readonly object _chainLock = new();
+  private HttpMessageHandler _messageHandlerChain;
 }
