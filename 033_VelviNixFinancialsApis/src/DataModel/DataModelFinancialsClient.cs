@@ -69,6 +69,7 @@ public class DataModelFinancialsClient : IDisposable, IFinancialsClient
         // condition is false and only one page is read.
         int? total_record_count = null;
         int num_records_fetched = 0;
+        query_params = query_params != null ? new Dictionary<string, string>(query_params) : new();
 
         // If the caller already set "page", paging starts there. The value is reduced by one
         // because the loop increments it before the first request, so "page"=3 first requests page
@@ -98,6 +99,9 @@ public class DataModelFinancialsClient : IDisposable, IFinancialsClient
             // Each whole page is yielded before the next request is made, so a consumer that stops
             // early causes no further requests.
             yield return response;
+
+            if (response.DataSet.Count == 0)
+                yield break;
 
         } while (num_records_fetched < total_record_count);
     }
