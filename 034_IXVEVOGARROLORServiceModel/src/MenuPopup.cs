@@ -336,6 +336,15 @@ namespace IXVEVO.GARROLOR.ServiceModel
     public FormEnumItem[] EnumItems { get; set; }
     [DataMember]
     public BaseObjectTypes TrimType { get; set; }
+
+    /// <summary>
+    /// Sets IsSearchClause so a clause is marked as one as soon as it is built. IsOperator stays
+    /// false.
+    /// </summary>
+    public TrimSearchClause()
+    {
+      IsSearchClause = true;
+    }
   }
 
   /// <summary>
