@@ -11,6 +11,7 @@ namespace IXVEVO.GARROLOR.ServiceModel {
 	/// The DataMember and ApiMember names carry a prefix, so these fields serialize as
 	/// "MultiFieldSearchFormUserOptions..." rather than as their property names.
 	/// </summary>
+	[DataContract]
 	public class MultiFieldSearchFormUserOptions {
 		[DataMember(Name = "MultiFieldSearchFormUserOptionsForObjectType")]
 		[ApiMember(Name = "MultiFieldSearchFormUserOptionsForObjectType", DataType = "string", IsRequired = true)]
