@@ -40,17 +40,17 @@ namespace IXVEVO.GARROLOR.ServiceModel {
 		}
 
 		/// <summary>
-		/// The hash uses Uri when it is positive, else FindBy, else only TrimType. For example, Uri
-		/// 42 hashes "42" XOR the TrimType name.
+		/// The hash uses Uri when it is positive, else FindBy, else zero. For example, Uri
+		/// 42 hashes "42".
 		/// </summary>
 		public override int GetHashCode() {
 			if (Uri > 0) {
-				return Uri.ToString().GetHashCode() ^ TrimType.ToString().GetHashCode();
+				return Uri.ToString().GetHashCode();
 			} else if (!string.IsNullOrEmpty(FindBy)) {
 				return
-					FindBy.ToString().GetHashCode() ^ TrimType.ToString().GetHashCode();
+					FindBy.ToString().GetHashCode();
 			}
-			return TrimType.ToString().GetHashCode();
+			return 0;
 		}
 
 		[DataMember]
