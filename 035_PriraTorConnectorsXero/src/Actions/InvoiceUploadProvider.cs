@@ -248,7 +248,7 @@ namespace PriraTor.Connectors.Xero.Actions
                 }
                 else
                 {
-                    var attach_document = StringConverter.ConvertToBoolean(upload_field_set.Fields[HeaderFields.AttachDocument].Value);
+                    var attach_document = StringConverter.ConvertToBoolean(upload_field_set.BuiltinFields[HeaderFields.AttachDocument].Value);
 
                     // The decimal-places setting is passed to the invoice upload, so unit amounts
                     // are sent at the precision configured for this upload.
