@@ -9,6 +9,7 @@ using Microsoft.Extensions.Logging;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -104,10 +105,15 @@ namespace PriraTor.Connectors.Xero.Actions
                         test_value = $"\"{search_value?.Replace("\\", "\\\\").Replace("\"", "\\\"")}\"";
                         break;
 
+                    case NodePropertyTypes.Long:
+                        // GetModelFields assigns Long to all numeric properties, so the value is
+                        // parsed as a decimal and written back unquoted in invariant form.
+                        test_value = decimal.Parse(search_value, NumberStyles.Number, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+                        break;
+
                     default:
-                        // Long is not handled here, but GetModelFields assigns it to numeric
-                        // properties. A filter on a numeric field lands in this branch, and the
-                        // outer catch in SearchNodesAsync turns it into an Error result.
+                        // Any other type lands in this branch, and the outer catch in
+                        // SearchNodesAsync turns it into an Error result.
                         throw new Exception("Unsupported search field type");
                 }
             }
