@@ -141,15 +141,18 @@ public class Connector : IConnector
 
         SessionData session_data;
 
-        if (_sessions.TryGetValue(key, out session_data))
+        lock (_sessions)
         {
-            logger.LogInformation("Found existing session data: SessionKey='{Key}'", key);
-        }
-        else
-        {
-            logger.LogInformation("Creating new session data: SessionKey='{Key}'", key);
-            session_data = new();
-            _sessions.Add(key, session_data);
+            if (_sessions.TryGetValue(key, out session_data))
+            {
+                logger.LogInformation("Found existing session data: SessionKey='{Key}'", key);
+            }
+            else
+            {
+                logger.LogInformation("Creating new session data: SessionKey='{Key}'", key);
+                session_data = new();
+                _sessions.Add(key, session_data);
+            }
         }
         
         return new Session(client_authorisation, session_data);
@@ -231,12 +234,15 @@ internal class Session : IXeroSession
     /// </summary>
     public PriraTor.WebApps.Connectors.Common.Cache.CacheManager GetTenantCache(Guid tenant_id)
     {
-        if (!_sessionData.Cache.ContainsKey(tenant_id))
+        lock (_sessionData.Cache)
         {
-            _sessionData.Cache.Add(tenant_id, new());
-        }
+            if (!_sessionData.Cache.ContainsKey(tenant_id))
+            {
+                _sessionData.Cache.Add(tenant_id, new());
+            }
 
-        return _sessionData.Cache[tenant_id];
+            return _sessionData.Cache[tenant_id];
+        }
     }
 }
 
