@@ -406,10 +406,9 @@ internal class XeroClient : XeroClientBase
                 //  Now we have an ID for the transaction, upload the associated file...
                 _logger.LogInformation("Uploading attachment: {0}", attachment_file_path);
 
-                // The ID is read from the object that was passed in, not from
-                // transaction_result.Value. If it is still unset, GetValueOrDefault gives
-                // Guid.Empty.
-                Guid transation_id = bank_transaction.BankTransactionID.GetValueOrDefault();
+                // The ID is read from the transaction returned in transaction_result.Value.
+                // If it is unset, GetValueOrDefault gives Guid.Empty.
+                Guid transation_id = (transaction_result.Value?.BankTransactionID).GetValueOrDefault();
                 string file_name = Path.GetFileName(attachment_file_path);
                 byte[] file_content = File.ReadAllBytes(attachment_file_path);
 
