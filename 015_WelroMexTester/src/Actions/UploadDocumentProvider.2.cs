@@ -39,7 +39,7 @@ internal class UploadDocumentProvider(Connector connector) : IUpload
         bool shouldSucceed;
         // Only a value that parses as false fails the upload; a missing, empty or non-boolean
         // ShouldSucceed fails TryParse and falls through, so the default is to succeed.
-        if (bool.TryParse(connectionSettings["ShouldSucceed"].Value, out shouldSucceed))
+        if (bool.TryParse(connectionSettings[Connector.SHOULD_SUCCEED].Value, out shouldSucceed))
         {
             if (!shouldSucceed)
             {
