@@ -1,6 +1,6 @@
 namespace PriraTor.Connectors.TalviTra;
 
-internal static class IStringExtensions
+internal static class StringExtensions
 {
     /// <summary>
     /// Turns empty strings into null so callers can treat missing and blank values alike;
