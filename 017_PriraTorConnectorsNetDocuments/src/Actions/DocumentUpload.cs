@@ -600,13 +600,13 @@ namespace PriraTor.Connectors.NetDocuments.Actions
                             }
 
                             // First need to check the doc out
-                            var checkinRequest = new DocumentCheckout
+                            var checkoutRequest = new DocumentCheckout
                             {
                                 Id = fields.ParentDocument,
                                 Comment = fields.CheckoutComment,
                             };
 
-                            var checkoutResult = await client.DocumentPostCheckoutAsync(checkinRequest, cancellationToken).ConfigureAwait(false);
+                            var checkoutResult = await client.DocumentPostCheckoutAsync(checkoutRequest, cancellationToken).ConfigureAwait(false);
 
                             if (!checkoutResult.Success)
                             {
@@ -666,17 +666,17 @@ namespace PriraTor.Connectors.NetDocuments.Actions
                             }
 
                             // Now check the doc back in
-                            var checkoutRequest = new DocumentCheckin
+                            var checkinRequest = new DocumentCheckin
                             {
                                 Id = fields.ParentDocument,
                             };
 
-                            var finalCheckout = await client.DocumentPostCheckinAsync(checkoutRequest, cancellationToken).ConfigureAwait(false);
+                            var checkinResult = await client.DocumentPostCheckinAsync(checkinRequest, cancellationToken).ConfigureAwait(false);
 
-                            if (!finalCheckout.Success)
+                            if (!checkinResult.Success)
                             {
-                                context.Logger.LogWarning(finalCheckout.ErrorMessage);
-                                return new ActionResult(finalCheckout.ToStatusCode(), finalCheckout.ErrorMessage);
+                                context.Logger.LogWarning(checkinResult.ErrorMessage);
+                                return new ActionResult(checkinResult.ToStatusCode(), checkinResult.ErrorMessage);
                             }
 
                             var documentId = fields.ParentDocument;
@@ -811,14 +811,14 @@ namespace PriraTor.Connectors.NetDocuments.Actions
                         else
                             createRequest.Cabinet = parentId;
 
-                        var uploadResult = await client.FolderPostAsync(createRequest, cancellationToken: CancellationToken.None).ConfigureAwait(false);
+                        var createResult = await client.FolderPostAsync(createRequest, cancellationToken: CancellationToken.None).ConfigureAwait(false);
 
-                        if (!uploadResult.Success)
-                            return uploadResult.AsType<string>();
+                        if (!createResult.Success)
+                            return createResult.AsType<string>();
 
                         // The created folder's id becomes the container for the next segment. A
                         // null id here acts the same as a missing folder on the next pass.
-                        containerId = uploadResult.Value?.Attributes?.Id;
+                        containerId = createResult.Value?.Attributes?.Id;
                     }
                 }
             }
