@@ -52,7 +52,7 @@ public sealed class GroupMembersRequestBuilder
         var requestHandlerOptions = new PaginatedRequestHandlerOptions()
         {
             HttpMethod = HttpMethod.Get,
-            Path = $"api/resources/groups/{Uri.EscapeUriString(_id)}/members",
+            Path = $"api/resources/groups/{Uri.EscapeDataString(_id)}/members",
             QueryParams = null,
             PageSize = pageSize
         };
