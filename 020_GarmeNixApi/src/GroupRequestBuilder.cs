@@ -48,7 +48,7 @@ public sealed class GroupRequestBuilder
     {
         // When no expand options were set, null query parameters mean the path is sent without a
         // query string.
-        return _client.GetAsync<ResponseGroup>($"api/resources/groups/{Uri.EscapeUriString(_id)}", _options?.ToQueryParams());
+        return _client.GetAsync<ResponseGroup>($"api/resources/groups/{Uri.EscapeDataString(_id)}", _options?.ToQueryParams());
     }
 
     /// <summary>
