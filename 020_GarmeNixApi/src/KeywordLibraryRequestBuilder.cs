@@ -23,8 +23,8 @@ public sealed class KeywordLibraryRequestBuilder
 
     public async Task<ResponseKeywordLibrary> GetAsync()
     {
-        // A null id would make EscapeUriString throw here.
-        var response = await _client.GetAsync<ResponseKeywordLibrary>($"api/resources/keywordlibraries/{Uri.EscapeUriString(_id)}"); 
+        // A null id would make EscapeDataString throw here.
+        var response = await _client.GetAsync<ResponseKeywordLibrary>($"api/resources/keywordlibraries/{Uri.EscapeDataString(_id)}"); 
         return response;
     }
 
