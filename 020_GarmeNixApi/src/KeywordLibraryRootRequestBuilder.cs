@@ -66,7 +66,7 @@ public sealed class KeywordLibraryRootRequestBuilder
         var requestHandlerOptions = new PaginatedRequestHandlerOptions()
         {
             HttpMethod = HttpMethod.Get,
-            Path = $"api/resources/keywordlibraries/{Uri.EscapeUriString(_id)}/root",
+            Path = $"api/resources/keywordlibraries/{Uri.EscapeDataString(_id)}/root",
             QueryParams = _options?.ToQueryParams(),
             PageSize = pageSize
         };
