@@ -898,7 +898,7 @@ namespace GarmeNix.Upload
                         var uploadResult = await uploadProcessor.CreateAliases(tgtParentObjectId, aliases, aliasOf, cancellationToken).ConfigureAwait(false);
                         if (!uploadResult.Succeeded)
                         {
-                            return MapUploadResulToActionResult(uploadResult);
+                            return MapUploadResultToActionResult(uploadResult);
                         }
                     }
 
@@ -908,7 +908,7 @@ namespace GarmeNix.Upload
                         var workflowResult = await uploadProcessor.RunWorkflow(workflowOptions, tgtParentObjectId, cancellationToken).ConfigureAwait(false);
                         if (!workflowResult.Succeeded)
                         {
-                            return MapUploadResulToActionResult(workflowResult);
+                            return MapUploadResultToActionResult(workflowResult);
                         }
                     }
 
@@ -931,7 +931,7 @@ namespace GarmeNix.Upload
                 }
                 else
                 {
-                    return MapUploadResulToActionResult(findOrCreateResult);
+                    return MapUploadResultToActionResult(findOrCreateResult);
                 }
 
                 // This bypass check comes after the container lookup on purpose, so a chained
@@ -1148,7 +1148,7 @@ namespace GarmeNix.Upload
                     var uploadResult = await uploadProcessor.CreateAliases(documentObjectId, aliases, aliasOf, cancellationToken).ConfigureAwait(false);
                     if (!uploadResult.Succeeded)
                     {
-                        return MapUploadResulToActionResult(uploadResult);
+                        return MapUploadResultToActionResult(uploadResult);
                     }
                 }
 
@@ -1157,7 +1157,7 @@ namespace GarmeNix.Upload
                     var workflowResult = await uploadProcessor.RunWorkflow(workflowOptions, documentObjectId, cancellationToken).ConfigureAwait(false);
                     if (!workflowResult.Succeeded)
                     {
-                        return MapUploadResulToActionResult(workflowResult);
+                        return MapUploadResultToActionResult(workflowResult);
                     }
                 }
 
@@ -1182,7 +1182,7 @@ namespace GarmeNix.Upload
         /// Collapses an UploadResult to a bare status code; any status other than Success or
         /// Unauthorised becomes GeneralError, and no message from the result is carried over.
         /// </summary>
-        private static ActionResult MapUploadResulToActionResult(UploadResult result)
+        private static ActionResult MapUploadResultToActionResult(UploadResult result)
         {
             return result.Status switch
             {
