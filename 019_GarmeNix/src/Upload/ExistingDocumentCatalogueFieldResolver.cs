@@ -41,13 +41,13 @@ internal class ExistingDocumentCatalogueFieldResolver : CatalogueFieldResolver
     /// </summary>
     private async Task<CatalogueFieldReference> FindInExistingDocumentCatalogues(string fieldName)
     {
-        var catalogueViewField = await _objectCatalogueValuesProvider
+        var catalogueValues = await _objectCatalogueValuesProvider
             .GetCatalogueValues()
             .ConfigureAwait(false);
 
         Logger.LogInformation("Resolving catalogue id for field {0}", fieldName);
         
-        foreach (var cat in catalogueViewField)
+        foreach (var cat in catalogueValues)
         {
             var catalogueId = cat.Catalogue.Id;
             
