@@ -87,7 +87,7 @@ namespace GarmeNix.Api.Converters
             if(typeValueProp != null)
             {
                 // The property's first child is its value, for example "folder".
-                var typeName = ((JToken)typeValueProp).First.Value<string>();
+                var typeName = typeValueProp.First.Value<string>();
 
                 var hasData = obj.Properties().Any(p =>
                         !_responseRefFields.Contains(p.Name));
@@ -100,7 +100,7 @@ namespace GarmeNix.Api.Converters
                     var expandedType = ExpandedModelTypeFromTypeName(typeName) ??
                             typeof(ResponseMainObject);
 
-                    return ((JToken)obj).ToObject(expandedType, serializer);
+                    return obj.ToObject(expandedType, serializer);
                 }
             }
 
