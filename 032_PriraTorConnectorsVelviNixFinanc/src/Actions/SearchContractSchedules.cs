@@ -242,13 +242,16 @@ internal class SearchContractSchedules : ISearchHandler<ContractScheduleSearchFi
 
     private SearchNode MapSearchNode(IContractScheduleDetails contract)
     {
-        // Id and Name both come from the schedule number, which is written with the invariant
-        // culture so the text does not change between server locales. Properties always hold every
-        // mapped field, whatever the display selection. ToDictionary throws if two mappings share
-        // an Id.
+        // Id combines the contract system, contract number, contract version and schedule number,
+        // so schedules with the same number in different contracts get their own node Id. Name is
+        // the schedule number. Numbers are written with the invariant culture so the text does not
+        // change between server locales. Properties always hold every mapped field, whatever the
+        // display selection. ToDictionary throws if two mappings share an Id.
         var node = new SearchNode
         {
-            Id = contract.ContractSchedule.ToString(CultureInfo.InvariantCulture),
+            Id = string.Join("|", contract.ContractSystem, contract.ContractNumber,
+                contract.ContractVersion.ToString(CultureInfo.InvariantCulture),
+                contract.ContractSchedule.ToString(CultureInfo.InvariantCulture)),
             Name = contract.ContractSchedule.ToString(CultureInfo.InvariantCulture),
             Properties = _nodePropertyMappings.ToDictionary(x => x.Id, x => x.ValueGetter(contract))
         };

@@ -121,7 +121,7 @@ public class FinancialsTests : IClassFixture<ConnectorsFactory>
     [InlineData("SearchUsers", "SearchUsers", "FamilyName", "Contains", "smith", "JSMITH,BSMITH", "User search")]
     [InlineData("SearchComponentCharts", "ComponentChart", "ChartName", "Equals", "GLCHART", "6100,6200", "Component Chart search")]
     [InlineData("SearchContracts", "Contract", "StatusCode", "NotEqual", "X", "C-1,C-2", "Contract search")]
-    [InlineData("SearchContractSchedules", "Schedule", "ContractNumber", "Equals", "C-1", "1,2", "Contract schedule search")]
+    [InlineData("SearchContractSchedules", "Schedule", "ContractNumber", "Equals", "C-1", "|C-1|0|1,|C-1|0|2", "Contract schedule search")]
     [InlineData("SearchContractScheduleLines", "ContractScheduleLine", "ContractNumber", "StartsWith", "C-", "|C-1|0|1|0,|C-1|0|2|0", "Contract schedule line search")]
     [InlineData("SearchContractClaims", "ContractClaim", "ContractNumber", "Equals", "C-1", "1,2", "Contract claim search")]
     [InlineData("SearchContractParties", "Contract", "StatusCode", "Equals", "A", "C-1,C-2", "Contract party search")]
