@@ -8,32 +8,31 @@ using WebApps.Connectors.Sdk.Actions;
 using WebApps.Connectors.Sdk.Actions.Search;
 using Localisation;
 
-using Search = global::VelviNix.FinancialsApis.Search.SearchFields.PurchaseInvoiceSearchFields;
-using DataModel = global::VelviNix.FinancialsApis.IPurchaseInvoiceDetails;
+using global::VelviNix.FinancialsApis.Search.SearchFields;
 
-internal class SearchPurchaseInvoices : ISearchHandler<Search, DataModel>
+internal class SearchPurchaseInvoices : ISearchHandler<PurchaseInvoiceSearchFields, IPurchaseInvoiceDetails>
 {
     /// <summary>
     /// Each definition's id is what a SearchQuery is matched against in LoadSearchParams, and its
     /// display name and default go to GetSearchTypesAsync. All fields allow equality only. The
     /// register and ledger fields come pre-filled with defaults and the rest start empty.
     /// </summary>
-    private readonly IReadOnlyList<SearchFieldDefinition<Search>> _searchFieldDefinitions = new []
+    private readonly IReadOnlyList<SearchFieldDefinition<PurchaseInvoiceSearchFields>> _searchFieldDefinitions = new []
     {
-        new SearchFieldDefinition<Search>("DocumentReference", "Document Reference", 
-            SearchFieldOperators.EqualsOnly, Search.DocumentReference, ""),
-        new SearchFieldDefinition<Search>("DocumentRegister", "Document Register", 
-            SearchFieldOperators.EqualsOnly, Search.DocumentRegister, "APINV"),
-        new SearchFieldDefinition<Search>("SupplierAccountNumber", "Supplier Account Number", 
-            SearchFieldOperators.EqualsOnly, Search.SupplierAccountNumber, ""),
-        new SearchFieldDefinition<Search>("SupplierLedgerName", "Supplier Ledger Name", 
-            SearchFieldOperators.EqualsOnly, Search.SupplierLedgerName, "CAUAP"),
-        new SearchFieldDefinition<Search>("InvoiceAmount", "Invoice Amount", 
-            SearchFieldOperators.EqualsOnly, Search.InvoiceAmount, ""),
-        new SearchFieldDefinition<Search>("DocumentStatus", "Document Status", 
-            SearchFieldOperators.EqualsOnly, Search.DocumentStatus, ""),
-        new SearchFieldDefinition<Search>("DocumentDate", "Document Date", 
-            SearchFieldOperators.EqualsOnly, Search.DocumentDate, "")
+        new SearchFieldDefinition<PurchaseInvoiceSearchFields>("DocumentReference", "Document Reference", 
+            SearchFieldOperators.EqualsOnly, PurchaseInvoiceSearchFields.DocumentReference, ""),
+        new SearchFieldDefinition<PurchaseInvoiceSearchFields>("DocumentRegister", "Document Register", 
+            SearchFieldOperators.EqualsOnly, PurchaseInvoiceSearchFields.DocumentRegister, "APINV"),
+        new SearchFieldDefinition<PurchaseInvoiceSearchFields>("SupplierAccountNumber", "Supplier Account Number", 
+            SearchFieldOperators.EqualsOnly, PurchaseInvoiceSearchFields.SupplierAccountNumber, ""),
+        new SearchFieldDefinition<PurchaseInvoiceSearchFields>("SupplierLedgerName", "Supplier Ledger Name", 
+            SearchFieldOperators.EqualsOnly, PurchaseInvoiceSearchFields.SupplierLedgerName, "CAUAP"),
+        new SearchFieldDefinition<PurchaseInvoiceSearchFields>("InvoiceAmount", "Invoice Amount", 
+            SearchFieldOperators.EqualsOnly, PurchaseInvoiceSearchFields.InvoiceAmount, ""),
+        new SearchFieldDefinition<PurchaseInvoiceSearchFields>("DocumentStatus", "Document Status", 
+            SearchFieldOperators.EqualsOnly, PurchaseInvoiceSearchFields.DocumentStatus, ""),
+        new SearchFieldDefinition<PurchaseInvoiceSearchFields>("DocumentDate", "Document Date", 
+            SearchFieldOperators.EqualsOnly, PurchaseInvoiceSearchFields.DocumentDate, "")
     };
     
     public void AddSettingsDefinitions(ISettings setting_definitions)
@@ -57,7 +56,7 @@ internal class SearchPurchaseInvoices : ISearchHandler<Search, DataModel>
         return Task.FromResult(new GetSearchTypesResult(StatusCodes.Success, new[] { search }));
     }
 
-    public global::VelviNix.FinancialsApis.Search.ISearchElement<Search> LoadSearchParams(
+    public global::VelviNix.FinancialsApis.Search.ISearchElement<PurchaseInvoiceSearchFields> LoadSearchParams(
         ISettings settings, LocalisationHelper localisation, ConnectionTypes connection_type, SearchQuery search_query)
     {
         // The query is turned into a search expression against the same definitions that were
@@ -71,8 +70,8 @@ internal class SearchPurchaseInvoices : ISearchHandler<Search, DataModel>
         return new RequestOptions();
     }
     
-    public IApiCollection<DataModel> ExecuteSearchAsync(IContext context, IFinancialsClient client, 
-        global::VelviNix.FinancialsApis.Search.ISearchElement<Search> search_expression, RequestOptions request_options)
+    public IApiCollection<IPurchaseInvoiceDetails> ExecuteSearchAsync(IContext context, IFinancialsClient client, 
+        global::VelviNix.FinancialsApis.Search.ISearchElement<PurchaseInvoiceSearchFields> search_expression, RequestOptions request_options)
     {
         context.Logger.LogInformation("Searching purchase invoices list");
         
@@ -80,9 +79,9 @@ internal class SearchPurchaseInvoices : ISearchHandler<Search, DataModel>
         return client.SearchPurchaseInvoiceListAsync(search_expression, request_options);     
     }
 
-    public IEnumerable<ISearchNode> MakeSearchNodes(IEnumerable<DataModel> selected_items, IEnumerable<NodeProperty>? properties)
+    public IEnumerable<ISearchNode> MakeSearchNodes(IEnumerable<IPurchaseInvoiceDetails> selected_items, IEnumerable<NodeProperty>? properties)
     {
-        var chart_items = new SearchNodeList();
+        var nodes = new SearchNodeList();
     
         foreach (var item in selected_items)
         {
@@ -97,10 +96,10 @@ internal class SearchPurchaseInvoices : ISearchHandler<Search, DataModel>
             
             // The node is passed through AppendAdditionalPropertiesFrom before it is added, so
             // what ends up in the list is that call's result.
-            chart_items.Add(node.AppendAdditionalPropertiesFrom(item));
+            nodes.Add(node.AppendAdditionalPropertiesFrom(item));
         }
     
-        return chart_items;
+        return nodes;
     }
 
     public IEnumerable<NodeProperty> MakeSearchNodeProperties(IEnumerable<string>? display_fields, LocalisationHelper localisation)
@@ -214,38 +213,38 @@ internal class SearchPurchaseInvoices : ISearchHandler<Search, DataModel>
    /// rather than throwing. Numeric and non-string fields are rendered through interpolation, so
    /// they use the current culture's formatting.
    /// </summary>
-   internal static string? ProcessProperties(DataModel chart_item, string property_name)
+   internal static string? ProcessProperties(IPurchaseInvoiceDetails invoice, string property_name)
    {
        switch (property_name)
        {
            case Properties.AMOUNT:
-               return $"{chart_item.Amount}";
+               return $"{invoice.Amount}";
            case Properties.CANCEL:
-               return chart_item.Cancel;
+               return invoice.Cancel;
            case Properties.COMMENT:
-               return chart_item.Comment;
+               return invoice.Comment;
            case Properties.CURRENCY_CODE:
-               return chart_item.CurrencyCode;
+               return invoice.CurrencyCode;
            case Properties.DOCUMENT_DATE:
-               return chart_item.DocumentDate;
+               return invoice.DocumentDate;
            case Properties.DOCUMENT_REFERENCE:
-               return chart_item.DocumentReference;
+               return invoice.DocumentReference;
            case Properties.DOCUMENT_REFERENCE_NUMBER:
-               return chart_item.DocumentReferenceNumber;
+               return invoice.DocumentReferenceNumber;
            case Properties.DOCUMENT_REGISTER_NAME:
-               return chart_item.DocumentRegisterName;
+               return invoice.DocumentRegisterName;
            case Properties.DOCUMENT_STATUS:
-               return chart_item.DocumentStatus;
+               return invoice.DocumentStatus;
            case Properties.FOREIGN_AMOUNT:
-               return $"{chart_item.ForeignAmount}";
+               return $"{invoice.ForeignAmount}";
            case Properties.POSTING_DATE:
-               return chart_item.PostingDate;
+               return invoice.PostingDate;
            case Properties.POSTING_TIME:
-               return $"{chart_item.PostingTime}";
+               return $"{invoice.PostingTime}";
            case Properties.UNIQUE_NUMBER:
-               return $"{chart_item.UniqueNumber}";
+               return $"{invoice.UniqueNumber}";
            case Properties.UNITS:
-               return $"{chart_item.Units}";
+               return $"{invoice.Units}";
 
            default:
                return null;
