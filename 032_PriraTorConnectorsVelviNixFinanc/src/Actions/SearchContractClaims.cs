@@ -133,21 +133,21 @@ internal class SearchContractClaims : ISearchHandler<ContractClaimSearchFields, 
 
     public IEnumerable<ISearchNode> MakeSearchNodes(IEnumerable<IContractClaimDetails> items, IEnumerable<NodeProperty> properties)
     {
-        foreach (var contract in items)
+        foreach (var claim in items)
         {
             // The row always carries every mapped property regardless of the selected columns,
             // plus whatever extra properties the details object exposes.
-            yield return MapSearchNode(contract).AppendAdditionalPropertiesFrom(contract);
+            yield return MapSearchNode(claim).AppendAdditionalPropertiesFrom(claim);
         }
     }
 
-    private SearchNode MapSearchNode(IContractClaimDetails contract)
+    private SearchNode MapSearchNode(IContractClaimDetails claim)
     {
         return new SearchNode
         {
-            Id = contract.ClaimNumber.ToString(CultureInfo.InvariantCulture),
-            Name = contract.ClaimDescription,
-            Properties = _nodePropertyMappings.ToDictionary(x => x.Id, x => x.ValueGetter(contract))
+            Id = claim.ClaimNumber.ToString(CultureInfo.InvariantCulture),
+            Name = claim.ClaimDescription,
+            Properties = _nodePropertyMappings.ToDictionary(x => x.Id, x => x.ValueGetter(claim))
         };
     }
 

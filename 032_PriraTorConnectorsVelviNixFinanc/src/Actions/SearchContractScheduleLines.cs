@@ -212,7 +212,7 @@ internal class SearchContractScheduleLines : ISearchHandler<ContractScheduleLine
         // Properties on each node come from the full mapping table, not from the requested display
         // properties, which are ignored here. Extra properties from the record are then appended
         // on top.
-        foreach (var contract in items) yield return MapSearchNode(contract).AppendAdditionalPropertiesFrom(contract);
+        foreach (var line in items) yield return MapSearchNode(line).AppendAdditionalPropertiesFrom(line);
     }
 
     /// <summary>
@@ -229,16 +229,16 @@ internal class SearchContractScheduleLines : ISearchHandler<ContractScheduleLine
     /// Id combines the contract system, contract number, contract version, schedule number and
     /// line number, so each schedule line gets its own node Id. Name is the raw description.
     /// </summary>
-    private SearchNode MapSearchNode(IContractScheduleLineDetails contract)
+    private SearchNode MapSearchNode(IContractScheduleLineDetails line)
     {
         return new SearchNode
         {
-            Id = string.Join("|", contract.ContractSystem, contract.ContractNumber,
-                contract.ContractVersion.ToString(CultureInfo.InvariantCulture),
-                contract.ContractScheduleNumber.ToString(CultureInfo.InvariantCulture),
-                contract.ContractScheduleLineNumber.ToString(CultureInfo.InvariantCulture)),
-            Name = contract.Description.ToString(CultureInfo.InvariantCulture),
-            Properties = _nodePropertyMappings.ToDictionary(x => x.Id, x => x.ValueGetter.Invoke(contract))
+            Id = string.Join("|", line.ContractSystem, line.ContractNumber,
+                line.ContractVersion.ToString(CultureInfo.InvariantCulture),
+                line.ContractScheduleNumber.ToString(CultureInfo.InvariantCulture),
+                line.ContractScheduleLineNumber.ToString(CultureInfo.InvariantCulture)),
+            Name = line.Description.ToString(CultureInfo.InvariantCulture),
+            Properties = _nodePropertyMappings.ToDictionary(x => x.Id, x => x.ValueGetter.Invoke(line))
         };
     }
 

@@ -240,7 +240,7 @@ internal class SearchContractSchedules : ISearchHandler<ContractScheduleSearchFi
         }
     }
 
-    private SearchNode MapSearchNode(IContractScheduleDetails contract)
+    private SearchNode MapSearchNode(IContractScheduleDetails schedule)
     {
         // Id combines the contract system, contract number, contract version and schedule number,
         // so schedules with the same number in different contracts get their own node Id. Name is
@@ -249,11 +249,11 @@ internal class SearchContractSchedules : ISearchHandler<ContractScheduleSearchFi
         // display selection. ToDictionary throws if two mappings share an Id.
         var node = new SearchNode
         {
-            Id = string.Join("|", contract.ContractSystem, contract.ContractNumber,
-                contract.ContractVersion.ToString(CultureInfo.InvariantCulture),
-                contract.ContractSchedule.ToString(CultureInfo.InvariantCulture)),
-            Name = contract.ContractSchedule.ToString(CultureInfo.InvariantCulture),
-            Properties = _nodePropertyMappings.ToDictionary(x => x.Id, x => x.ValueGetter(contract))
+            Id = string.Join("|", schedule.ContractSystem, schedule.ContractNumber,
+                schedule.ContractVersion.ToString(CultureInfo.InvariantCulture),
+                schedule.ContractSchedule.ToString(CultureInfo.InvariantCulture)),
+            Name = schedule.ContractSchedule.ToString(CultureInfo.InvariantCulture),
+            Properties = _nodePropertyMappings.ToDictionary(x => x.Id, x => x.ValueGetter(schedule))
         };
 
         return node;
