@@ -288,10 +288,10 @@ namespace OneDriveGraph
                     }
                 }
             }
-            catch (Microsoft.Graph.Models.ODataErrors.ODataError client) when (client.ResponseStatusCode == 401)
+            catch (Microsoft.Graph.Models.ODataErrors.ODataError ex) when (ex.ResponseStatusCode == 401)
             {
-                context.Logger.LogWarning(client, "Request was unauthorised. Ex={ex}", client);
-                return new ActionResult(StatusCodes.Unauthorized, client.Message);
+                context.Logger.LogWarning(ex, "Request was unauthorised. Ex={ex}", ex);
+                return new ActionResult(StatusCodes.Unauthorized, ex.Message);
             }
             catch (Exception ex)
             {
