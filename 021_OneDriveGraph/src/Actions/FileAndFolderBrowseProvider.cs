@@ -469,16 +469,16 @@ internal sealed class FileAndFolderBrowseProvider : IBrowse
 
     private static async Task<Drive[]> getDrives(SiteItemRequestBuilder siteRequestBuilder, CancellationToken cancellationToken)
     {
-        var sites = await siteRequestBuilder.Drives
+        var drives = await siteRequestBuilder.Drives
                         .GetAsync(cancellationToken: cancellationToken)
                         .ConfigureAwait(false);
         var result = new List<Drive>();
-        result.AddRange(sites?.Value ?? []);
-        while (!string.IsNullOrEmpty(sites?.OdataNextLink))
+        result.AddRange(drives?.Value ?? []);
+        while (!string.IsNullOrEmpty(drives?.OdataNextLink))
         {
-            sites = await siteRequestBuilder.Drives.WithUrl(sites.OdataNextLink)
+            drives = await siteRequestBuilder.Drives.WithUrl(drives.OdataNextLink)
                 .GetAsync(cancellationToken: cancellationToken).ConfigureAwait(false);
-            result.AddRange(sites?.Value ?? []);
+            result.AddRange(drives?.Value ?? []);
         }
         return result.ToArray();
     }
