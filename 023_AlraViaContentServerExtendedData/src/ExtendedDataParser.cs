@@ -1,3 +1,5 @@
+using System.Text.RegularExpressions;
+
 namespace AlraVia.ContentServer.ExtendedData;
 
 /// <summary>
@@ -112,9 +114,9 @@ public class ExtendedDataParser
 
     private static string ReadStringToken(Token token)
     {
-        // Unescapes doubled backslashes first, then escaped quotes, and drops the surrounding
-        // quotes; for example 'a\'b' becomes a'b.
-        string escapedValue = token.Value.Replace("\\\\", "\\").Replace("\\'", "'");
+        // Unescapes backslashes and quotes in one pass, and drops the surrounding quotes; for
+        // example 'a\'b' becomes a'b and 'C:\\' becomes C:\.
+        string escapedValue = Regex.Replace(token.Value, @"\\([\\'])", "$1");
         return escapedValue.Substring(1, escapedValue.Length - 1 - 1);
     }
 

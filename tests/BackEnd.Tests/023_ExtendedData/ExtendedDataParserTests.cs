@@ -7,11 +7,12 @@ public class ExtendedDataParserTests
     [Fact]
     public void ReadAssoc_reads_nested_values_after_leading_text()
     {
-        const string text = "junk A<1,?,'Name'='O\\'Brien',2=42,'Flags'={true,false,?},'When'=D/2021/3/4:5:6:7,'Sub'=A<1,?,'x'=-3,>,'Raw'=abc>";
+        const string text = "junk A<1,?,'Name'='O\\'Brien','Path'='C:\\\\',2=42,'Flags'={true,false,?},'When'=D/2021/3/4:5:6:7,'Sub'=A<1,?,'x'=-3,>,'Raw'=abc>";
 
         Assoc assoc = new ExtendedDataParser().ReadAssoc(new StringReader(text));
 
         Assert.Equal("O'Brien", assoc.GetString("Name"));
+        Assert.Equal("C:\\", assoc.GetString("Path"));
         Assert.Equal(42L, assoc[2L]);
         Assert.Equal(new object[] { true, false, "?" }, (IReadOnlyList<object>)assoc["Flags"]);
         Assert.Equal(new DateTime(2021, 3, 4, 5, 6, 7), assoc["When"]);
