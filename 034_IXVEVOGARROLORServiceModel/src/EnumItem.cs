@@ -1,52 +1,55 @@
-using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
+using System;
 using System.Runtime.Serialization;
-using ServiceStack;
 
 namespace IXVEVO.GARROLOR.ServiceModel
 {
     /// <summary>
-    /// Class to hold a list of PropertyOrFieldDef objects.  Needed for Swagger and SDK generation to know how to treat the list.
+    /// One value of an enumeration, given as Caption, Name and an integer Value. An item removed
+    /// from the definition is marked by IsValid being false, so an item list can contain entries
+    /// that are no longer valid.
     /// </summary>
-    [CollectionDataContract(Name = "PropertyOrFieldDefList")]
-    [SDKObject()]
-    public class PropertyOrFieldDefList : List<PropertyOrFieldDef>
+    [DataContract]
+    [SDKObject]
+    public class EnumItem
     {
-        /// <summary>
-        /// The parameterless constructor is needed by deserializers. The collection overload copies
-        /// an existing sequence into the typed list.
-        /// </summary>
-        public PropertyOrFieldDefList() { }
-        public PropertyOrFieldDefList(IEnumerable<PropertyOrFieldDef> collection) : base(collection) { }
-    }
 
-    /// <summary>
-    /// Class to hold a list of UserOptionPropertyDef objects.  Needed for Swagger and SDK generation to know how to treat the list.
-    /// </summary>
-    [CollectionDataContract(Name = "UserOptionPropertyDefList")]
-    [SDKObject()]
-    public class UserOptionPropertyDefList : List<UserOptionPropertyDef>
-    {
         /// <summary>
-        /// Same pair of constructors as PropertyOrFieldDefList, so serializers and callers can
-        /// build the typed list either way.
+        /// Returns True if the Enum is not in the Enum Factory. Typically set as False by Create or Load methods,
+        /// and true by New or Clone methods
+        /// Only relevant to extra PurposeEnum items - which typically relate to non fixed enumerated values such as RecordTypes.
         /// </summary>
-        public UserOptionPropertyDefList() { }
-        public UserOptionPropertyDefList(IEnumerable<UserOptionPropertyDef> collection) : base(collection) { }
-    }
+        [DataMember]
+        public bool IsACustomValue { get; set; }
 
-    /// <summary>
-    /// Class to hold a list of EnumItem objects.  Needed for Swagger and SDK generation to know how to treat the list.
-    /// </summary>
-    [CollectionDataContract(Name = "EnumItemList")]
-    [SDKObject()]
-    public class EnumItemList : List<EnumItem>
-    {
+        [DataMember]
+        public bool HasBeenCustomised { get; set; }
         /// <summary>
-        /// Same pair of constructors as the other typed lists in this file.
+        /// Returns the Icon of the Enum item in casees where the Enum has custom icons. Typically used for extra purpose enums such as RecordType
+        /// Returns error if the object does not have custom icons such as standard purpose enums such as WorkDays
         /// </summary>
-        public EnumItemList() { }
-        public EnumItemList(IEnumerable<EnumItem> collection) : base(collection) { }
-    }
+        [DataMember]
+        public Icons Icon { get; set; }
+        /// <summary>
+        /// Caption e.g. "XML Documents"
+        /// </summary>
+        [DataMember]
+        public string Caption { get; set; }
+        /// <summary>
+        /// Invalid if this has been removed from the Enum Def
+        /// </summary>
+        [DataMember]
+        public bool IsValid { get; set; }
 
+        /// <summary>
+        /// Value e.g, 21
+        /// </summary>
+        [DataMember]
+        public Int32 Value { get; set; }      //Not Int64 for RM Enum compatibility
+
+        /// <summary>
+        /// Name e.g."OChtml"
+        /// </summary>
+        [DataMember]
+        public string Name { get; set; }
+    }
 }
