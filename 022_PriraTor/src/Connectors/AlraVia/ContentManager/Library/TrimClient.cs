@@ -10,11 +10,11 @@ namespace PriraTor.Connectors.AlraVia.ContentManager.Library;
 /// Dependencies should pre-configure the <see cref="TrimClient"/> instance. 
 /// Including setting the Base URI. And any common HTTP request headers.
 /// </summary>
-internal sealed class TrimClient(ILogger context, JsonHttpClient trimClient) : IDisposable
+internal sealed class TrimClient(ILogger logger, JsonHttpClient jsonHttpClient) : IDisposable
 {
-    private readonly ILogger _logger = context ?? throw new ArgumentNullException(nameof(context));
+    private readonly ILogger _logger = logger ?? throw new ArgumentNullException(nameof(logger));
 
-    private readonly JsonHttpClient _client = trimClient ?? throw new ArgumentNullException(nameof(trimClient));
+    private readonly JsonHttpClient _client = jsonHttpClient ?? throw new ArgumentNullException(nameof(jsonHttpClient));
 
     /// <summary>
     /// Performs a GET request to the get version endpoint, and returns the response as a <see cref="VersionResponse"/>.
