@@ -296,21 +296,21 @@ namespace AlraVia.ContentServer.Rest.Api.Clients
 		/// </summary>
 		public async Task<ClientResult<NodesV2Properties>> GetNodeByName(Int64 parent_node_id, string name, CancellationToken cancellation_token)
 		{
-			var perms = await GetSubnodes2Async(id: parent_node_id, where_name: name, cancellation_token: cancellation_token).ConfigureAwait(false);
+			var subnodes = await GetSubnodes2Async(id: parent_node_id, where_name: name, cancellation_token: cancellation_token).ConfigureAwait(false);
 
-            if (!perms.Success)
+            if (!subnodes.Success)
             {
-                return perms.AsType<NodesV2Properties>();
+                return subnodes.AsType<NodesV2Properties>();
             }
 
-			if( perms.Value.Results.Count == 0 )
+			if( subnodes.Value.Results.Count == 0 )
 			{
 				// An empty result is turned into an error result rather than a null value, so
 				// callers must check Success before reading Value.
 				return (ClientResult<NodesV2Properties>)ClientResult.Error( $"Could not find child node with name '{name}' in container id '{parent_node_id}'" );
 			}
 
-			return ClientResult.Ok<NodesV2Properties>( perms.Value.Results[0].Data.Properties );
+			return ClientResult.Ok<NodesV2Properties>( subnodes.Value.Results[0].Data.Properties );
 		}
 
 		public Task<ClientResult<NodesV2ResponseElement>> CreateDocumentAsync( UploadRequest create_document_request, UploadFile upload_file, CancellationToken cancellation_token = default)
