@@ -771,7 +771,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Rest.Actions
                     }
 
                     // Mark as official
-                    if (subFolder.MarkOffical == true) {
+                    if (subFolder.MarkOfficial == true) {
                         logger.LogInformation($"Marking node '{subFolder.DisplayName}' as official");
                         var addClassificationResponse = await ecmClient.AddRMClassificationsAsync(
                             foundNode.Id,
@@ -1090,7 +1090,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Rest.Actions
             public ContainerTypes ContainerType { get; set; }
             public string DisplayName { get; set; }
             public long? ClassificationId { get; set; }
-            public bool? MarkOffical { get; set; }
+            public bool? MarkOfficial { get; set; }
             public string Nickname { get; set; }
             public List<CategoryValue> CategoryValues { get; set; }
         }
@@ -1367,7 +1367,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Rest.Actions
                                             subFolderProperties.ClassificationId = long.Parse(field.Value);
                                             break;
                                         case CustomFieldTypes.SubFolderMarkOfficial:
-                                            subFolderProperties.MarkOffical = Regex.IsMatch(field.Value, "^(y(es)?|t(rue)?|1)$", RegexOptions.IgnoreCase);
+                                            subFolderProperties.MarkOfficial = Regex.IsMatch(field.Value, "^(y(es)?|t(rue)?|1)$", RegexOptions.IgnoreCase);
                                             break;
                                         case CustomFieldTypes.SubFolderNickname:
                                             subFolderProperties.Nickname = field.Value;
