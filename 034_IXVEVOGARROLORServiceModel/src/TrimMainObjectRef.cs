@@ -48,7 +48,7 @@ namespace IXVEVO.GARROLOR.ServiceModel {
 				return Uri.ToString().GetHashCode();
 			} else if (!string.IsNullOrEmpty(FindBy)) {
 				return
-					FindBy.ToString().GetHashCode();
+					FindBy.GetHashCode();
 			}
 			return 0;
 		}
