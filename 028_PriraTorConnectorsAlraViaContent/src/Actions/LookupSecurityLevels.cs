@@ -48,26 +48,26 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Rest.Actions
                     return ar2.AsType<LookupValuesResult>();
 
                 context.Logger.LogInformation($"Getting current user info");
-                var result = await cs
+                var userInfoResult = await cs
                     .GetCurrentUserInfoAsync(cancellation_token: cancellationToken)
                     .ConfigureAwait(false);
 
-                if (!result.Success)
-                    return result.ToActionResult<LookupValuesResult>();
+                if (!userInfoResult.Success)
+                    return userInfoResult.ToActionResult<LookupValuesResult>();
 
                 // The records management call needs the numeric user id, so the current user is
                 // resolved first.
-                var userId = result.Value.Data.Id;
+                var userId = userInfoResult.Value.Data.Id;
 
                 context.Logger.LogInformation($"Getting user security levels: UserId={userId}");
-                var result2 = await rm
+                var securityLevelsResult = await rm
                     .SecurityclearancelevelGET2Async(userId, cancellationToken)
                     .ConfigureAwait(false);
 
-                if (!result2.Success)
-                    return result2.ToActionResult<LookupValuesResult>();
+                if (!securityLevelsResult.Success)
+                    return securityLevelsResult.ToActionResult<LookupValuesResult>();
 
-                var values = result2.Value.Results.Data
+                var values = securityLevelsResult.Value.Results.Data
                     .Select(ConvertSecurityLevelToLookupValue)
                     .ToList();
 

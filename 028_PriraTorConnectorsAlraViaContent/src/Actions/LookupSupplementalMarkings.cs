@@ -48,27 +48,27 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Rest.Actions
                     return ar2.AsType<LookupValuesResult>();
 
                 context.Logger.LogInformation($"Getting current user info");
-                var result = await cs
+                var userInfoResult = await cs
                     .GetCurrentUserInfoAsync(cancellation_token: cancellationToken)
                     .ConfigureAwait(false);
 
-                if (!result.Success)
-                    return result.ToActionResult<LookupValuesResult>();
+                if (!userInfoResult.Success)
+                    return userInfoResult.ToActionResult<LookupValuesResult>();
 
                 // The records management call takes the user id, so the current user info must be
                 // fetched first.
-                var userId = result.Value.Data.Id;
+                var userId = userInfoResult.Value.Data.Id;
 
                 context.Logger.LogInformation($"Getting user supplemental markings: UserId={userId}");
-                var result2 = await rm
+                var supplementalMarkingsResult = await rm
                     .SupplementalmarkingsGET2Async(userId, cancellationToken)
                     .ConfigureAwait(false);
 
-                if (!result2.Success)
-                    return result2.ToActionResult<LookupValuesResult>();
+                if (!supplementalMarkingsResult.Success)
+                    return supplementalMarkingsResult.ToActionResult<LookupValuesResult>();
 
                 // An empty marking list yields a successful, empty lookup.
-                var values = result2.Value.Results.Data
+                var values = supplementalMarkingsResult.Value.Results.Data
                     .Select(ConvertSupplementalMarkingToLookupValue)
                     .ToList();
 
