@@ -17,10 +17,10 @@ internal static class OcrInputPageExtensions
         var pageType = page.GetType();
         // Throws KeyNotFoundException rather than returning a default, so a failed lookup surfaces
         // as an error in the caller.
-        var wut = pageType.GetField(ExtendedInfoPropertyName, bindingAttr: BindingFlags.Instance | BindingFlags.NonPublic)
+        var extendedInfoField = pageType.GetField(ExtendedInfoPropertyName, bindingAttr: BindingFlags.Instance | BindingFlags.NonPublic)
                   ?? throw new KeyNotFoundException("Could not find page extended info member. Name=" + ExtendedInfoPropertyName);
 
-        var extInfoObj = wut.GetValue(page) ?? throw new NullReferenceException("Page extended info is null");
+        var extInfoObj = extendedInfoField.GetValue(page) ?? throw new NullReferenceException("Page extended info is null");
 
         // The property value is cast straight to double. A different runtime type throws
         // InvalidCastException.
