@@ -89,9 +89,9 @@ public sealed class IronOcrEngine : IOcrEngine
     /// </summary>
     private static BoundingBox ConvertAreaToBoundingBox(RectangleF area, double baselineAngle)
     {
-        var four5 = RotationUtil.GetClosest90DegreeAngle(baselineAngle);
+        var closestRightAngle = RotationUtil.GetClosest90DegreeAngle(baselineAngle);
 
-        return four5 switch
+        return closestRightAngle switch
         {
             // top left
             0 => new BoundingBox(new System.Numerics.Vector2(area.Left, area.Top), new System.Numerics.Vector2(area.Right, area.Top),
