@@ -14,6 +14,6 @@ public interface IOcrEngineFactory
 public interface IOcrEngine
 {
     Task<List<RecognitionWord>> OcrImageAsync(MemoryStream imageStream);
-    (int rotationAmount, float confidence)DeterminePageRotation(MemoryStream tiff_page_stream);
-    (float deskewAngle, float confidence, Size size) DeskewTiffImage(MemoryStream tiff_page_stream);
+    (int rotationAmount, float confidence)DeterminePageRotation(MemoryStream tiffPageStream);
+    (float deskewAngle, float confidence, Size size) DeskewTiffImage(MemoryStream tiffPageStream);
 }
