@@ -67,13 +67,13 @@ public class UploadDocumentRequestHandler : IRequestHandler<UploadDocumentReques
     /// </summary>
     private Guid? getClassificationId(string classification, string pageId)
     {
-        var pagW = _pageLocator.GetPage(pageId);
-        if (pagW == null)
+        var locatedPage = _pageLocator.GetPage(pageId);
+        if (locatedPage == null)
         {
             return null;
         }
 
-        var page = pagW as DCAPage;
+        var page = locatedPage as DCAPage;
         if (page == null)
         {
             return null;
