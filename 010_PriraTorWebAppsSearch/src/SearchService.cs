@@ -43,7 +43,7 @@ public class SearchService : IDisposable
     private readonly IFileSystem _fileSystem;
     private const string indexDirectory = "App_Data/_internal/search/";
     private const Version LuceneVersion = Version.LUCENE_48;
-    private readonly ConfigurationService _configurionService;
+    private readonly ConfigurationService _configurationService;
 
     private readonly ILogger _logger = Log.ForContext<SearchService>();
 
@@ -69,12 +69,12 @@ public class SearchService : IDisposable
     }
     
     public SearchService(IFileSystem fileSystem, ILifetimeScope scope, FileStorageContext fileContext,
-        ConfigurationService configurionService)
+        ConfigurationService configurationService)
     {
         _fileSystem = fileSystem;
         _scope = scope;
         _fileContext = fileContext;
-        _configurionService = configurionService;
+        _configurationService = configurationService;
         _fileSystem.Directory.CreateDirectory(indexDirectory);
         _tempDir = Path.Combine(Path.GetTempPath(), IndexName);
         _logger.Debug("Using path " + _tempDir + " as temporary directory for search index");
@@ -115,7 +115,7 @@ public class SearchService : IDisposable
         lock (Lock)
         {
             _logger.Debug("Lucene index path: {0}", IndexPath);
-            if (_configurionService.IsAzureMode)
+            if (_configurationService.IsAzureMode)
             {
                 // Index files live in blob storage under
                 // "<container>/App_Data/_internal/search/ewa_search_index". The temp directory is
@@ -123,8 +123,8 @@ public class SearchService : IDisposable
                 // repeated in createReadDirectory, so readers and writers reach the same index
                 // only while both stay in step.
                 var azureDirectory =
-                    new AzureDirectory(_configurionService.GetAzureStorageConnection(),
-                        _configurionService.GetAzureContainerName() + "/" + IndexPath, new SimpleFSDirectory(_tempDir), true);
+                    new AzureDirectory(_configurationService.GetAzureStorageConnection(),
+                        _configurationService.GetAzureContainerName() + "/" + IndexPath, new SimpleFSDirectory(_tempDir), true);
 
                 var analyzer = new CustomSearchAnalyzer(LuceneVersion);
                 // CREATE_OR_APPEND creates a new index when none exists and otherwise adds to the
@@ -147,10 +147,10 @@ public class SearchService : IDisposable
     
     Directory createReadDirectory()
     {
-        if (_configurionService.IsAzureMode)
+        if (_configurationService.IsAzureMode)
         {
-            return new AzureDirectory(_configurionService.GetAzureStorageConnection(),
-                _configurionService.GetAzureContainerName() + "/" + IndexPath, new SimpleFSDirectory(_tempDir), true);
+            return new AzureDirectory(_configurationService.GetAzureStorageConnection(),
+                _configurationService.GetAzureContainerName() + "/" + IndexPath, new SimpleFSDirectory(_tempDir), true);
         }
         else
         {
@@ -590,9 +590,9 @@ public class SearchService : IDisposable
             var collectionData = new List<string>();
             foreach (var nonCollectionChildItem in nonCollectionChildItems)
             {
-                if (nonCollectionChildItem is ObjectMetadataItem childObjectMetadateItem)
+                if (nonCollectionChildItem is ObjectMetadataItem childObjectMetadataItem)
                 {
-                    foreach (var childNonCollectionChildItem in childObjectMetadateItem.ToList())
+                    foreach (var childNonCollectionChildItem in childObjectMetadataItem.ToList())
                     {
                         if (childNonCollectionChildItem is SingleMetadataItem childSingleMetadataItem)
                         {
