@@ -11,7 +11,7 @@ public class GroupSyncService(IAuthenticationService authenticationService)
     private readonly IAuthenticationService _authenticationService = authenticationService;
 
     private GroupSyncStatus status = new();
-    private CancellationTokenSource cancellationToken { get; set; } = new();
+    private CancellationTokenSource cancellationTokenSource { get; set; } = new();
 
     public GroupSyncStatus GetStatus()
     {
@@ -38,11 +38,11 @@ public class GroupSyncService(IAuthenticationService authenticationService)
         status.Running = true;
         status.Status = "Syncing";
         // A fresh source for each run, because a source that has been cancelled cannot be reset.
-        cancellationToken = new CancellationTokenSource();
+        cancellationTokenSource = new CancellationTokenSource();
 
         try
         {
-            await _authenticationService.SyncGroups(cancellationToken.Token);
+            await _authenticationService.SyncGroups(cancellationTokenSource.Token);
         }
         catch (Exception)
         {
@@ -65,12 +65,12 @@ public class GroupSyncService(IAuthenticationService authenticationService)
     {
         if (status.Running)
         {
-            if (cancellationToken.Token.CanBeCanceled)
+            if (cancellationTokenSource.Token.CanBeCanceled)
             {
                 // The sync stays marked running until the sync task has observed the
                 // cancellation; RunSync then resets it to idle.
                 status.Status = "Cancelling";
-                cancellationToken.Cancel();
+                cancellationTokenSource.Cancel();
                 return true;
             }
         }
