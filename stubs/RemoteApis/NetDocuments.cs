@@ -288,7 +288,10 @@ public static class NetDocuments
                 if ((m = Regex.Match(term.Trim(), @"^(\w+) eq '?(.*?)'?$")).Success)
                     return string.Equals(field(m.Groups[1].Value), m.Groups[2].Value.Replace("''", "'"), StringComparison.OrdinalIgnoreCase);
                 if ((m = Regex.Match(term.Trim(), "^(startswith|endswith)\\((\\w+),'(.*)'\\)$")).Success)
-                    return Like(field(m.Groups[2].Value), m.Groups[1].Value == "startswith" ? m.Groups[3].Value.Replace("''", "'") + "*" : "*" + m.Groups[3].Value.Replace("''", "'"));
+                {
+                    var text = m.Groups[3].Value.Replace("''", "'");
+                    return Like(field(m.Groups[2].Value), m.Groups[1].Value == "startswith" ? text + "*" : "*" + text);
+                }
                 if ((m = Regex.Match(term.Trim(), "^substringof\\('(.*)',(\\w+)\\)$")).Success)
                     return Like(field(m.Groups[2].Value), $"*{m.Groups[1].Value.Replace("''", "'")}*");
                 throw new Fail(400, $"Unsupported filter '{term}'");
