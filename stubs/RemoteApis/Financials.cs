@@ -49,7 +49,7 @@ public static class Financials
     };
 
     private static readonly Regex Condition = new(
-        @"\G\s*(?<f>[A-Za-z_][\w. ]*?)\s+(?<op>is not equal to|is equal to|is not one of|is one of|contains|starts with|ends with)\s+(?:""(?<v>[^""]*)""|(?<l>.*?)(?=\s+(?:and|or)\s|\s*\)|\s*$))",
+        @"\G\s*(?<f>[A-Za-z_][\w. ]*?)\s+(?<op>is not equal to|is equal to|is not one of|is one of|contains|starts with|ends with)\s+(?:""(?<v>(?:[^""]|"""")*)""|(?<l>.*?)(?=\s+(?:and|or)\s|\s*\)|\s*$))",
         RegexOptions.IgnoreCase);
 
     private sealed class Site
@@ -140,9 +140,9 @@ public static class Financials
     }
 
     /// <summary>
-    /// The Data Model query: conditions FIELD op "value" (op: is equal to, is not equal to,
-    /// contains, starts with, ends with) or FIELD is [not] one of a,b; joined by and / or (and
-    /// first), grouped by parentheses. Fields name the record's columns; text compares ignoring case.
+    /// The Data Model query: conditions FIELD op "value" ("" in it is one quote; op: is equal to,
+    /// is not equal to, contains, starts with, ends with) or FIELD is [not] one of a,b; joined by
+    /// and / or (and first), grouped by parentheses. Fields name the record's columns; text compares ignoring case.
     /// </summary>
     private static Func<JsonObject, bool> Matcher(string q)
     {
@@ -183,7 +183,7 @@ public static class Financials
         if (!m.Success) throw new Fail(400, $"Invalid query at '{q[at..]}'");
         at = m.Index + m.Length;
         var (field, op) = (m.Groups["f"].Value, m.Groups["op"].Value.ToLowerInvariant());
-        var value = m.Groups["v"].Success ? m.Groups["v"].Value : m.Groups["l"].Value;
+        var value = m.Groups["v"].Success ? m.Groups["v"].Value.Replace("\"\"", "\"") : m.Groups["l"].Value;
         return r => Compare(Text(Column(r, field)), op, value);
     }
 

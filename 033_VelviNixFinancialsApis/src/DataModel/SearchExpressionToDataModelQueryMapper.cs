@@ -53,7 +53,7 @@ internal class SearchExpressionToDataModelQueryMapper<TField>(ISearchFieldHandle
             return $"{mapped_field} {mapped_search_operator} {values}";
         }
 
-        string mapped_value = $"\"{search_condition.Value}\"";
+        string mapped_value = $"\"{search_condition.Value?.Replace("\"", "\"\"")}\"";
 
         return $"{mapped_field} {mapped_search_operator} {mapped_value}";
     }

@@ -50,9 +50,9 @@ public class FinancialsTests : IClassFixture<ConnectorsFactory>
         await Post(_bv, "logins", new { UserId = "clerk", Password = "pw" });
         await Post(_dm, "ledgers", new { LedgerName = "GL", ChartName = "GLCHART" });
         await Seed(_dm, "Supplier_List", "ACCOUNT_NUMBER_INTERNAL,DESCRIPTION,CHART_NAME,DATA_ENTRY_STATUS,BUSINESS_REGISTER_NUMBER,POST_CODE",
-            "S100,Acme Pty,CAUAP,Active,518,3000", "S200,Bolt Supplies,CAUAP,Active,112,3051", "S300,Acme Holdings,CAUAP,Inactive,998,3000");
+            "S100,Acme Pty,CAUAP,Active,518,3000", "S200,\"Bolt\" Supplies,CAUAP,Active,112,3051", "S300,Acme Holdings,CAUAP,Inactive,998,3000");
         await Seed(_bv, "Supplier_List", "CHARTACCOUNT_AccountNumberInternal,CHARTACCOUNT_Description,ChartName,CHARTACCOUNT_BusinessRegisterNumber",
-            "S100,Acme Pty,CAUAP,518", "S200,Bolt Supplies,CAUAP,112", "S300,Acme Holdings,CAUAP,998");
+            "S100,Acme Pty,CAUAP,518", "S200,\"Bolt\" Supplies,CAUAP,112", "S300,Acme Holdings,CAUAP,998");
         await Seed(_dm, "APInvoice_List", "SEQUENCE,DOCUMENT_REGISTER,DOCUMENT_REFERENCE,INTERNAL_ACCOUNT,LEDGER_NAME,DOCUMENT_STATUS,AMOUNT",
             "1,APINV,INV-1,S100,CAUAP,Posted,110", "2,APINV,INV-2,S100,CAUAP,Issued,220", "3,APINV,INV-3,S100,CAUAP,Posted,330", "4,APINV,INV-1,S200,CAUAP,Posted,50");
         await Seed(_bv, "APInvoice_List", "DOCUMENTREGISTERITEMANALYSERITEM_DIUniqueNumber,DOCUMENTREGISTERITEMANALYSERITEM_DIDocumentRegisterName,DOCUMENTREGISTERITEMANALYSERITEM_DIDocumentReference2,DOCUMENTREGISTERITEMANALYSERITEM_DIAccountNumberInternal,DOCUMENTREGISTERITEMANALYSERITEM_DILedgerName",
@@ -115,6 +115,7 @@ public class FinancialsTests : IClassFixture<ConnectorsFactory>
     [InlineData("SearchPurchaseOrdersCi", "PurchaseOrders", "LocationCode", "Equals", "MEL", "PO-1,PO-3,PO-4", "Purchase Order search for CI")]
     [InlineData("SearchPurchaseOrderDissections", "PurchaseOrderDissection", "OrderNumber", "Equals", "PO-1", "PO-1,PO-1", "Purchase Order Dissection search")]
     [InlineData("SearchSuppliers", "Suppliers", "SupplierName", "Contains", "acme", "S100,S300", "S100,S300")]
+    [InlineData("SearchSuppliers", "Suppliers", "SupplierName", "Contains", "\"bolt\" s", "S200", "S200")]
     [InlineData("SearchGoodsReceipts", "GoodsReceipts", "PurchaseOrderNumber", "Equals", "PO-1", "GR-1,GR-2", "Goods receipt search")]
     [InlineData("SearchGoodsReceiptsCi", "GoodsReceipts", "LocationCode", "Equals", "MEL", "PO-1,PO-3", "Goods receipt search for CI")]
     [InlineData("SearchSelectionCodes", "SelectionCodes", "Description", "Contains", "department", "FIN,OPS", "Selection Codes search")]
