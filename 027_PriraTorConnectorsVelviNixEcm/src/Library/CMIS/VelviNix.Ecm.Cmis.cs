@@ -578,8 +578,8 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
                 parameters.Add("org.apache.chemistry.dotcmis.session.repository.id", session_info.RepositoryId);
                 parameters.Add("org.apache.chemistry.dotcmis.binding.compression", "true");
 
-                // A session is only created for OAuth options. For any other kind, _session stays
-                // null, yet the providers below are still built with that null session.
+                // A session is only created for OAuth options. Any other kind fails the login, so
+                // no provider is built without a session.
                 if (connection_params.AuthenticationOptions is OAuthAuthenticationOptions)
                 {
                     _logger.LogInformation("Creating CMIS session '" + session_info.AtomPubUrl + "' using OAuth authentication");
@@ -590,6 +590,10 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
                     // defaults. The custom provider lets the OAuth handler supply credentials for
                     // each request.
                     _session = SessionFactory.NewInstance().CreateSession(parameters, (IObjectFactory)null, auth_provider, (ICache)null);
+                }
+                else
+                {
+                    throw new NotSupportedException("Authentication method '" + connection_params.AuthenticationOptions?.Type + "' is not supported");
                 }
 
                 _sessionInfo = session_info;
