@@ -1,5 +1,6 @@
 using System.Net.Http.Json;
 using System.Text.Json;
+using AlraVia.ContentServer.Rest.Api.Models.Base;
 using BackEnd.Tests.Connectors;
 
 namespace BackEnd.Tests.AlraViaContentServer;
@@ -275,5 +276,15 @@ public class AlraViaContentServerTests(ConnectorsFactory factory) : IClassFixtur
         Assert.Equal(error?.Replace("FOLDER", _folder.ToString()), answer.Errors.SingleOrDefault());
         var left = (await _server.GetFromJsonAsync<JsonElement>($"v2/nodes/{_folder}/nodes?where_name=z.txt")).GetProperty("results").GetArrayLength();
         Assert.Equal(error == null ? 1 : 0, left);
+    }
+
+    [Fact]
+    public void Search_reply_reads_a_hit_larger_than_two_gigabytes()
+    {
+        var reply = Newtonsoft.Json.JsonConvert.DeserializeObject<SearchSearchInfo>("""{"results":[{"data":{"properties":{"size":3000000000},"versions":{"file_size":3000000000}}}]}""");
+
+        var hit = Assert.Single(reply.Results).Data;
+        Assert.Equal(3000000000L, hit.Properties.Size);
+        Assert.Equal(3000000000L, hit.Versions.FileSize);
     }
 }

@@ -235,7 +235,7 @@ namespace AlraVia.ContentServer.Rest.Api.Models.Base
         /// <value>The file size in bytes. Only returned for item nodes (container nodes return a value of 0.</value>
 
         [JsonProperty(PropertyName = "size", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
-        public int Size { get; set; }
+        public long Size { get; set; }
 
         /// <summary>
         /// The formatted size of the document. Only returned for documents. Container nodes return an empty string.

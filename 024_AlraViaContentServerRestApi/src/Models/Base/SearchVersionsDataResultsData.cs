@@ -8,8 +8,8 @@ namespace AlraVia.ContentServer.Rest.Api.Models.Base
     /// One version of a document in a search hit. Every date here is a non-nullable DateTimeOffset,
     /// so an absent or null date reads as DateTimeOffset.MinValue, not null. On write that MinValue
     /// is still sent, because Ignore only skips nulls. For example, LockedDate on a version that is
-    /// not locked comes out as MinValue. Check Locked before trusting it. FileSize is an int, so a
-    /// file larger than 2,147,483,647 bytes fails to convert and the read fails. VersionNumber,
+    /// not locked comes out as MinValue. Check Locked before trusting it. FileSize is a long, so a
+    /// file larger than 2,147,483,647 bytes still reads. VersionNumber,
     /// VersionNumberMajor and VersionNumberMinor are separate ints that read as 0 when missing. A
     /// missing minor field therefore looks like a real minor number of 0. Both Id and VersionId
     /// exist and are read from different JSON fields. LockedUserId, OwnerId and ProviderId default
@@ -64,7 +64,7 @@ namespace AlraVia.ContentServer.Rest.Api.Models.Base
         /// <value>The file size of the version.</value>
 
         [JsonProperty(PropertyName = "file_size", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
-        public int FileSize { get; set; }
+        public long FileSize { get; set; }
 
         /// <summary>
         /// The file type of the version.
