@@ -174,8 +174,7 @@ class BrowseDocumentsAndFolders : IBrowse
     }
 
     /// <summary>
-    /// Returns a single node. A null or empty id yields the virtual root; "ROOT" itself is not
-    /// matched here and reaches long.Parse, which throws.
+    /// Returns a single node. A null or empty id, or "ROOT" itself, yields the virtual root.
     /// </summary>
     public async Task<GetNodeResult> GetNodeAsync(IContext context, ISettings connectionSettings, ClientAuthorisation clientAuthorisation, ISettings browseSettings, string nodeId, 
         CancellationToken cancellationToken)
@@ -188,7 +187,7 @@ class BrowseDocumentsAndFolders : IBrowse
                 return actionResult.AsType<GetNodeResult>();
             }
 
-            if (!string.IsNullOrEmpty(nodeId))
+            if (!string.IsNullOrEmpty(nodeId) && !string.Equals(nodeId, "ROOT"))
             {
                 var nodeIdLong = long.Parse(nodeId);
                 

@@ -181,6 +181,17 @@ public class AlraViaContentServerTests(ConnectorsFactory factory) : IClassFixtur
     }
 
     [Fact]
+    public async Task Browse_documents_and_folders_returns_the_virtual_root_by_its_own_id()
+    {
+        var root = (await _api.RunAsync("browse", "BrowseDocumentsAndFolders", "node")).Json.GetProperty("node");
+
+        var again = await _api.RunAsync("browse", "BrowseDocumentsAndFolders", "node", arguments: new { nodeId = root.GetProperty("id").GetString() });
+
+        Assert.Equal("Success", again.Status);
+        Assert.Equal("ROOT|Root", $"{again.Json.GetProperty("node").GetProperty("id")}|{again.Json.GetProperty("node").GetProperty("name")}");
+    }
+
+    [Fact]
     public async Task Search_users_and_groups_by_their_fields()
     {
         await SeedAsync(new { type = 1, name = "b" + _user, password = "x", first_name = "Bob", last_name = "Baker", business_email = $"b{_user}@example.test" });
