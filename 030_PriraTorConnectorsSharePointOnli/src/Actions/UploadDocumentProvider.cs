@@ -403,16 +403,16 @@ internal class UploadDocumentProvider : IUpload
             // Ensure the document folder exists
             if (!isTargetingFolder || !isHavingDocument)
             {
-                // The full documentFolder is checked and created, not baseFolder. A replace target
-                // that does not exist yet is therefore treated as a folder path.
-                var folderResult = EnsureDocumentFolder(context, connection, documentFolder, settings.CreateMissingFolders);
+                // baseFolder is checked and created. For a replace target that does not exist yet,
+                // that is its containing folder, not the document path.
+                var folderResult = EnsureDocumentFolder(context, connection, baseFolder, settings.CreateMissingFolders);
                 if (folderResult.Status == StatusCodes.Success)
                 {
                     // In bypass mode, the folder URL is the only reference returned to the caller,
                     // because no document will exist.
                     if (settings.BypassDocumentUpload)
                     {
-                        documentReferences.Add("DOCFOLDERID", "Document Folder URL", documentFolder, documentFolder, documentFolder,
+                        documentReferences.Add("DOCFOLDERID", "Document Folder URL", baseFolder, baseFolder, baseFolder,
                                                DocumentReferenceTypes.Url);
                     }
                 }

@@ -236,6 +236,17 @@ public class SharePointOnlineTests : IClassFixture<SharePointSite>
         Assert.Equal("third", Encoding.UTF8.GetString(_site.Item($"{_p}/memo.txt").Content));
     }
 
+    [Fact]
+    public async Task Upload_to_replace_a_document_not_there_yet_puts_it_in_the_parent_folder()
+    {
+        var answer = await UploadAsync("other.txt", new { DocumentToReplace = Docs($"/{_p}/new.txt") });
+        var bypass = await UploadAsync("other.txt", new { DocumentToReplace = Docs($"/{_p}/b/new.txt") }, settings: new { BypassDocumentUpload = "true" });
+
+        Assert.Equal(Docs($"/{_p}/new.txt"), Assert.Single(answer["documentReferences"]).GetProperty("internalValue").GetString());
+        Assert.Equal((Docs($"/{_p}/b"), null), (Assert.Single(bypass["documentReferences"]).GetProperty("internalValue").GetString(), _site.Item($"{_p}/b/new.txt")));
+        Assert.Equal("text of other.txt", Encoding.UTF8.GetString(_site.Item($"{_p}/new.txt").Content));
+    }
+
     [Theory]
     [InlineData("Retention Label", "Keep forever", "Apply retention label failed. Error=The label 'Keep forever' is not published to the site.")]
     [InlineData("Department", "Label|Marketing", "Upload document failed - Update document metadata failed - Unable to load term: Marketing")]
