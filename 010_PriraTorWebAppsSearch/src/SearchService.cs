@@ -428,6 +428,12 @@ public class SearchService : IDisposable
                         reloadedItemToProcess.Id);
                     await indexingContext.Entry(reloadedItemToProcess).ReloadAsync();
                 }
+
+                fileContextItems = await _fileContext.Files
+                    .AsNoTracking()
+                    .Include(dto => dto.Metadata)
+                    .Where(y => itemFileIds.Contains(y.Id))
+                    .ToListAsync();
             }
 
             using var writer = createIndexWriter();

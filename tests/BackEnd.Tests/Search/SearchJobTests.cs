@@ -1,7 +1,12 @@
+using System.Data;
+using System.Data.Common;
 using Lucene.Net.Index;
+using Microsoft.AspNetCore.TestHost;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Diagnostics;
 using Microsoft.Extensions.DependencyInjection;
 using PriraTor.WebApps.FileManagement.Infrastructure.EF;
+using PriraTor.WebApps.Search;
 using static PriraTor.WebApps.Search.SearchService;
 
 namespace BackEnd.Tests.Search;
@@ -57,6 +62,35 @@ public class SearchJobTests
 
         Assert.Empty(await Names(f, "metadata.state:draft"));
         Assert.Equal(new[] { "Memo" }, await Names(f, "metadata.state:final"));
+    }
+
+    [Fact]
+    public async Task A_batch_whose_file_records_are_missed_at_first_is_indexed_after_the_reload()
+    {
+        using var f = new SearchFactory();
+        f.Search.ClearIndex();
+        var id = f.AddItem(f.AddQueue(), "Memo", true, """{"id":"state","value":"Draft"}""");
+        using var host = f.WithWebHostBuilder(b => b.ConfigureTestServices(s =>
+            s.ConfigureDbContext<FileStorageContext>(o => o.AddInterceptors(new FirstLookFindsNothing()))));
+
+        await host.Services.GetRequiredService<SearchService>().ProcessItem(id);
+
+        Assert.Equal(new[] { "Memo" }, await Names(f, "metadata.state:draft"));
+    }
+
+    /// <summary>The file store before a batch's file records are written: its first answer is empty.</summary>
+    class FirstLookFindsNothing : DbCommandInterceptor
+    {
+        bool _looked;
+
+        public override ValueTask<InterceptionResult<DbDataReader>> ReaderExecutingAsync(DbCommand command, CommandEventData eventData,
+            InterceptionResult<DbDataReader> result, CancellationToken cancellationToken = default)
+        {
+            if (_looked)
+                return new(result);
+            _looked = true;
+            return new(InterceptionResult<DbDataReader>.SuppressWithResult(new DataTable().CreateDataReader()));
+        }
     }
 
     [Fact]
