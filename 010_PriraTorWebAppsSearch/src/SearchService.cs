@@ -514,9 +514,9 @@ public class SearchService : IDisposable
             doc.Add(new TextField("metadata." + pair.Key, pair.Value, Field.Store.YES));
         }
 
-        // Example: name "Report" with metadata values "a" and "b" gives "Report a~~b". The
-        // trailing Trim only has an effect when there is no metadata, as in "Report ".
-        var allData = name + " " + string.Join("~~", metadata.Values);
+        // Example: name "Report" with metadata values "a" and "b" gives "Report~~a~~b". With no
+        // metadata it gives "Report~~", and the tokenizer skips the empty part.
+        var allData = name + "~~" + string.Join("~~", metadata.Values);
         // Indexed for search but not stored, so it cannot be read back from hits.
         doc.Add(new TextField("allData", allData.Trim(), Field.Store.NO));
 

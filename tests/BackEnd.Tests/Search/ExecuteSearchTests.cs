@@ -31,6 +31,8 @@ public class ExecuteSearchTests(IndexedItems items) : IClassFixture<IndexedItems
     [InlineData("metadata.type:Invoice", "12", "Report Statement")]
     [InlineData("2023", "", "Letter Statement")]                   // allData: the values, split on "~~"
     [InlineData("2024 OR 2023", "1", "Letter Report")]
+    [InlineData("invoice", "", "Report Statement")]                // allData: the first value is a part too
+    [InlineData("report OR statement", "", "Report Statement")]    // and so is the name
     [InlineData("acme*", "", "Report")]                            // wildcards still work
     [InlineData("metadata.address:x|a,b", "", "Letter")]           // an object's values, a nested collection's joined by ','
     [InlineData("metadata.parties:p|q|r", "", "Letter")]           // a collection's values, its objects' too
