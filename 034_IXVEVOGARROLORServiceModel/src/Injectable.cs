@@ -93,7 +93,9 @@ namespace IXVEVO.GARROLOR.ServiceModel
 			}
 			foreach (EnumProfile enumProfile in _enumProfiles) {
 				if (typeof(T) == enumProfile.EnumPropertyType && propertyValue != null && string.Format("{0}", propertyValue) == "0") {
-					return enumProfile.DefaultValue as T;
+					T defaultValue = (T)Activator.CreateInstance(typeof(T));
+					typeof(T).GetProperty("Value").SetValue(defaultValue, System.Enum.ToObject(typeof(T).GetGenericArguments()[0], enumProfile.DefaultValue));
+					return defaultValue;
 				}
 			}
 

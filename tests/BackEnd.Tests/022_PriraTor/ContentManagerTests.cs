@@ -229,3 +229,16 @@ public class ContentManagerTests(ConnectorsFactory factory, ServiceData data) : 
         Assert.Equal(("Error", error), (answer.Status, Assert.Single(answer.Errors)));
     }
 }
+
+/// <summary>
+/// The service model that connector 022 sends to and reads from the service API.
+/// </summary>
+public class ServiceModelTests
+{
+    [Fact]
+    public void An_enum_property_holding_zero_reads_as_its_default_of_one()
+    {
+        var record = new IXVEVO.GARROLOR.ServiceModel.Record { Disposition = (IXVEVO.GARROLOR.ServiceModel.RecordDisp)0 };
+        Assert.Equal(IXVEVO.GARROLOR.ServiceModel.RecordDisp.Active, record.Disposition.Value);
+    }
+}
