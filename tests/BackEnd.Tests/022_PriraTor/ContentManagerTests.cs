@@ -134,10 +134,10 @@ public class ContentManagerTests(ConnectorsFactory factory, ServiceData data) : 
     }
 
     [Theory]
-    [InlineData("pw", "name", "Sm", 2)]
-    [InlineData("pw", "email", "jane", 1)]
-    [InlineData("wrong", "name", "Sm", 0)]
-    public async Task SearchLocations_matches_the_start_of_a_field_and_answers_none_when_refused(string password, string field, string value, int count)
+    [InlineData("pw", "name", "Sm", "Success", 2)]
+    [InlineData("pw", "email", "jane", "Success", 1)]
+    [InlineData("wrong", "name", "Sm", "Unauthorised", 0)]
+    public async Task SearchLocations_matches_the_start_of_a_field_and_answers_unauthorised_when_refused(string password, string field, string value, string status, int count)
     {
         _api.ConnectionSettings = Basic(password);
         var answer = await _api.RunAsync("search", "SearchLocations", "search", arguments: new
@@ -145,7 +145,7 @@ public class ContentManagerTests(ConnectorsFactory factory, ServiceData data) : 
             query = new { maxResults = 10, filters = new[] { new { fieldId = field, @operator = "StartsWith", value }, new { fieldId = "name", @operator = "StartsWith", value = _tag } } }
         });
 
-        Assert.Equal(("Success", count), (answer.Status, answer["nodes"].Count()));
+        Assert.Equal((status, count), (answer.Status, answer["nodes"].Count()));
     }
 
     [Fact]

@@ -85,8 +85,7 @@ internal sealed class LocationSearchProvider : ISearch
         IEnumerable<Location> results = new List<Location>();
         try
         {
-            // Errors from this call are logged and swallowed, so an empty list is returned with
-            // Success rather than a failure.
+            // Errors from this call are logged and rethrown, so SearchNodesAsync reports the failure.
             LocationsResponse locationsResponse = await client.SearchLocationsAsync(searchString,
                 [PropertyIds.LocationFullFormattedName, PropertyIds.LocationEmailAddress, PropertyIds.LocationIdNumber],
                 start: Math.Max(searchQuery.PageIndex, 1),
@@ -96,6 +95,7 @@ internal sealed class LocationSearchProvider : ISearch
         catch (Exception ex)
         {
             context.Logger.LogWarning(ex, "Locations search failed");
+            throw;
         }
               
         var searchNodes = results.Select(record => new SearchNode()
