@@ -100,6 +100,7 @@ public static class GarmeNix
             });
             res.MapGet("fields", (HttpContext c, string name, bool? searchable) => Locked(c, () =>
                 _fields.Values.Where(f => Like(f, name) && (searchable == null || ((bool?)f["searchable"] ?? false) == searchable))));
+            res.MapGet("fields/{id}", (string id) => Locked(() => Get(_fields, id)));
 
             res.MapPost("folders", async (HttpRequest r) => Create(await Body(r), "f", "folder"));
             res.MapGet("folders/{id}", (string id) => Locked(() => Typed(id, "folder")));
@@ -296,8 +297,8 @@ public static class GarmeNix
 
         private bool Matches(JsonObject o, JsonNode e) => (string)e["type"] switch
         {
-            "condition" => Values(o, (string)e["field"]["id"] ?? FieldByName((string)e["field"]["name"]))
-                .Any(v => Compare(OperatorLabel((string)e["operator"]["id"]), v, (string)e["value"]["value"])),
+            "condition" => ((string)e["field"]["id"] ?? FieldByName((string)e["field"]["name"])) is var fieldId
+                && Values(o, fieldId).Any(v => Compare(OperatorLabel((string)e["operator"]["id"], fieldId), v, (string)e["value"]["value"])),
             "conjunction" => (string)e["conjunction"] == "or"
                 ? ((JsonArray)e["expressions"]).Any(x => Matches(o, x))
                 : ((JsonArray)e["expressions"]).All(x => Matches(o, x)),
@@ -324,8 +325,13 @@ public static class GarmeNix
             (string)_fields.Values.FirstOrDefault(f => string.Equals((string)f["name"], name, StringComparison.OrdinalIgnoreCase))?["id"]
             ?? throw new Fail(400, $"Unknown field '{name}'");
 
-        private string OperatorLabel(string id) =>
-            (string)_operators.FirstOrDefault(o => (string)o["id"] == id)?["label"] ?? throw new Fail(400, $"Unknown operator '{id}'");
+        /// <summary>
+        /// An operator applies only to fields of its field type.
+        /// </summary>
+        private string OperatorLabel(string id, string fieldId) =>
+            _operators.FirstOrDefault(o => (string)o["id"] == id) is not { } op ? throw new Fail(400, $"Unknown operator '{id}'")
+            : (string)op["fieldType"]["id"] == (string)Get(_fields, fieldId)["definition"]["id"] ? (string)op["label"]
+            : throw new Fail(400, $"Operator '{id}' does not apply to field '{fieldId}'");
 
         private static bool Compare(string label, string actual, string expected) => actual != null && label switch
         {

@@ -198,9 +198,18 @@ internal class ObjectSearch : ISearch
                 expressions.Add(CreateParentCondition(parentId));
             }
 
+            // Operators of one label exist for several field types, so each filter's operator is
+            // picked by the type of its field.
+            var fieldTypeIds = new Dictionary<string, string>();
+            foreach (var searchFilter in searchQuery.Filters)
+            {
+                var fieldDefinition = await apiClient.GetFieldsByIdAsync(searchFilter.FieldId).ConfigureAwait(false);
+                fieldTypeIds[searchFilter.FieldId] = fieldDefinition.Definition.Id;
+            }
+
             if (searchQuery.Filters.Any())
             {
-                expressions.Add(ConvertSearchQueryToExpression(searchQuery, operators));
+                expressions.Add(ConvertSearchQueryToExpression(searchQuery, operators, fieldTypeIds));
             }
 
             // Unpublished items are included. Each hit's catalogue fields are expanded so their
@@ -341,22 +350,23 @@ internal class ObjectSearch : ISearch
     /// parent condition, that group is nested inside an outer "and".
     /// </summary>
     private static ExpressionConjunction ConvertSearchQueryToExpression(SearchQuery searchQuery,
-        IReadOnlyList<Operator> availableOperators)
+        IReadOnlyList<Operator> availableOperators, IReadOnlyDictionary<string, string> fieldTypeIds)
     {
         return new ExpressionConjunction
         {
             Conjunction = MapLogicalOperator(searchQuery.Operator),
             Expressions = searchQuery.Filters
-                .Select(f => ConvertSearchFilterToCondition(f, availableOperators))
+                .Select(f => ConvertSearchFilterToCondition(f, availableOperators, fieldTypeIds))
                 .ToArray()
         };
     }
 
     private static ExpressionCondition ConvertSearchFilterToCondition(SearchFilter searchFilter,
-        IReadOnlyList<Operator> availableOperators)
+        IReadOnlyList<Operator> availableOperators, IReadOnlyDictionary<string, string> fieldTypeIds)
     {
         var operatorName = MapFilterOperatorToLabel(searchFilter.Operator);
-        var selectedOperator = availableOperators.FirstOrDefault(o => o.Label == operatorName);
+        var selectedOperator = availableOperators.FirstOrDefault(o =>
+            o.Label == operatorName && o.FieldType.Id == fieldTypeIds[searchFilter.FieldId]);
         if (selectedOperator is null)
         {
             throw new Exception($"Could not find operator '{operatorName}'");

@@ -154,6 +154,23 @@ public class GarmeNixTests : IClassFixture<ConnectorsFactory>
     }
 
     [Fact]
+    public async Task Search_uses_the_operator_of_the_filtered_fields_type()
+    {
+        var folder = await Ecm.FolderAsync("Amounts");
+        var document = await Ecm.DocumentAsync("Invoice A-1", folder, "A-1");
+        await Ecm.DocumentAsync("Invoice A-2", folder, "A-2");
+        await Ecm.PutAsync($"api/resources/documents/{document}/fields?retainExistingValues=true", new[] { new { id = "cA1", fields = new[] { new { id = "tA3", values = new[] { new { value = "12" } } } } } });
+
+        var answer = await _api.RunAsync("search", "ObjectSearch", "search", new { ParentId = folder }, new
+        {
+            query = new { typeId = "dotdA9", filters = new[] { new { fieldId = "tA3", @operator = "Equals", value = "12" } } }
+        });
+
+        Assert.Equal("Success", answer.Status);
+        Assert.Equal("Invoice A-1", Assert.Single(answer["nodes"]).GetProperty("name").GetString());
+    }
+
+    [Fact]
     public async Task Search_skips_a_catalogue_value_whose_field_the_catalogue_does_not_show()
     {
         var folder = await Ecm.FolderAsync("Unshown");
@@ -392,7 +409,7 @@ internal static class Ecm
         client.DefaultRequestHeaders.Authorization = new("Bearer", token.GetProperty("access_token").GetString());
 
         object Definition(string id, string name, string internalName) => new { id, name, internalName, rootType = true };
-        object Field(string id, string name, string property, bool searchable = true) => new { id, name, property, searchable, definition = new { id = "dotdS1" } };
+        object Field(string id, string name, string property, bool searchable = true, string type = "dotdS1") => new { id, name, property, searchable, definition = new { id = type } };
         var setUp = new (string Path, object Body)[]
         {
             ("api/resources/definitions", Definition("dotdA9", "Document", "document")),
@@ -400,15 +417,18 @@ internal static class Ecm
             ("api/resources/definitions", Definition("dotdA12", "Folder", "folder")),
             ("api/resources/definitions", Definition("dotdA11", "File", "file")),
             ("api/resources/definitions", new { id = "dotdS1", name = "String", category = "FIELD" }),
+            ("api/resources/definitions", new { id = "dotdS2", name = "Number", category = "FIELD" }),
             ("api/resources/fields", Field("tsysA45", "parent id", "parent")),
             ("api/resources/fields", Field("tsysA1", "name", "name")),
             ("api/resources/fields", Field("tsysA2", "file number", "fileNumber")),
             ("api/resources/fields", Field("tA1", "Invoice Number", null)),
             ("api/resources/fields", Field("tA2", "Status", null, searchable: false)),
+            ("api/resources/fields", Field("tA3", "Amount", null, type: "dotdS2")),
             ("api/search/operators", new { label = "is exactly", fieldType = new { id = "dotdS1" } }),
             ("api/search/operators", new { label = "begins", fieldType = new { id = "dotdS1" } }),
             ("api/search/operators", new { label = "contains", fieldType = new { id = "dotdS1" } }),
             ("api/search/operators", new { label = "ends", fieldType = new { id = "dotdS1" } }),
+            ("api/search/operators", new { label = "is exactly", fieldType = new { id = "dotdS2" } }),
             ("api/resources/catalogues", new
             {
                 id = "cA1", name = "Finance", fieldViews = new object[]
