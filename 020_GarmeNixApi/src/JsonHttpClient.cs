@@ -53,7 +53,7 @@ namespace GarmeNix.Api
         /// Turns any non-success status into an ApiException, attaching the parsed error body when
         /// it can be read.
         /// </summary>
-        protected async Task ThrowErrorIfNotSuccessful(HttpResponseMessage response)
+        protected internal async Task ThrowErrorIfNotSuccessful(HttpResponseMessage response)
         {
             if(!response.IsSuccessStatusCode)
             {

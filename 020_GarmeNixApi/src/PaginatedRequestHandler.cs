@@ -50,7 +50,9 @@ namespace GarmeNix.Api
 				};
 			}
 
-			// Other error statuses are not checked here; their bodies are parsed as a page.
+			// Other error statuses throw an ApiException rather than being parsed as a page.
+			await _httpClient.ThrowErrorIfNotSuccessful(response).ConfigureAwait(false);
+
 			return await _jsonContentReaderWriter.ReadAsPageAsync<TResponse>(response.Content, PageSize).ConfigureAwait(false);
         }
     }

@@ -70,6 +70,8 @@ internal class PaginatedRequestWithContentHandler<TRequest, TResponse>(
             };
         }
 
+        await httpClient.ThrowErrorIfNotSuccessful(response).ConfigureAwait(false);
+
         // PageSize is passed so the reader can work out whether more items follow this page.
         return await jsonContentReaderWriter
             .ReadAsPageAsync<TResponse>(response.Content, PageSize)
