@@ -17,7 +17,7 @@ namespace PriraTor.WebApps.App.Forms.Cleaner
 {
     internal static class CleanupLoggerFactory
     {
-        public static ILogger ForCleanup<T>(DateTimeOffset dateTime, IFileSystem _fileSystem)
+        public static Logger ForCleanup<T>(DateTimeOffset dateTime, IFileSystem _fileSystem)
         {
             // The key is cut to the hour, so every logger created within the same hour writes to
             // the same file.
@@ -29,8 +29,8 @@ namespace PriraTor.WebApps.App.Forms.Cleaner
             };
 
             // Each event goes to the global logger and to the batched sink, which flushes every
-            // 100 events or every 10 seconds.
-            return new LoggerConfiguration().WriteTo.Logger(Log.Logger).WriteTo.Sink(sink, batchingOptions).MinimumLevel.Debug().CreateLogger().ForContext<T>();
+            // 100 events or every 10 seconds, and the rest when the caller disposes the logger.
+            return new LoggerConfiguration().WriteTo.Logger(Log.Logger).WriteTo.Sink(sink, batchingOptions).MinimumLevel.Debug().Enrich.WithProperty(Constants.SourceContextPropertyName, typeof(T).FullName).CreateLogger();
         }
 
         private static IBatchedLogEventSink createSinkForJob(string timestamp, IFileSystem fileSystem) => new SerilogFlushingSink(timestamp, fileSystem);

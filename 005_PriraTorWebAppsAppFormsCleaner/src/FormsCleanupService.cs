@@ -14,6 +14,7 @@ using Microsoft.EntityFrameworkCore.Query;
 using System.IO.Abstractions;
 using System.Collections.Generic;
 using Serilog;
+using Serilog.Core;
 using PriraTor.WebApps.Forms.Forms;
 using Autofac;
 
@@ -44,7 +45,7 @@ namespace PriraTor.WebApps.App.Forms.Cleaner
          _scope = scope;
       }
 
-      private ILogger GetLogger()
+      private Logger GetLogger()
 
       {
          return CleanupLoggerFactory.ForCleanup<FormsCleanupService>(DateTimeOffset.Now, _fileSystem);
@@ -114,7 +115,7 @@ namespace PriraTor.WebApps.App.Forms.Cleaner
 
          if (cleanupRecords.Any())
          {
-            var logger = this.GetLogger();
+            using var logger = this.GetLogger();
 
             logger.Information("Starting forms cleanup");
             var errorCount = 0;

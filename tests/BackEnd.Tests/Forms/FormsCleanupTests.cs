@@ -137,6 +137,33 @@ public class FormsCleanupTests
         Assert.Contains($"INF] {batch}", Read(file));
     }
 
+    [Fact]
+    public async Task Writes_the_runs_last_events_to_the_cleanup_log_when_the_run_ends()
+    {
+        using var server = Listen();
+        using var factory = new FormsFactory("sqlServer", Port(server));
+        await factory.Seed((FormStatus.Completed, _date.AddDays(-1)));
+        using var cancel = new CancellationTokenSource();
+        var file = Path.Combine("~/App_Data/_internal/forms/cleanup", $"cleanup-{DateTimeOffset.Now:yyyy-MM-dd-HH}.log");
+        static string Read(string file) { try { return File.ReadAllText(file); } catch (IOException) { return ""; } } // busy while the sink writes
+        var batch = $"INF] Cleaning up 1 forms older than {_date}";
+
+        var run = factory.Get<FormsCleanupService>().RunCleanup(_date, cancel.Token);
+        using (await server.AcceptTcpClientAsync()) // the run waits on the read database
+        {
+            for (var i = 0; i < 150 && !Read(file).Contains(batch); i++) // the sink writes its first events at once
+            {
+                await Task.Delay(100);
+            }
+            cancel.Cancel();
+            server.Stop();
+        }
+        await run;
+
+        // The events after that come well within the sink's 10 seconds and are written when the run ends.
+        Assert.Contains("INF] Cancellation Requested. Aborting cleanup", Read(file).Split(batch)[1]);
+    }
+
     [Theory]
     [InlineData("sqlServer", 0)]
     [InlineData("sqlSchema", 1)]
