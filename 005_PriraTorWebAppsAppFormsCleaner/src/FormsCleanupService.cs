@@ -122,10 +122,11 @@ namespace PriraTor.WebApps.App.Forms.Cleaner
             // The same query runs again after each batch, so forms deleted in the batch fall out
             // of it. Forms that are skipped or fail stay in the result and come back in the next
             // batch, so the loop only ends when a query returns none, on cancellation, on too many
-            // errors, or through the single-form return below.
+            // errors, or through the all-skipped return below.
             while (cleanupRecords.Any())
             {
                var cleanupList = cleanupRecords;
+               var skipped = 0;
                logger.Information($"Cleaning up {cleanupList.Count()} forms older than {olderThanDate}");
 
                foreach (var cleanupRecord in cleanupList)
@@ -136,11 +137,10 @@ namespace PriraTor.WebApps.App.Forms.Cleaner
                      if (await guardDeletingLastEvent(eventProviders, eventIds, logger))
                      {
                         logger.Warning("Skipping deleting form as it contains latest event");
-                        // With exactly one form left and that form skipped, repeating the query
-                        // would return the same form forever, so the run ends here. In a larger
-                        // batch the skipped form is passed over, and it ends the run once it is
-                        // the only match left.
-                        if (cleanupList.Count == 1)
+                        // Once every form in the batch has been skipped, repeating the query
+                        // would return the same forms forever, so the run ends here. Otherwise
+                        // the skipped form is passed over.
+                        if (++skipped == cleanupList.Count)
                         {
                            logger.Information("Final form contains last event. Completing cleanup");
                            return;
@@ -150,7 +150,7 @@ namespace PriraTor.WebApps.App.Forms.Cleaner
                      if (await guardDeletingLastProcessEvent(eventProviders, eventIds, logger))
                      {
                         logger.Warning("Skipping deletin form as it contains latest process event");
-                        if (cleanupList.Count == 1)
+                        if (++skipped == cleanupList.Count)
                         {
                            logger.Information("Final form contains last process event. Completing cleanup");
                            return;
