@@ -397,11 +397,12 @@ public class SearchService : IDisposable
 
             var itemFileIds = items.Where(dto => dto.File != null).Select(dto => dto.File.Id).ToList();
 
-            var fileContextItems = await _fileContext.Files
+            Task<List<StoredFileDto>> loadFileContextItems() => _fileContext.Files
                 .AsNoTracking()
                 .Include(dto => dto.Metadata)
                 .Where(y => itemFileIds.Contains(y.Id))
                 .ToListAsync();
+            var fileContextItems = await loadFileContextItems();
 
             // This compares the number of ids that have a file against the number of ids
             // requested. Ids missing from the read context never reach the finally block below, so
@@ -429,11 +430,7 @@ public class SearchService : IDisposable
                     await indexingContext.Entry(reloadedItemToProcess).ReloadAsync();
                 }
 
-                fileContextItems = await _fileContext.Files
-                    .AsNoTracking()
-                    .Include(dto => dto.Metadata)
-                    .Where(y => itemFileIds.Contains(y.Id))
-                    .ToListAsync();
+                fileContextItems = await loadFileContextItems();
             }
 
             using var writer = createIndexWriter();
