@@ -71,6 +71,10 @@ public class FormsCleanupTests
 
     static int Port(TcpListener server) => ((IPEndPoint)server.LocalEndpoint).Port;
 
+    // The cleanup loggers' batched file sink writes to this hour's file.
+    static string CleanupLog() => Path.Combine("~/App_Data/_internal/forms/cleanup", $"cleanup-{DateTimeOffset.Now:yyyy-MM-dd-HH}.log");
+    static string Read(string file) { try { return File.ReadAllText(file); } catch (IOException) { return ""; } } // busy while the sink writes
+
     [Fact]
     public async Task Cleans_completed_and_cancelled_forms_older_than_the_date_as_far_as_sql_server_answers()
     {
@@ -128,8 +132,7 @@ public class FormsCleanupTests
         Assert.False(cleaner.GetIsRunning);
 
         // The batched file sink writes each full batch of 100 events to this hour's file.
-        var file = Path.Combine("~/App_Data/_internal/forms/cleanup", $"cleanup-{DateTimeOffset.Now:yyyy-MM-dd-HH}.log");
-        static string Read(string file) { try { return File.ReadAllText(file); } catch (IOException) { return ""; } } // busy while the sink writes
+        var file = CleanupLog();
         for (var i = 0; i < 50 && !Read(file).Contains($"INF] {batch}"); i++)
         {
             await Task.Delay(100);
@@ -144,8 +147,7 @@ public class FormsCleanupTests
         using var factory = new FormsFactory("sqlServer", Port(server));
         await factory.Seed((FormStatus.Completed, _date.AddDays(-1)));
         using var cancel = new CancellationTokenSource();
-        var file = Path.Combine("~/App_Data/_internal/forms/cleanup", $"cleanup-{DateTimeOffset.Now:yyyy-MM-dd-HH}.log");
-        static string Read(string file) { try { return File.ReadAllText(file); } catch (IOException) { return ""; } } // busy while the sink writes
+        var file = CleanupLog();
         var batch = $"INF] Cleaning up 1 forms older than {_date}";
 
         var run = factory.Get<FormsCleanupService>().RunCleanup(_date, cancel.Token);
